@@ -1,0 +1,50 @@
+using App.GarbeVel.Lanvivex.Function.BillPage;
+using Winton.Lanvivex.Service.Model;
+using Winton.Lanvivex.Service.Pcl;
+using Winton.Lanvivex.Service.Pcl.ViewModel;
+using Xamarin.Forms;
+
+namespace App.GarbeVel.Lanvivex.Form.Wbp3007
+{
+    public class Wbp3007ConfirmPage : BillConfirmPage<Wbp3007,AppGetResourceOutputModel,Wbik1mf,Wbik1dt, BillInputModel, BillOutputModel, BillOnePageModel>
+    {
+        public Wbp3007ConfirmPage(Wbp3007 billForm) : base(billForm) { }
+
+        protected override View GetPageHeaderBar()
+        {
+
+            return ViewHelper.GetHeaderRow3(this, LanvivexTranslate.Wbp3007.生產詳情, BillForm.PageBack);
+        }
+
+
+        protected override View GetMasterView(StackLayout container)
+        {
+            AddK1mf003Row(container);
+            AddK1mf010Row(container);
+            return container;
+        }
+
+        protected override StackLayout GetDetailSummerizeView(StackLayout container)
+        {
+            container.Children.Add(ViewHelper.GetSummerizeRow2(BillForm.Resource, LanvivexTranslate.Wbp3007.已生產));
+            return container;
+        }
+
+        /// <summary>
+        /// The confirm page lists its lines with the preview cell, so confirmed lines look the same
+        /// as in the preview.
+        /// </summary>
+        protected override bool IsDisplayByListView()
+        {
+            return true;
+        }
+
+        protected override DataTemplate GetDataTemplate()
+        {
+            return new DataTemplate(() =>
+            {
+                return new Wbp3007PreviewListViewCell(this, BillForm, BillForm.Resource);
+            });
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace App.GarbeVel.Lanvivex.ViewModels
+{
+    public class UpdatePassResultModel
+    {
+        public bool Success { get; set; }
+    }
+}

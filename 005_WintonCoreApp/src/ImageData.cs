@@ -1,0 +1,15 @@
+using Winton.Core.Support;
+using Winton.Core.Support.Service.Helper;
+using Xamarin.Forms;
+
+namespace Winton.Core.App
+{
+    /// <summary>
+    /// File name and URL of one image; either value may be null.
+    /// </summary>
+    public class ImageData
+    {
+        public string FileName { get; set; }
+        public string Url { get; set; }
+    }
+}

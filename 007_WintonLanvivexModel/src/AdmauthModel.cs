@@ -1,0 +1,12 @@
+using Winton.Core.MicroOrm;
+
+namespace Winton.Lanvivex.Model
+{
+    /// <summary>
+    /// Concrete model with nothing added; the table mapping is inherited from the base model.
+    /// </summary>
+    public class AdmauthModel : AdmauthBaseModel
+    {
+        
+    }
+}

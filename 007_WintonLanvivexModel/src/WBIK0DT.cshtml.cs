@@ -1,0 +1,14 @@
+using Winton.Core.MicroOrm;
+using Winton.Apos.Model;
+using Newtonsoft.Json;
+
+namespace Winton.Lanvivex.Model
+{
+    /// <summary>
+    /// Has no members of its own; every column and the schema come from Wbik0dtBaseModel. Changes
+    /// to columns belong in the base class.
+    /// </summary>
+    public class Wbik0dtModel : Wbik0dtBaseModel
+    {
+    }
+}

@@ -1,0 +1,13 @@
+using Winton.Core;
+using Winton.Core.MicroOrm;
+using Winton.Core.Utils;
+
+namespace Winton.Lanvivex.Model
+{
+    /// <summary>
+    /// ERP 資料
+    /// </summary>
+    public class WbibpcsModel : WbibpcsBaseModel
+    {
+    }
+}

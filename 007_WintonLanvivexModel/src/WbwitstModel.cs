@@ -1,0 +1,7 @@
+namespace Winton.Lanvivex.Model
+{
+	/// <inheritdoc/>
+	public class WbwitstModel: WbwitstBaseModel
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace Winton.Lanvivex.Model
+
+{
+    /// <summary>
+    /// Empty subclass of the store balance record.
+    /// </summary>
+    public class WporqykModel : WporqykBaseModel
+    {
+    }
+}

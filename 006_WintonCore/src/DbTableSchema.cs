@@ -164,7 +164,7 @@ namespace Winton.Core
 			foreach (KeyValuePair<string, TableColumnDef> item in this.ColumnDefs)
 			{
 				i++;
-				string columnSql = item.Value.GetSingleColumnSQL(isNewCreate: true, columnCollationName);
+				string columnSql = item.Value.GetSingleColumnSQL(includeDefalult: true, columnCollationName);
 				if (i != total)
 				{
 					columnSql += ",";
@@ -270,7 +270,7 @@ namespace Winton.Core
 				_WhyUpgrate.Add("MoveTable: " + sourceColumn.Column_Name + " is not exist and is primary key");
 				return true;
 			}
-			_AddUpgrateSql("Alter Table " + TableName + " Add " + sourceColumn.GetSingleColumnSQL(isNewCreate: true, columnCollationName), tempSqls);
+			_AddUpgrateSql("Alter Table " + TableName + " Add " + sourceColumn.GetSingleColumnSQL(includeDefalult: true, columnCollationName), tempSqls);
 			// Identity columns fill themselves when added, so the backfill UPDATE is skipped for
 			// them; TypeName is matched by substring, e.g. "int identity".
 			if (!sourceColumn.TypeName.Contains("identity"))
@@ -326,7 +326,7 @@ namespace Winton.Core
 				}
 				// One ALTER COLUMN covers all three kinds of difference; the checks below only add
 				// a reason line for each difference found.
-				_AddUpgrateSql("Alter Table " + TableName + " Alter Column " + sourceColumn.GetSingleColumnSQL(isNewCreate: false, columnCollationName), tempSqls);
+				_AddUpgrateSql("Alter Table " + TableName + " Alter Column " + sourceColumn.GetSingleColumnSQL(includeDefalult: false, columnCollationName), tempSqls);
 				if (sourceColumn.IsDiffLength(targetColumn))
 				{
 					_WhyUpgrate.Add(string.Concat(new object[]

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Winton.Core
 {
-    public class PasswordSecurityV2
+    public static class PasswordSecurityV2
     //密码加解密算法全新设计。算法复杂，高安全，高时效。不兼容 PSAPI 算法逆序加密需求。
     { 
 //'通用密码保护算法
@@ -145,7 +145,7 @@ static string[] GC_PWD_MASK = {
 
         //'7#
         //'函数开始 加密新字符串
-        public static string EncryptStrNew(String AValue)
+        public static string EncryptStrNew(this String AValue)
         {
             if (AValue == null)
             {
@@ -255,7 +255,7 @@ static string[] GC_PWD_MASK = {
 
        //'11#
         //'''函数开始 解密新字符串
-        public static string DecryptStrNew(String AValue)
+        public static string DecryptStrNew(this String AValue)
         {
             if (AValue == null)
             {

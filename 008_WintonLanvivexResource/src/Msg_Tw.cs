@@ -4,7 +4,7 @@ namespace Winton.Lanvivex.Resource
 {
     public class Msg_Tw
     {
-        public Dictionary<string, int> Datas { get; set; }
+        public MsgIndex Datas { get; set; }
 
         public int Index(string value)
         {
@@ -24,7 +24,7 @@ namespace Winton.Lanvivex.Resource
 
         public Msg_Tw()
         {
-            Datas = new Dictionary<string, int>();
+            Datas = new MsgIndex();
             Datas.Add("預定進貨表",0);
             Datas.Add("廠商預定進貨表",1);
             Datas.Add("品號預定進貨表",2);
@@ -3074,6 +3074,18 @@ namespace Winton.Lanvivex.Resource
             Datas.Add("",3046);
             Datas.Add("",3047);
             Datas.Add("",3048);
+        }
+    }
+    /// <summary>
+    /// Text to message number. The table lost the texts of numbers 1000 and up (they stand blank), so
+    /// blanks are not indexed: those numbers are not found by text, as Msg.Get allows for.
+    /// </summary>
+    public class MsgIndex : Dictionary<string, int>
+    {
+        public new void Add(string text, int index)
+        {
+            if (text.Length > 0)
+                base.Add(text, index);
         }
     }
 }

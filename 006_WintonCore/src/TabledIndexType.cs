@@ -1,0 +1,10 @@
+namespace Winton.Core
+{
+    public enum TabledIndexType
+    {
+        INDEX,
+        PRIMARYKEY,
+        UNIQUE,
+        UNIQUEKEY
+    }
+}

@@ -2,9 +2,6 @@ using System;
 using Newtonsoft.Json;
 using Winton.Core;
 using Winton.Core.MicroOrm;
-using Winton.Core.MicroOrm.Driver;
-using Winton.Core.Utils;
-using Winton.Core.ObjectModels;
 using Winton.Apos.Model;
 using System.Security.Cryptography;
 

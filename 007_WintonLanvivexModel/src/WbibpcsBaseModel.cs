@@ -2,8 +2,7 @@ using System;
 using Newtonsoft.Json;
 using Winton.Core;
 using Winton.Core.MicroOrm;
-using Winton.Core.MicroOrm.Driver;
-using Winton.Core.Utils;
+using Winton.Apos.Model;
 using System.Security.Cryptography;
 
 namespace Winton.Lanvivex.Model

@@ -1,6 +1,5 @@
 using Winton.Core;
 using Winton.Core.MicroOrm;
-using Winton.Core.Utils;
 
 namespace Winton.Lanvivex.Model
 {

@@ -4,6 +4,7 @@ using System.ComponentModel.DataAnnotations;
 namespace Winton.Lanvivex.Model
 {
 	using Winton.Core.MicroOrm;
+	using Winton.Apos.Model;
 
 	/// <summary>
 	/// 訂貨基本檔

@@ -92,7 +92,7 @@ namespace Winton.Lanvivex.Model
             // field name within each function code and table category. Inserting a duplicate
             // triple fails at the database.
             tableSchema.AddPrimaryKey("PK_WBIK0DT", "K0DT000, K0DT001, K0DT002",
-                isClustered: true);
+                true);
 
             return tableSchema;
         }

@@ -27,7 +27,7 @@ namespace Winton.Lanvivex.Model
             // Clustered single-column key on K0FF001, matching KeyField. A second row with the
             // same function code fails at insert.
             tableSchema.AddPrimaryKey("PK_WBIK0FF", "K0FF001",
-                isClustered: true);
+                true);
 
             return tableSchema;
         }

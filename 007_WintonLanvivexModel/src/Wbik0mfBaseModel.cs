@@ -95,7 +95,7 @@ namespace Winton.Lanvivex.Model
             sc.AddColumn("K0MF880").SetTypeUniqueidentifier();     //GUID 原始紀錄
             // The clustered primary key is the random newid() GUID, so rows are stored physically
             // in GUID order, not in function-code order.
-            sc.AddPrimaryKey("PK_WBIK0MF", "K0MF800", isClustered: true);
+            sc.AddPrimaryKey("PK_WBIK0MF", "K0MF800", true);
             return sc;
         }//End of GetTableSchema
 

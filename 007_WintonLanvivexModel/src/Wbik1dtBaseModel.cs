@@ -101,7 +101,7 @@ namespace Winton.Lanvivex.Model
             // so a new record may be created without one.
             tableSchema.AddColumn("K1DT800").SetTypeUniqueidentifier().SetNotNull().SetDefault("newid()");
             // The index serves filtering on K1DT700 and the ordering that starts with it.
-            tableSchema.AddIndex("IDX_WBIK1DT_K1DT700", new[] { "K1DT700" });
+            tableSchema.AddIndex("IDX_WBIK1DT_K1DT700", "K1DT700");
             // Primary key on the GUID column. If a different column becomes the key, the KeyField
             // attribute on the class has to change with it.
             tableSchema.AddPrimaryKey("PK_WBIK1DT", "K1DT800", true);

@@ -1,15 +1,22 @@
 using Newtonsoft.Json;
 using Winton.Core;
-using Winton.Core.Base.Dbx;
 using Winton.Core.MicroOrm;
 using Winton.Apos.Model;
 
 namespace Winton.Lanvivex.Model
 {
     /// <summary>
-    /// Holds no members of its own; everything it has is inherited from Wbik1mfBaseModel.
+    /// Adds only the bill-state codes; everything else is inherited from Wbik1mfBaseModel.
     /// </summary>
     public class Wbik1mfModel : Wbik1mfBaseModel
     {
+        /// <summary>
+        /// BillState codes: 0 open (editable, can be submitted), 10 returned (editable again).
+        /// </summary>
+        public enum BillStateEnum
+        {
+            開立中 = 0,
+            已退回 = 10
+        }
     }
 }

@@ -1,6 +1,5 @@
 using System;
 using Winton.Core;
-using Winton.Core.Base.Dbx;
 using Winton.Core.MicroOrm;
 using Winton.Apos.Model;
 using Newtonsoft;

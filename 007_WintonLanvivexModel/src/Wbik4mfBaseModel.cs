@@ -1,5 +1,4 @@
 using Winton.Core;
-using Winton.Core.Base.Dbx;
 using Winton.Core.MicroOrm;
 using Winton.Apos.Model;
 using Newtonsoft.Json;

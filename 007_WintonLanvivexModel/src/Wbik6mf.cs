@@ -1,7 +1,6 @@
 using System;
 using Newtonsoft.Json;
 using Winton.Core;
-using Winton.Core.Base.Dbx;
 using Winton.Core.MicroOrm;
 using Winton.Apos.Model;
 

@@ -2,6 +2,7 @@ using Newtonsoft.Json;
 using System;
 using Winton.Core;
 using Winton.Core.MicroOrm;
+using Winton.Apos.Model;
 
 namespace Winton.Lanvivex.Model
 {

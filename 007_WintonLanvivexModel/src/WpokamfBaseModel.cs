@@ -9,7 +9,7 @@ namespace Winton.Lanvivex.Model
     /// <summary>
     /// BW營運作業參數設定
     /// </summary>
-    [MicroOrm.TableName(nameof(Wpokamf))]
+    [MicroOrm.TableName("Wpokamf")]
     [MicroOrm.KeyField(nameof(Kamf800))]
     [MicroOrm.OrderBy(nameof(Kamf710))]
     public class WpokamfBaseModel : LanvivexCustActiveRecord

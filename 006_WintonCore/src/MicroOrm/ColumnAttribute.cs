@@ -230,6 +230,10 @@ namespace Winton.Core.MicroOrm
             this.StringLength = length;
             this.ValidateTime = validateTime;
         }
+
+        public MaxStringLengthAttribute(int length) : this(ValidateAt.AllTheTime, length)
+        {
+        }
         public int StringLength { get; set; }
         public ValidateAt ValidateTime { get; set; }
     }

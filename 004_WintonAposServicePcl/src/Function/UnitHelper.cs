@@ -2,7 +2,6 @@ using Winton.Apos.Model;
 using System.Collections.Generic;
 using System;
 using Winton.Core;
-using Winton.Apos.Base;
 
 namespace Winton.Apos.Service.Pcl.Function
 {

@@ -162,17 +162,17 @@ SELECT " + columns + @"
             // with a message instead of changing nothing quietly.
             if (K1mf000.IsNullOrTrimEmpty())
             {
-                throw new WException(WExceptionEnum.WhenException, "沒有作業別代號！".Get());
+                throw new WException(WExceptionEnum.WhenException.MessageOnly, Msg.Get("沒有作業別代號！"));
             }
 
             if (K1mf800.IsNullOrTrimEmpty())
             {
-                throw new WException(WExceptionEnum.WhenException, "沒有K1MF800！".Get());
+                throw new WException(WExceptionEnum.WhenException.MessageOnly, Msg.Get("沒有K1MF800！"));
             }
 
             if (userId.IsNullOrTrimEmpty())
             {
-                throw new WException(WExceptionEnum.WhenException, "沒有使用者代號！".Get());
+                throw new WException(WExceptionEnum.WhenException.MessageOnly, Msg.Get("沒有使用者代號！"));
             }
 
             var now = DateTime.Now;

@@ -65,6 +65,16 @@ namespace Winton.Lanvivex.Service.Pcl
     }
 
     //需指定Detail Type
+    public interface IBillInputModel<TDetail> : IBillInputModel<Wbik1mf, TDetail> where TDetail : IBillWbik1dt
+    {
+    }
+
+    //不需指定Detail Type
+    public interface IBillInputModel : IBillInputModel<Wbik1mf, Wbik1dt>
+    {
+    }
+
+    //需指定Detail Type
     public class BillInputModel<TDetail> : BillInputModel<Wbik1mf, TDetail>, IBillInputModel<TDetail> where TDetail : IBillWbik1dt
     {
     }

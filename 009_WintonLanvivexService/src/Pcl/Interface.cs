@@ -12,27 +12,6 @@ using Winton.Lanvivex.Service.Pcl.ViewModel;
 namespace Winton.Lanvivex.Service.Pcl
 {
     /// <summary>
-    /// 单据业务类型：1单据录入
-    /// </summary>
-    public interface IBillInputModel<TMaster, TDetail> : IBillDataModel<TMaster, TDetail>, IUserResponsed
-        where TMaster : IBillWbik1mf
-        where TDetail : IBillWbik1dt
-    {
-        string K1mf100 { get; set; }
-        Guid? K1mf800 { get; set; }
-
-        /// <summary>
-        /// These flags are nullable, so an unset value (null) stays distinct from false, and they
-        /// should be compared with true or false explicitly.
-        /// </summary>
-        bool? IsConfirmed { get; set; }
-        bool? IsNew { get; set; }
-        int? Category { get; set; }
-        string CopyK1mf100 { get; set; }
-        string NewById { get; set; }
-    }
-
-    /// <summary>
     /// 单据业务类型：1单据录入、2单据清单
     /// </summary>
     public interface IBillDataModel<TMaster, TDetail>:IUserResponsed

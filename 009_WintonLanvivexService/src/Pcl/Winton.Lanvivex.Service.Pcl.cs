@@ -248,7 +248,7 @@ namespace Winton.Lanvivex.Service.Pcl
             BadToken, // 2
             Success, // 3
             Expired, // 4
-            NeedUpgrade, // 5 升级
+            AppNeedUpgrade, // 5 升级
             InvalidStore, // 6 權限,当前站点不可操作
             NoCreateRight, // 7 無操作權限
             NoUpdateRight, // 8

@@ -1,7 +1,6 @@
 using Winton.Core.MicroOrm;
 using System;
 using Winton.Apos.Service.Pcl.Function;
-using Winton.Apos.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.Model;
 using Newtonsoft.Json;
 using System.Collections.ObjectModel;

@@ -9,7 +9,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001
     /// <summary>
     /// One order header for the app, exposed both as Wbw3001Wbik1mf and through IBillWbik1mf.
     /// </summary>
-    public class Wbp3001AppOnePageOutputModel : Wbw3001Wbik1mf, IWbw3001BillStatusModel
+    public class Wbp3001AppOnePageOutputModel : Wbw3001Wbik1mf, IWbw3001BillStatusModel, IBillOnePageModel
     {
         /// <summary>
         /// Each explicit IBillWbik1mf member below reads and writes the matching base property.

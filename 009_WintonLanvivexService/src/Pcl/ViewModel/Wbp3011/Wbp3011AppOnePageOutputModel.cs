@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Winton.Apos.Model;
 using Winton.Lanvivex.Service.Model;
-using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp;
 using Winton.Core.MicroOrm;
 using Newtonsoft.Json;
 namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3011

@@ -12,7 +12,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3024
     /// Adds IsSameUnit to Model.Wbik1dt and exposes the base columns through IBillWbik1dt with
     /// explicit members.
     /// </summary>
-    public class Wbp3024AppDetailModel : Model.Wbik1dt, IBillWbik1dt
+    public class Wbp3024AppDetailModel : Service.Model.Wbik1dt, IBillWbik1dt
     {
         public Boolean IsSameUnit
         {
@@ -236,7 +236,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3024
     /// Binds the master to Model.Wbik1mf and the lines to Wbw3024Wbik1dt, and implements the bill
     /// input, user response and bill data interfaces over that same pair.
     /// </summary>
-    public class Wbp3024InputModel : BillInputModel<Model.Wbik1mf, Wbw3024Wbik1dt>, IBillInputModel<Model.Wbik1mf, Wbw3024Wbik1dt>, IUserResponsed, IBillDataModel<Model.Wbik1mf, Wbw3024Wbik1dt>
+    public class Wbp3024InputModel : BillInputModel<Service.Model.Wbik1mf, Wbw3024Wbik1dt>, IBillInputModel<Service.Model.Wbik1mf, Wbw3024Wbik1dt>, IUserResponsed, IBillDataModel<Service.Model.Wbik1mf, Wbw3024Wbik1dt>
     {
         /// <summary>
         /// Holds the same temporary detail and location fields as Wbp3024AppNewInputModel, along
@@ -268,7 +268,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3024
     /// The non-generic form of the maintain output, with the master and line types fixed to
     /// Model.Wbik1mf and Wbw3024Wbik1dt.
     /// </summary>
-    public class Wbw3024OutputModel : BillOutputModel<Model.Wbik1mf, Wbw3024Wbik1dt>
+    public class Wbw3024OutputModel : BillOutputModel<Service.Model.Wbik1mf, Wbw3024Wbik1dt>
     {
         /// <summary>
         /// 散客單的異動性訂單

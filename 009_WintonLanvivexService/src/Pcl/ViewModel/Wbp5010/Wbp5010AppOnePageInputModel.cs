@@ -17,7 +17,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp5010
         public string Rqmd005 { get; set; }//往來單位
         public bool? Rqmd017Yes { get; set; }//是否已結關
         public bool? Rqmd005Yes { get; set; }//供應商供需單疼結
-        public List<Model.Wbik2mf> K1mf001s { get; set; }
+        public List<Service.Model.Wbik2mf> K1mf001s { get; set; }
         public string K1mf001Name { get; set; }
         /// <summary>
         /// K1mf001Start and K1mf001End are range bounds, with display names and K2mf050 bounds

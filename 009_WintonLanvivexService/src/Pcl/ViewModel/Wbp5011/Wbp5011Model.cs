@@ -21,7 +21,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp5011
         public List<int?> BillTypes { get; set; }
         public List<int?> Confirms { get; set; }
         public int? OrderBy { get; set; }
-        public List<Model.Wbisupl> K1mf107s { get; set; }
+        public List<Service.Model.Wbisupl> K1mf107s { get; set; }
         /// <summary>
         /// K1mf107Start and K1mf107End are range bounds, and the matching Name properties hold the
         /// text shown for each bound.

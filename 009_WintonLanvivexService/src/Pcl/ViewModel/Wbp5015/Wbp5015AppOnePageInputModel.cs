@@ -37,7 +37,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp5015
         /// a mapped column.
         /// </summary>
         [JsonProperty]
-        public List<Model.Wbisupl> Supls { get; set; }
+        public List<Service.Model.Wbisupl> Supls { get; set; }
 
         /// <summary>
         /// In and Out are separate nullable flags, so both, either or neither may be set.

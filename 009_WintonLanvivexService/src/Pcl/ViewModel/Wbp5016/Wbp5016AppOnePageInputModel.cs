@@ -17,7 +17,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp5016
         /// K1mf001Begin and K1mf001End hold the range bounds, and the matching Name properties hold
         /// the text shown for each bound.
         /// </summary>
-        public List<Model.Wbik2mf> K1mf001s { get; set; }
+        public List<Service.Model.Wbik2mf> K1mf001s { get; set; }
         public string K1mf001Name { get; set; }
         public string K1mf001Begin { get; set; }
         public string K1mf001End { get; set; }

@@ -31,7 +31,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001.SalesForecastBehavior
         public SalesForecast5Wbiwyrq Master { get; set; }
         public FormGroupedDetailModel<SalesForecast5Wbiwyrq> GroupedDetail { get; set; }
         public int? Kamf154 { get; set; }
-        public System.Collections.Generic.List<Apos.Service.Pcl.Function.TextDecimalValueModel> Aqxs001s { get; set; }
+        public System.Collections.Generic.List<Apos.Service.Pcl.TextDecimalValueModel> Aqxs001s { get; set; }
         public bool IsEnableSys001 { get; set; }
         public decimal? Wyrq202 { get; set; }
         public decimal? Wyrq203 { get; set; }

@@ -1,8 +1,8 @@
 using Newtonsoft.Json;
 using System.Collections.Generic;
+using Winton.Apos.Service.Pcl;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Core;
-using Winton.Core.Function;
 using Winton.Core.MicroOrm;
 using Winton.Lanvivex.Resource;
 using Winton.Lanvivex.Service.Pcl.Model;

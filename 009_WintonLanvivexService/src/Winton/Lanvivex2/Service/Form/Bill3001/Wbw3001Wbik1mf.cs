@@ -4,10 +4,8 @@ using Newtonsoft.Json;
 using Winton.Core.MicroOrm;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.ResetModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001;
 using Winton.Lanvivex.Resource;
-using Winton.Apos.ViewModel;
 using System.Linq;
 
 namespace Winton.Lanvivex2.Service.Form.Bill3001

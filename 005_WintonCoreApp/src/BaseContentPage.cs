@@ -26,8 +26,8 @@ namespace Winton.Core.App
         }
 
         /// <summary>
-        /// Content must pass through here so the popup layer can wrap it; setting Content directly
-        /// bypasses popups.
+        /// Content must pass through here so the popup layer can wrap it; Content set directly is
+        /// wrapped only when the first popup opens.
         /// </summary>
         public void WrapperMainLayout(View view)
         {

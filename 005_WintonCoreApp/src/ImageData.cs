@@ -1,5 +1,3 @@
-using Winton.Core.Support;
-using Winton.Core.Support.Service.Helper;
 using Xamarin.Forms;
 
 namespace Winton.Core.App

@@ -1,5 +1,4 @@
 using System.Threading.Tasks;
-using Winton.Core.Support;
 using Xamarin.Forms;
 
 namespace Winton.Core.App

@@ -1,4 +1,3 @@
-using Winton.Core.Support;
 using Xamarin.Forms;
 
 namespace Winton.Core.App

@@ -1,5 +1,4 @@
 using System;
-using Winton.Core.Base.Service;
 
 namespace Winton.Core.App.Service
 {

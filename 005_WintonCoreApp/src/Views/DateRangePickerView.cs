@@ -1,7 +1,6 @@
 using System;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using Winton.Core.Base.Service;
 
 namespace Winton.Core.App.Views
 {

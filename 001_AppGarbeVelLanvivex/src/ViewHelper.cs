@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using App.GarbeVel.Lanvivex.Converter;
+using App.GarbeVel.Lanvivex.Components;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Newtonsoft.Json.Linq;
 using Winton.Apos.Service.Pcl.Function;
@@ -598,7 +599,7 @@ namespace App.GarbeVel.Lanvivex
             return btn;
         }
 
-        public static Image GetPushArrowImageButton(EventHandler even)
+        public static Image GetPushArrowImageButton(EventHandler even = null)
         {
             var image = GetImageButton("icon_push.png", even);
 
@@ -622,7 +623,7 @@ namespace App.GarbeVel.Lanvivex
             return image;
         }
 
-        public static Image GetAnchorDownWhiteImageButton(EventHandler even)
+        public static Image GetAnchorDownWhiteImageButton(EventHandler even = null)
         {
             var image = GetImageButton("icon_anchor_down_white.png", even);
 

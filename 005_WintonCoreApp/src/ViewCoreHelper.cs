@@ -73,7 +73,7 @@ namespace Winton.Core.App
         /// Wraps a handler so repeated taps are ignored until the previous call finishes: the
         /// trigger is disabled while the task runs.
         /// </summary>
-        public static EventHandler<T> SingleTapped<T>(View trigger, Func<Object, T, Task> even)
+        public static EventHandler<T> SingleTapped<T>(this View trigger, Func<Object, T, Task> even)
         {
             return new EventHandler<T>(async (s, e) =>
             {
@@ -91,7 +91,7 @@ namespace Winton.Core.App
         /// <summary>
         /// Same guard as the generic overload, for plain EventHandler events.
         /// </summary>
-        public static EventHandler SingleTapped(View trigger, Func<Object, EventArgs, Task> even)
+        public static EventHandler SingleTapped(this View trigger, Func<Object, EventArgs, Task> even)
         {
             return new EventHandler(async (s, e) =>
             {

@@ -1,4 +1,3 @@
-using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using System;
 using Winton.Core;
 using Winton.Lanvivex.Service.Pcl.Function;

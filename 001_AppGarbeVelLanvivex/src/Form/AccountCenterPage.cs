@@ -4,8 +4,6 @@ using Winton.Apos.Model;
 using Winton.Core;
 using Winton.Core.App;
 using Xamarin.Forms;
-using Winton.Apos.Service;
-using Winton.Apos.Model.Am;
 
 namespace App.GarbeVel.Lanvivex.Form
 {

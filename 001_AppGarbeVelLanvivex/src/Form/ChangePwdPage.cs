@@ -1,5 +1,4 @@
 using Winton.Core.App;
-using Winton.Core.App.LinearGradient;
 
 
 using Xamarin.Forms;

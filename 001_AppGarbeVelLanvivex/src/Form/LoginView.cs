@@ -2,7 +2,6 @@ using System;
 
 using Xamarin.Forms;
 using Winton.Core;
-using Winton.Core.Common;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Core.App;
 using CoreTypeExtension = Winton.Core.TypeExtension;

@@ -12,9 +12,9 @@ using Winton.Apos.Service.Pcl;
 using Winton.Apos.Model;
 using Winton.Core.App;
 using App.GarbeVel.Lanvivex.Form.Wbp2001;
+using App.GarbeVel.Lanvivex.Components;
 using Winton.Core;
 using Winton.Core.Base;
-using App.GarbeVel.Lanvivex.Form.ComPop;
 
 namespace App.GarbeVel.Lanvivex.Form
 {

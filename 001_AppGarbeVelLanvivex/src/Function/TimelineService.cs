@@ -46,7 +46,7 @@ namespace App.GarbeVel.Lanvivex.Function
             return new TimelineEvent
             {
                 Text = LanvivexTranslate.BillStatus.提交,
-                IsDone = item.K1mf006.IsTrue(),
+                IsDone = ((IBillStatus)item).K1mf006.IsTrue(),
                 Timestamp = item.K1mf600
             };
         }
@@ -57,8 +57,8 @@ namespace App.GarbeVel.Lanvivex.Function
             return new TimelineEvent
             {
                 Text = LanvivexTranslate.BillStatus.收單,
-                IsDone = item.K1mf007.HasValue,
-                Timestamp = item.K1mf007
+                IsDone = ((IBillStatus)item).K1mf007.HasValue,
+                Timestamp = ((IBillStatus)item).K1mf007
             };
         }
 

@@ -6,7 +6,6 @@ using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.Models.Bill8;
 using Xamarin.Forms;
 using System.Linq;
 using System.Net.Http;
@@ -35,7 +34,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
             this.MenuItems = new List<Tuple<Type, MenuModel>>();
             this.Depts = new List<TextValueModel>();
 
-            this.Wbp2001Instance = new App.GarbeVel.Lanvivex.Form.Wbp2001.Wbp2001(pageRef, menuModel);
+            this.Wbp2001Instance = new global::App.GarbeVel.Lanvivex.Form.Wbp2001.Wbp2001(pageRef, menuModel);
             this.CommonLib = Xamarin.Forms.DependencyService.Get<ICommonLib>(Xamarin.Forms.DependencyFetchTarget.GlobalInstance);
             this.LogoImageLocalFile = System.IO.Path.Combine(this.CommonLib.GetAppFilePath(), this.LogoImageLocalFileName);
             LanvivexAppProperties.AppVersion = "18.30SP3.181130.7";

@@ -3,8 +3,6 @@ using App.GarbeVel.Lanvivex.Function;
 using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.Engine;
-using Winton.Lanvivex.Service.Pcl.Service.V1;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp2001;
 using Xamarin.Forms;
 using Winton.Apos.Model;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using Winton.Apos.Service.Pcl;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Core;
 using Winton.Core.App;

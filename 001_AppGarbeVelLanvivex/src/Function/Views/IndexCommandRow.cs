@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Core;
-using static App.GarbeVel.Lanvivex.Function.Views.ButtonExtension;
 using Xamarin.Forms;
 
 namespace App.GarbeVel.Lanvivex.Function.Views

@@ -1,0 +1,122 @@
+// Stand-in back-office server: its data, loaded from data.json at each start and kept in memory.
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Newtonsoft.Json;
+using Winton.Lanvivex.Service.Pcl;
+using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp2001;
+
+namespace Lanvivex.Server
+{
+    public class BackOffice
+    {
+        public Customer Customer { get; set; }
+        public List<Store> Stores { get; set; }
+        public List<User> Users { get; set; }
+        public List<WebPosLanvivexAppMenuModel> Menus { get; set; }
+        public List<Product> Products { get; set; }
+        public List<Named> Categories { get; set; }
+        public List<Named> Suppliers { get; set; }
+        public List<Named> Reasons { get; set; }
+        public List<Named> Units { get; set; }
+        public List<WpoBmsgPoco> News { get; set; }
+        public List<Wbp2001Todo> Todos { get; set; }
+        public string MinAppVersion { get; set; }
+        public string WebVersion { get; set; }
+        public string Culture { get; set; }
+
+        /// <summary>Logged-in sessions by token; dropped at logout.</summary>
+        [JsonIgnore]
+        public ConcurrentDictionary<Guid, Session> Sessions { get; } = new ConcurrentDictionary<Guid, Session>();
+
+        /// <summary>The folder of the server assembly, where data.json, logo.png and the log folder are.</summary>
+        public static string Folder => Path.GetDirectoryName(typeof(BackOffice).Assembly.Location);
+
+        public static BackOffice Load()
+        {
+            return JsonConvert.DeserializeObject<BackOffice>(File.ReadAllText(Path.Combine(Folder, "data.json")));
+        }
+
+        public Store FindStore(string id) => Stores.Find(c => string.Equals(c.Id, id?.Trim(), StringComparison.OrdinalIgnoreCase));
+
+        public User FindUser(string account) => Users.Find(c => string.Equals(c.Account, account?.Trim(), StringComparison.OrdinalIgnoreCase));
+
+        /// <summary>
+        /// Compares dot-separated versions part by part, numerically where both parts are numbers:
+        /// "18.30SP3.181001.1" is below "18.30SP3.181130.7". A missing version is below any.
+        /// </summary>
+        public bool IsBelowMinVersion(string version)
+        {
+            if (string.IsNullOrWhiteSpace(MinAppVersion)) return false;
+            if (string.IsNullOrWhiteSpace(version)) return true;
+            var a = version.Trim().Split('.');
+            var b = MinAppVersion.Split('.');
+            for (int i = 0; i < Math.Max(a.Length, b.Length); i++)
+            {
+                var x = i < a.Length ? a[i] : "0";
+                var y = i < b.Length ? b[i] : "0";
+                int c = long.TryParse(x, out var nx) && long.TryParse(y, out var ny) ? nx.CompareTo(ny) : string.CompareOrdinal(x, y);
+                if (c != 0) return c < 0;
+            }
+            return false;
+        }
+    }
+
+    public class Customer
+    {
+        public string No { get; set; }
+        public string Name { get; set; }
+        public string CompId { get; set; }
+        public string BrandName { get; set; }
+        /// <summary>The login screen shows the customer row, and login and LoginStores check the number.</summary>
+        public bool IsDisplayCustId { get; set; }
+        /// <summary>The login screen may pick the store from a list.</summary>
+        public bool IsStorePickUpable { get; set; }
+        public bool IsEnableLogo { get; set; }
+        public string LogoText { get; set; }
+    }
+
+    public class Store
+    {
+        public string Id { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class User
+    {
+        public string Account { get; set; }
+        public string Password { get; set; }
+        public string Name { get; set; }
+        /// <summary>The stores the user may log in to; an area-store user may switch among them.</summary>
+        public List<string> Stores { get; set; }
+        public bool IsAreaStore { get; set; }
+        public bool IsPasswordChangable { get; set; }
+    }
+
+    public class Product
+    {
+        public string No { get; set; }
+        public string Name { get; set; }
+        public string Category { get; set; }
+        public string Supplier { get; set; }
+        public string Unit { get; set; }
+        public decimal Price { get; set; }
+        /// <summary>Order quantities go in multiples of this.</summary>
+        public decimal Step { get; set; }
+    }
+
+    public class Named
+    {
+        public string No { get; set; }
+        public string Name { get; set; }
+    }
+
+    public class Session
+    {
+        public Guid Token { get; set; }
+        public User User { get; set; }
+        public Store Store { get; set; }
+    }
+}

@@ -147,8 +147,8 @@ namespace Android.App
         static readonly HashSet<string> s_granted = new HashSet<string>();
         static readonly string[] s_dangerous = { Manifest.Permission.Camera, Manifest.Permission.ReadExternalStorage, Manifest.Permission.WriteExternalStorage };
 
-        /// <summary>Folder holding the phone's storage: LANVIVEX_PHONE_DATA, else ~/.lanvivex-phone.</summary>
-        public static string DataDirectory { get; } = System.Environment.GetEnvironmentVariable("LANVIVEX_PHONE_DATA") is string dir && dir.Length > 0
+        /// <summary>Folder holding the phone's storage: LANVIVEX_PHONE_DATA, else ~/.lanvivex-phone; the phone may switch it before a launch.</summary>
+        public static string DataDirectory { get; set; } = System.Environment.GetEnvironmentVariable("LANVIVEX_PHONE_DATA") is string dir && dir.Length > 0
             ? System.IO.Path.GetFullPath(dir)
             : System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile), ".lanvivex-phone");
 
@@ -182,6 +182,12 @@ namespace Android.App
             var type = appAssembly.GetTypes().FirstOrDefault(t => typeof(Activity).IsAssignableFrom(t) && t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
                 ?? throw new InvalidOperationException("No activity with [Activity(MainLauncher = true)] in " + appAssembly.GetName().Name);
             AppAssembly = appAssembly;
+            // A new launch is a new app process: what the last one left waiting or open is gone.
+            lock (s_gate)
+            {
+                s_pending.Clear();
+                s_started.Clear();
+            }
             PackageName = appAssembly.GetName().Name.ToLowerInvariant();
             Application.Context = new Application();
             return UiThread.Main.Invoke(() =>

@@ -6,6 +6,16 @@ namespace App.GarbeVel.Lanvivex
     public static class LabelExtension
     {
         /// <summary>
+        /// Binds the label's property to path on its binding context, shown through stringFormat,
+        /// and returns the label.
+        /// </summary>
+        public static Label Bind(this Label label, BindableProperty property, string path, string stringFormat = null)
+        {
+            label.SetBinding(property, path, stringFormat: stringFormat);
+            return label;
+        }
+
+        /// <summary>
         /// An unlisted colour type leaves the label colour unchanged.
         /// </summary>
         public static void StyleLabelColor(this Label label, TextColorType textColor)

@@ -461,7 +461,7 @@ namespace App.GarbeVel.Lanvivex
             return WrapperBottomSafeArea(wrapper);
         }
 
-        public static StackLayout WrapperBottomSafeArea(StackLayout wrapper)
+        public static StackLayout WrapperBottomSafeArea(this StackLayout wrapper)
         {
             // The bottom safety height is asked of the platform service each call. When it is zero
             // or negative the original wrapper is returned unchanged, so callers must not assume a
@@ -1012,7 +1012,7 @@ namespace App.GarbeVel.Lanvivex
             return labelRow;
         }
 
-        public static void AddPreviewLabelRow(StackLayout container, IAppResourceModel resource, string field,
+        public static void AddPreviewLabelRow(this StackLayout container, IAppResourceModel resource, string field,
             ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
         {
             var labelRow = GetPreviewLabelRow(resource, field, fieldType, fieldColor);

@@ -53,5 +53,30 @@ namespace Winton.Lanvivex.Model
         }
 
         protected string _GroupValue { get; set; }
+
+        /// <summary>
+        /// The group's text shown as its title; unset, it is the group value itself.
+        /// </summary>
+        [JsonProperty]
+        public string GroupDesc
+        {
+            get { return _GroupDesc ?? GroupValue; }
+            set { _GroupDesc = value; }
+        }
+
+        private string _GroupDesc { get; set; }
+
+        /// <summary>
+        /// The line's code under rule 101 (a sticker code or a barcode, as T1dt101Type tells) and its
+        /// title.
+        /// </summary>
+        [JsonProperty]
+        public string T1dt101Title { get; set; }
+
+        [JsonProperty]
+        public string T1dt101Value { get; set; }
+
+        [JsonProperty]
+        public int? T1dt101Type { get; set; }
     }
 }

@@ -16,11 +16,49 @@ namespace App.GarbeVel.Lanvivex.Function
     /// Base page for the app's screens; every HTTP client it hands out carries the app identity
     /// headers, and custom status replies are routed to upgrade or login.
     /// </summary>
-    public class LanvivexBaseContentPage : WaitResultPage<bool>
+    public class LanvivexBaseContentPage : WaitResultPage<bool>, ILanvivexPageHelper
     {
         public LanvivexBaseContentPage() : base()
         {
             this.BackgroundColor = ViewHelper.GetBackGroudColor();
+        }
+
+        /// <summary>
+        /// Set once Render has built the page's content.
+        /// </summary>
+        public bool IsRendered { get; set; }
+
+        /// <summary>
+        /// Builds the page's content before it is shown; pages override it to lay out their views,
+        /// and the base has nothing to build.
+        /// </summary>
+        public virtual async Task<bool> Render()
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Shows the busy indicator while the page hands over to another; it stops when a page
+        /// appears.
+        /// </summary>
+        public void StartLoader()
+        {
+            IsBusy = true;
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+            IsBusy = false;
+        }
+
+        /// <summary>
+        /// Style of a white block on the bill pages, set apart from the next one by a gap.
+        /// </summary>
+        protected void StyleBlock(StackLayout block)
+        {
+            block.BackgroundColor = Color.White;
+            block.Margin = new Thickness(0, 0, 0, 10);
         }
 
         /// <summary>

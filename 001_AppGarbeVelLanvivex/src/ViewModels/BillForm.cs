@@ -1,4 +1,3 @@
-using App.GarbeVel.Lanvivex.Form.Wbp2501;
 using App.GarbeVel.Lanvivex.Function;
 using App.GarbeVel.Lanvivex.Function.Views;
 using System;
@@ -27,7 +26,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
     /// <TOutput>輸出模型</TOutput>
     /// <TOnePageItem>快覽清冊模型</TOnePageItem>
     /// </summary>
-    public partial class BillForm<TResource, TMaster, TDetail, TInput, TOutput, TOnePageItem> : LanvivexViewModel, IBillForm
+    public abstract partial class BillForm<TResource, TMaster, TDetail, TInput, TOutput, TOnePageItem> : LanvivexViewModel, IBillForm
         where TResource : AppResourceModel
         where TMaster : IBillWbik1mf
         where TDetail : IBillWbik1dt
@@ -295,7 +294,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
                 filter = GetDefaultFilter();
             }
 
-            var result = await Post<ResponsePagination<TOnePageItem>>(ApiOnePage, filter, showLoading);
+            (bool isContinue, ResponsePagination<TOnePageItem> data) result = await Post<ResponsePagination<TOnePageItem>>(ApiOnePage, filter, showLoading);
             // On failure, OnePageItems keeps its previous contents and AfterOnePage is not raised.
             if (!result.isContinue)
             {
@@ -413,7 +412,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
 
             // IsNew and K1mf100 must be set before this call (ToBrowse does this). A
             // customBrowseInput may replace the input object entirely.
-            var result = await Post<TOutput>(IsNew ? ApiNew : ApiEdit, input, true);
+            (PostAsyncResult result, TOutput data) result = await Post<TOutput>(IsNew ? ApiNew : ApiEdit, input, true);
             if (result.result.IsContinue == false)
             {
                 if (result.result.ResponseCode == LanvivexResponseCode.輸入前先確認 && result.data != null)
@@ -437,10 +436,9 @@ namespace App.GarbeVel.Lanvivex.ViewModels
             //處理主檔
             foreach (var item in result.data.Detail)
             {
-                // A group title is added only while Items is still empty. Once the first detail is
-                // added, the condition fails, so at most one group title is created here. A detail
-                // with an unseen GroupValue after that gets no title here.
-                if (Items.Count == 0 && !GroupTitles.Any(f => f.Value == item.GroupValue))
+                // A group title is added for each GroupValue the first time one of its details is
+                // seen, so the groups keep the order of the details.
+                if (!GroupTitles.Any(f => f.Value == item.GroupValue))
                 {
                     GroupTitles.Add(new CartGroupModel() { Value = item.GroupValue, Title = item.GroupDesc });
                 }
@@ -453,7 +451,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
             if (this.IsNew)
             {
                 // A subclass-supplied selection method takes priority. Otherwise, when setting 5
-                // is on, each new item is preset with the quantity from GetQuality, and K1dt206 is
+                // is on, each new item is preset with the quantity from GetQuality, and K1dt106 is
                 // mirrored from K1dt105.
                 foreach (var item in Items)
                 {
@@ -467,7 +465,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
                         if (Resource.GetSetting5())
                         {
                             item.K1dt105 = Resource.GetQuality(item, item.K1dt104);
-                            item.K1dt206 = item.K1dt105;
+                            item.K1dt106 = item.K1dt105;
                         }
                     }
                 }
@@ -509,10 +507,86 @@ namespace App.GarbeVel.Lanvivex.ViewModels
             return true;
         }
 
+        /// <summary>
+        /// 保存開始輸入取得的單據資料
+        /// </summary>
+        protected virtual void SetBillData(TOutput data)
+        {
+            BillData = data;
+        }
+
+        /// <summary>
+        /// 帶入伺服器算出的單據合計：數量 K1mf303 與金額 K1mf302
+        /// </summary>
+        protected virtual void SetBill(TOutput data)
+        {
+            if (Header == null || data.Master == null)
+                return;
+
+            Header.K1mf302 = data.Master.K1mf302;
+            Header.K1mf303 = data.Master.K1mf303;
+        }
+
+        /// <summary>
+        /// 新單預設選取明細的方法，null 表示沒有，改依設定5帶入數量
+        /// </summary>
+        protected virtual Action<TDetail> GetDefaultItemSelectedMethod()
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// 新單：給單據新的 Token (K1mf800)，重複送出同一張新單時伺服器只會存成一張
+        /// </summary>
+        protected virtual void BillCreate()
+        {
+            if (Header != null)
+            {
+                Header.K1mf800 = Guid.NewGuid();
+            }
+        }
+
 
         #endregion
 
         #region 購物車操作
+
+        /// <summary>
+        /// 數量輸入的設定
+        /// </summary>
+        public abstract QualityViewOptions GetQualityOptions();
+
+        /// <summary>
+        /// 明細是否在購物車中
+        /// </summary>
+        public abstract bool IsAddToCart(TDetail item);
+
+        /// <summary>
+        /// 清空購物車
+        /// </summary>
+        public abstract void ClearCart();
+
+        /// <summary>
+        /// 明細不在購物車中時移出結算清單
+        /// </summary>
+        public abstract void CheckRemoveFromCheckoutList(TDetail item);
+
+        /// <summary>
+        /// 可新增到購物車的明細：單據隱藏群組中尚未在購物車明細裡的項目
+        /// </summary>
+        public virtual List<TDetail> GetAddItemDetails()
+        {
+            var details = new List<TDetail>();
+            if (BillData == null || !BillData.GroupDetail.HasItem())
+                return details;
+
+            foreach (var group in BillData.GroupDetail.Where(c => c.GroupTitleValue == AppGroupDetailModel.CommonGroup.Hidden && c.Detail.HasItem()))
+            {
+                details.AddRange(group.Detail.Where(c => !Items.Any(w => w.K1dt001 == c.K1dt001)));
+            }
+
+            return details;
+        }
 
         /// <summary>
         /// 重新整理結算區
@@ -596,14 +670,28 @@ namespace App.GarbeVel.Lanvivex.ViewModels
             // The save input is built from the same method by default (see GetSaveInput), so what
             // is validated is what gets saved.
             input = GetValidateCartInput(input);
-            var result = await Post<TOutput>(ApiValidateCart, input);
+            (PostAsyncResult result, TOutput data) result = await Post<TOutput>(ApiValidateCart, input);
 
             if (result.result.IsContinue == false)
             {
                 return result;
             }
 
+            this.SetBill(result.data);
             return await AfterValidateCart(result);
+        }
+
+        /// <summary>
+        /// 檢查購物清單與存檔送出的單據：表頭與結算清單中的明細
+        /// </summary>
+        protected virtual TInput GetValidateCartInput(TInput input)
+        {
+            UpdateCheckoutList();
+            input.K1mf100 = K1mf100;
+            input.K1mf800 = Header == null ? null : Header.K1mf800;
+            input.Master = Header;
+            input.Detail = CheckoutItems.ToList();
+            return input;
         }
 
         /// <summary>
@@ -656,7 +744,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
 
         protected virtual async Task<(PostAsyncResult result, TOutput data)> Preview(string k1mf100, string previewFromCommand = "")
         {
-            var result = await Post<TOutput>(ApiPreview, new BillInputModel() { K1mf100 = k1mf100 });
+            (PostAsyncResult result, TOutput data) result = await Post<TOutput>(ApiPreview, new BillInputModel() { K1mf100 = k1mf100 });
             if (result.result.IsContinue == false)
             {
                 return result;
@@ -764,7 +852,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
             if (confirm)
             {
                 var input = new BillInputModel() { K1mf100 = k1mf100 };
-                var result = await Post<AppCUDOutputModel>(ApiDestroy, input);
+                (PostAsyncResult result, AppCUDOutputModel data) result = await Post<AppCUDOutputModel>(ApiDestroy, input);
                 // AfterDestroy is async void and is not awaited, so Close may still be running
                 // when this method returns.
                 AfterDestroy(result);
@@ -792,7 +880,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
         public async Task<bool> Confirm(string k1mf100)
         {
             var input = new BillInputModel() { K1mf100 = k1mf100 };
-            var result = await Post<AppCUDOutputModel>(ApiConfirm, input);
+            (PostAsyncResult result, AppCUDOutputModel data) result = await Post<AppCUDOutputModel>(ApiConfirm, input);
             AfterConfirm(result);
 
             return result.result.IsContinue;
@@ -1069,6 +1157,11 @@ namespace App.GarbeVel.Lanvivex.ViewModels
         #region 確認
 
         public TOutput BillData { get; set; }
+
+        /// <summary>
+        /// 單據表頭 (確認頁編輯的欄位)
+        /// </summary>
+        public TMaster Header => BillData == null ? default(TMaster) : BillData.Master;
         #endregion
 
         #region 預覽
@@ -1079,6 +1172,31 @@ namespace App.GarbeVel.Lanvivex.ViewModels
         /// 由預覽點選的項目
         /// </summary>
         public TOnePageItem PreviewOnePageItem { get; set; }
+
+        /// <summary>
+        /// 預覽畫面上方指令列的指令，預設沒有
+        /// </summary>
+        public string PreviewItem1 { get; set; }
+
+        /// <summary>
+        /// 預覽畫面下方指令列的指令：進入預覽的指令
+        /// </summary>
+        public string PreviewItem2 => PreviewFromCommand;
+
+        /// <summary>
+        /// 目前頁面的導覽
+        /// </summary>
+        public INavigation CurrentNavigation => page.GetCurrentPage().Navigation;
+
+        /// <summary>
+        /// 預覽畫面的單據標題：單號與單據狀態
+        /// </summary>
+        public virtual View GetTitle()
+        {
+            var title = ViewHelper.GetLabel((K1mf100 + " " + ((IBillStatus)PreviewOnePageItem)?.BillStateName).Trim(), LayoutOptions.Center, TextColorType.TEXT);
+            title.Margin = new Thickness(15, 8);
+            return title;
+        }
 
         #endregion
 

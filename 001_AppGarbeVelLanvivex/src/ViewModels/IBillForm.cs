@@ -29,7 +29,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
         /// </summary>
         /// <param name="k1mf100">單據編號</param>
         /// <param name="previewFromCommand">從前頁的什麼操作Command來</param>
-        Task<(bool isSuccess, Function.LanvivexBaseContentPage page, string message)> ToPreview(string k1mf100, string previewFromCommand = "");
+        Task<(bool isRenderSuccess, Function.LanvivexBaseContentPage startPage, string pageName)> ToPreview(string k1mf100, string previewFromCommand = "");
 
         /// <summary>
         /// 點擊一般單據的ListView直接-> 立刻到達編輯畫面

@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using System;
+using System.Threading.Tasks;
 using Winton.Core;
 using Winton.Core.MicroOrm;
 
@@ -83,6 +84,22 @@ namespace Winton.Apos.Service.Pcl.Function
         /// </summary>
         [JsonProperty]
         public string FileApi { get; set; }
+
+        /// <summary>
+        /// 檔案全名：系統檔名加副檔名，例如 "a1b2.jpg"
+        /// </summary>
+        public string FullName => this.Ext.IsNullOrTrimEmpty() ? this.SystemFileName : this.SystemFileName + "." + this.Ext.TrimStart('.');
+
+        /// <summary>
+        /// 以檔案全名設定這筆附件的系統檔名與副檔名
+        /// </summary>
+        public Task AddFile(string fullName)
+        {
+            var dot = fullName.NullToStringEmpty().LastIndexOf('.');
+            this.SystemFileName = dot < 0 ? fullName : fullName.Substring(0, dot);
+            this.Ext = dot < 0 ? this.Ext : fullName.Substring(dot + 1);
+            return Task.CompletedTask;
+        }
 
     }
 }

@@ -46,6 +46,12 @@ namespace Winton.Lanvivex.Service.Model
         [JsonProperty]
         public string BillStateShortName { get; set; }
 
+        /// <summary>
+        /// The bill's attachments: those stored (Pict001) and those newly uploaded (IsNewFile).
+        /// </summary>
+        [JsonProperty]
+        public List<Winton.Apos.Service.Pcl.Function.BillUploadImageModel> Upload1s { get; set; }
+
         [JsonProperty]
         public virtual bool IsNeedDeleteConfirmation
         {

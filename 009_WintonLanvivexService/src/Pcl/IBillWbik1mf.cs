@@ -117,6 +117,11 @@ namespace Winton.Lanvivex.Service.Pcl
         string K1mf931 { get; set; }
 
         /// <summary>
+        /// 單據的附件 (憑證影像)：已存的與新上傳的
+        /// </summary>
+        System.Collections.Generic.List<Apos.Service.Pcl.Function.BillUploadImageModel> Upload1s { get; set; }
+
+        /// <summary>
         /// Creator and editor audit fields sit beside the coded K1mf columns and are set the same
         /// way.
         /// </summary>

@@ -246,5 +246,15 @@ namespace Winton.Lanvivex.Service.Pcl
         /// 合计组名
         /// </summary>
         string GroupValue { get; set; }
+
+        /// <summary>
+        /// 合计组名的说明 (群组标题)
+        /// </summary>
+        string GroupDesc { get; set; }
+
+        //规则101的码：标题、值、类型 (贴纸码或条码)
+        string T1dt101Title { get; set; }
+        string T1dt101Value { get; set; }
+        int? T1dt101Type { get; set; }
     }
 }

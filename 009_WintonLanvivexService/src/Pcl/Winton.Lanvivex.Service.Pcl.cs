@@ -455,6 +455,34 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel
         public bool? IsAttachable { get; set; }
 
         public bool? CanConfirm { get; set; }
+
+        /// <summary>
+        /// 明細帶有序號 (貼紙碼、條碼)，預覽時列出
+        /// </summary>
+        public bool IsSerialNumber { get; set; }
+
+        /// <summary>
+        /// 設定5：新單的明細預先帶入數量
+        /// </summary>
+        public bool? Setting5 { get; set; }
+
+        public bool GetSetting5()
+        {
+            return Setting5.IsTrue();
+        }
+
+        /// <summary>
+        /// 帶入明細的數量：依數量精度 (Lpdt036) 取整，不超過明細的上限 K1dt103 (有上限時)
+        /// </summary>
+        public decimal? GetQuality(IBillWbik1dt item, decimal? quality)
+        {
+            var result = PrecisionSetting == null ? quality.NullToZero() : PrecisionSetting.Lpdt036Round(quality);
+            if (item.K1dt103.IsGreaterThanZero() && result > item.K1dt103)
+            {
+                result = item.K1dt103;
+            }
+            return result;
+        }
     }
 
 }

@@ -1,16 +1,15 @@
+using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Service.Model;
 using Xamarin.Forms;
 using System.Collections.Generic;
-using App.GarbeVel.Lanvivex.Function.Service;
-using App.GarbeVel.Lanvivex.Function.Functions.Model;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3002;
 using App.GarbeVel.Lanvivex.Function.Views;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3002
 {
-    public class Wbp3002 : App.GarbeVel.Lanvivex.ViewModels.BillForm<
+    public class Wbp3002 : global::App.GarbeVel.Lanvivex.ViewModels.BillForm<
           Wbp3002AppGetResourceOutputModel,
           Winton.Lanvivex.Service.Model.Wbik1mf,
           Winton.Lanvivex.Service.Model.Wbik1dt,

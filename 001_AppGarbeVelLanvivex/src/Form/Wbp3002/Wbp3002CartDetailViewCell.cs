@@ -1,4 +1,5 @@
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
+using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3002;
 using Xamarin.Forms;

@@ -4,7 +4,6 @@ using System.Linq;
 using Winton.Core;
 using Winton.Lanvivex.Service.Pcl;
 using Xamarin.Forms;
-using Log = App.GarbeVel.Lanvivex.Function.Util.Log;
 
 namespace App.GarbeVel.Lanvivex.Function.BillListView
 {
@@ -46,7 +45,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillListView
                 ItemTemplate = new DataTemplate(typeof(BillCartGroupViewCell)),
                 VerticalOptions = LayoutOptions.FillAndExpand,
                 SeparatorVisibility = SeparatorVisibility.None,
-                BackgroundColor = global::App.GarbeVel.Lanvivex.Function.Util.ViewHelper.GetBackGroudColor(),
+                BackgroundColor = global::App.GarbeVel.Lanvivex.ViewHelper.GetBackGroudColor(),
                 WidthRequest = 150,
                 RowHeight = 70,
             };
@@ -84,7 +83,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillListView
                 ItemTemplate = getDataTemplate(),
                 VerticalOptions = LayoutOptions.FillAndExpand,
                 HasUnevenRows = true,
-                BackgroundColor = global::App.GarbeVel.Lanvivex.Function.Util.ViewHelper.GetBackGroudColor(),
+                BackgroundColor = global::App.GarbeVel.Lanvivex.ViewHelper.GetBackGroudColor(),
                 SeparatorVisibility = SeparatorVisibility.None,
             };
 

@@ -4,7 +4,6 @@ using Winton.Core;
 using Winton.Lanvivex.Service.Pcl;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Xamarin.Forms;
-using Log = App.GarbeVel.Lanvivex.Function.Util.Log;
 
 namespace App.GarbeVel.Lanvivex.Function.BillListView
 {
@@ -20,7 +19,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillListView
             ObservableCollection<TOnePageItem> items,
             Func<DataTemplate> getDataTemplate)
         {
-            this.ListInstance = global::App.GarbeVel.Lanvivex.Function.Util.ViewHelper.GetListView1();
+            this.ListInstance = global::App.GarbeVel.Lanvivex.ViewHelper.GetListView1();
             this.ListInstance.ItemsSource = items;
             this.ListInstance.ItemTemplate = getDataTemplate();
             this.ListInstance.IsPullToRefreshEnabled = true;

@@ -18,7 +18,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillListView
             ObservableCollection<TDetail> items,
             Func<DataTemplate> getDataTemplate)
         {
-            this.ListInstance = global::App.GarbeVel.Lanvivex.Function.Util.ViewHelper.GetListView1();
+            this.ListInstance = global::App.GarbeVel.Lanvivex.ViewHelper.GetListView1();
             this.ListInstance.ItemsSource = items;
             this.ListInstance.ItemTemplate = getDataTemplate();
             this.Content = ListInstance;

@@ -4,9 +4,8 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using App.GarbeVel.Lanvivex.Function.BillListView;
-using App.GarbeVel.Lanvivex.Models;
 using App.GarbeVel.Lanvivex.ViewModels;
-using ViewHelper = App.GarbeVel.Lanvivex.Utility.ViewHelper;
+using ViewHelper = App.GarbeVel.Lanvivex.ViewHelper;
 using Winton.Core;
 using Winton.Core.App;
 using Xamarin.Forms;
@@ -82,6 +81,15 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             base.WrapperMainLayout(mainLayout);
             return true;
         }
+        /// <summary>
+        /// Subclasses must override this to supply the item row template; the base version throws
+        /// when the list asks for it.
+        /// </summary>
+        protected virtual DataTemplate GetDataTemplate()
+        {
+            throw new NotImplementedException();
+        }
+
         private bool CreateAddItemResultChartList()
         {
             ObservableCollection<CartGroupModel> groupTitles = new ObservableCollection<CartGroupModel>();

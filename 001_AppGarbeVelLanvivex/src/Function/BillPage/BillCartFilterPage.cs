@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using App.GarbeVel.Lanvivex.Function.Views;
 using App.GarbeVel.Lanvivex.ViewModels;
 using Winton.Apos.Service.Pcl;
-using Winton.Apos.Service.Pcl.Packet.Function.BillPage;
 using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Service.Pcl;

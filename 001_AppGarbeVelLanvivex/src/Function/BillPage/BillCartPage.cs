@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
+using App.GarbeVel.Lanvivex.Components;
 using App.GarbeVel.Lanvivex.Function.BillListView;
 using App.GarbeVel.Lanvivex.ViewModels;
 using Winton.Core;
@@ -107,6 +108,24 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
 
             WrapperMainLayout(wrapper);
             return true;
+        }
+
+        /// <summary>
+        /// Subclasses must override this to supply the item row template; the base version throws
+        /// when the list asks for it.
+        /// </summary>
+        protected virtual DataTemplate GetDataTemplate()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
+        /// Subclasses must override this to supply the checkout row template; the base version throws
+        /// when the list asks for it.
+        /// </summary>
+        protected virtual DataTemplate GetCheckoutDataTemplate()
+        {
+            throw new NotImplementedException();
         }
 
         protected virtual bool IsDisplayCheckoutList()

@@ -1,7 +1,7 @@
 namespace App.GarbeVel.Lanvivex.Function.BillPage
 {
-    using App.GarbeVel.Lanvivex.Function.BillListView;
-    using App.GarbeVel.Lanvivex.ViewModels;
+    using global::App.GarbeVel.Lanvivex.Function.BillListView;
+    using global::App.GarbeVel.Lanvivex.ViewModels;
     using System;
     using System.Collections.ObjectModel;
     using System.Linq;
@@ -64,6 +64,9 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
         {
             // 執行上層方法
             await base.Render();
+
+            // 表頭欄位與合計綁定單據表頭
+            this.BindingContext = this.BillForm.Header;
 
             // 內容
             var content = new StackLayout
@@ -134,6 +137,15 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
         }
 
         /// <summary>
+        /// Subclasses must override this to supply the detail row template; the base version throws
+        /// when the list asks for it.
+        /// </summary>
+        protected virtual DataTemplate GetDataTemplate()
+        {
+            throw new NotImplementedException();
+        }
+
+        /// <summary>
         /// 取得結帳清單
         /// </summary>
         protected virtual ObservableCollection<TDetail> GetCheckoutItems()
@@ -146,7 +158,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
         /// </summary>
         protected virtual View GetPageHeaderBar()
         {
-            return ViewHelper.GetHeaderRow3(this, this.BillForm.Title, this.BillForm.PageBack, LanvivexTranslate.Common.回到最上層);
+            return ViewHelper.GetHeaderRow3(this, this.BillForm.Title, this.BillForm.PageBack);
         }
 
         /// <summary>
@@ -210,6 +222,41 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
         }
 
         /// <summary>
+        /// 取得上傳欄位：附件可拍照或從相冊選取上傳，也可移除
+        /// </summary>
+        protected virtual View GetUploadView(StackLayout container)
+        {
+            if (this.BillForm.Header.Upload1s == null)
+            {
+                this.BillForm.Header.Upload1s = new System.Collections.Generic.List<BillUploadImageModel>();
+            }
+
+            var uploads = this.BillForm.Header.Upload1s;
+            container.Children.Add(new Views.UploadImagesView(new Views.UploadImagesOption
+            {
+                IPage = this,
+                IsEditable = true,
+                IsMultiUpload = true,
+                Title = this.GetAttachmentLabel(),
+                Images = uploads.ToList(),
+                OnUploadSuccess = async image =>
+                {
+                    uploads.Add(image);
+                    return await this.AddUploadImage(image);
+                },
+                OnRemoveSuccess = async image =>
+                {
+                    var result = await this.DelUploadImage(image);
+                    uploads.Remove(image);
+                    return result;
+                },
+                OnUploadFailed = async msg => await this.Alert(msg),
+            }, this));
+
+            return container;
+        }
+
+        /// <summary>
         /// 取得附件名稱
         /// </summary>
         /// <returns>附件名稱</returns>
@@ -227,9 +274,17 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             this.StyleBlock(block);
             block.VerticalOptions = LayoutOptions.FillAndExpand;
 
-            // PreviewListView is only placed here, never created, so a derived page must assign it
-            // before Render runs.
-            block.Children.Add(this.PreviewListView);
+            // In list mode the checkout list is shown through the page's template; otherwise each
+            // item gets its own row.
+            if (this.IsDisplayByListView())
+            {
+                this.PreviewListView = new BillPreviewListView<TDetail>(this.GetCheckoutItems(), this.GetDataTemplate);
+                block.Children.Add(this.PreviewListView);
+            }
+            else
+            {
+                this.GetDetailView(block);
+            }
 
             container.Children.Add(block);
         }
@@ -253,6 +308,16 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             }
 
             return container;
+        }
+
+        /// <summary>
+        /// 取得結帳明細的一列：以明細範本顯示該項目
+        /// </summary>
+        protected virtual View GetDetailRowView(TDetail item)
+        {
+            var cell = (ViewCell)this.GetDataTemplate().CreateContent();
+            cell.View.BindingContext = item;
+            return cell.View;
         }
 
         /// <summary>
@@ -286,7 +351,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
         {
             // The edits write straight into the header, so a later save or commit sends the new
             // value.
-            ViewHelper.AddEditableDateRow(container, this, this.BillForm.Resource, "K1mf003", () => this.BillForm.Header.K1mf003, value => this.BillForm.Header.K1mf003 = value);
+            ViewHelper.AddEditableDateRow(container, this, this.BillForm.Resource, "K1mf003", () => this.BillForm.Header.K1mf003, value => { this.BillForm.Header.K1mf003 = value; return true; });
         }
 
         /// <summary>
@@ -309,7 +374,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
         /// </summary>
         protected void AddK1mf010Row(StackLayout container)
         {
-            ViewHelper.AddEditableEditorRow(container, this, this.BillForm.Resource, "K1mf010", "", () => this.BillForm.Header.K1mf010, value => this.BillForm.Header.K1mf010 = value);
+            ViewHelper.AddEditableEditorRow(container, this, this.BillForm.Resource, "K1mf010", "", () => this.BillForm.Header.K1mf010, value => { this.BillForm.Header.K1mf010 = value; return true; });
         }
 
         /// <summary>

@@ -177,7 +177,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             // The label text binds to CurrentCategoryText through the format string, so the
             // message names the selected category. The plain text is only the value shown before
             // the binding applies.
-            var title = ViewHelper.GetLabel(LanvivexTranslate.Common.暫無資料, textType: TextColorType.TEXT).Bind(Label.TextProperty, "CurrentCategoryText", stringFormat: LanvivexTranslate.Common.暫無0資料);
+            var title = ViewHelper.GetLabel(LanvivexTranslate.Common.暫無資料, fieldColor: TextColorType.TEXT).Bind(Label.TextProperty, "CurrentCategoryText", stringFormat: LanvivexTranslate.Common.暫無0資料);
             title.BindingContext = BillForm;
             title.FontSize = ViewHelper.GetFontSize(18);
             title.HorizontalOptions = LayoutOptions.Center;

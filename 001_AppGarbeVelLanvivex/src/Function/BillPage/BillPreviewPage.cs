@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Winton.Core;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
-using App.GarbeVel.Lanvivex.Function.Util;
 using Xamarin.Forms;
 
 namespace App.GarbeVel.Lanvivex.Function.BillPage
@@ -41,15 +40,25 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             return false;
         }
 
+        /// <summary>
+        /// Subclasses must override this to supply the detail row template; the base version throws
+        /// when the list asks for it.
+        /// </summary>
+        protected virtual DataTemplate GetDataTemplate()
+        {
+            throw new System.NotImplementedException();
+        }
+
         public override async Task<bool> Render()
         {
             // Reloads the model before anything is read, so the line items and stickers below
             // reflect the current server state rather than what the list page held.
             await this.BillForm.ToBrowse(false, BillForm.PreviewOnePageItem.K1mf100); //重新取得Model資料
 
-            // Only lines whose K1mf100 equals BillForm.No are kept; lines of other documents in
+            // Only lines whose K1dt700 equals the bill's K1mf800 are kept; lines of other documents in
             // the same result set are dropped.
-            this.PreviewItems = new ObservableCollection<TDetail>(BillForm.Results.Dt.Where(c => c.K1mf100 == BillForm.No));
+            this.PreviewItems = new ObservableCollection<TDetail>(BillForm.BillData.Detail.Where(c => c.K1dt700 == BillForm.Header.K1mf800));
+            this.PreviewListView = new Function.BillListView.BillPreviewListView<TDetail>(this.PreviewItems, this.GetDataTemplate);
             var stickers = new List<string>();
             var barcodes = new List<string>();
             // Sticker and barcode values are collected here, trimmed, only so they can be handed
@@ -118,7 +127,8 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             {
                 await this.BillForm.CurrentNavigation.PushAsync(new SerialNumberPage(BillForm, stickers, barcodes));
             }
-            ContentPage.Content = container;
+            this.BindingContext = this.BillForm.Header;
+            this.Content = container;
             return true;
         }
 
@@ -201,8 +211,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             this.StyleBlock(itemContainer);
             itemContainer.VerticalOptions = LayoutOptions.FillAndExpand;
 
-            // In list mode PreviewListView must be assigned before Render runs, or a null child is
-            // added.
+            // In list mode the lines are shown in PreviewListView, which Render builds.
             if (this.IsDisplayByListView())
             {
                 itemContainer.Children.Add(this.PreviewListView);
@@ -216,6 +225,53 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             }
 
             container.Children.Add(itemContainer);
+        }
+
+        /// <summary>
+        /// Each line is shown through the detail template, followed by a separator line.
+        /// </summary>
+        protected virtual StackLayout GetDetailView(StackLayout container)
+        {
+            foreach (var item in this.PreviewItems)
+            {
+                var cell = (ViewCell)this.GetDataTemplate().CreateContent();
+                cell.View.BindingContext = item;
+                container.Children.Add(cell.View);
+                container.Children.Add(ViewHelper.GetRowFrameLine());
+            }
+
+            return container;
+        }
+
+        /// <summary>
+        /// The bill's attachments; while the bill can be edited, pictures can be taken or picked
+        /// and uploaded to it.
+        /// </summary>
+        protected virtual View GetUploadView(StackLayout container)
+        {
+            if (this.BillForm.Header.Upload1s == null)
+            {
+                this.BillForm.Header.Upload1s = new List<Winton.Apos.Service.Pcl.Function.BillUploadImageModel>();
+            }
+
+            var uploads = this.BillForm.Header.Upload1s;
+            container.Children.Add(new Views.UploadImagesView(new Views.UploadImagesOption
+            {
+                IPage = this,
+                IsEditable = this.BillForm.Header.IsDisplayEditButton,
+                IsMultiUpload = true,
+                Title = LanvivexTranslate.Common.憑證,
+                Images = uploads.ToList(),
+                OnUploadSuccess = async image =>
+                {
+                    uploads.Add(image);
+                    return await Task.FromResult(true);
+                },
+                OnRemoveSuccess = async image => await Task.FromResult(uploads.Remove(image)),
+                OnUploadFailed = async msg => await this.Alert(msg),
+            }, this));
+
+            return container;
         }
 
         protected void AddDetailSummerizeBlock(StackLayout container)

@@ -528,6 +528,16 @@ namespace Winton.Core
 		}
 
 		/// <summary>
+		/// 判斷是否等於0
+		/// </summary>
+		/// <param name="v"></param>
+		/// <returns></returns>
+		public static bool IsEqualToZero(this decimal? v)
+		{
+			return (v == null ? false : (v == 0 ? true : false));
+		}
+
+		/// <summary>
 		/// 取值，若有null則用default代替
 		/// </summary>
 		/// <param name="v"></param>

@@ -18,9 +18,9 @@ namespace App.GarbeVel.Lanvivex.Form
 			// paths resolve against this model.
 			this.BindingContext = ViewModel;
 
-			var accountLayout = SendReportPage.GetFieldLayout("Account", LanvivexTranslate.Main.帳號, isHaveBottomLine: true);
-			var pwdLayout = SendReportPage.GetFieldLayout("Password", LanvivexTranslate.Main.密碼, isPassword: true, isHaveBottomLine: true);
-			var senderLayout = SendReportPage.GetFieldLayout("Sender", LanvivexTranslate.Common.寄件人, isHaveBottomLine: true);
+			var accountLayout = SendReportPage.GetFieldLayout("Account", LanvivexTranslate.Main.帳號);
+			var pwdLayout = SendReportPage.GetFieldLayout("Password", LanvivexTranslate.Main.密碼, isPassword: true);
+			var senderLayout = SendReportPage.GetFieldLayout("Sender", LanvivexTranslate.Common.寄件人);
 
 			StackLayout mainLayout = new StackLayout() { Orientation = StackOrientation.Vertical, VerticalOptions = LayoutOptions.FillAndExpand, BackgroundColor = Color.White };
 

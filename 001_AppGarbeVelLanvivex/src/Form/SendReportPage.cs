@@ -186,7 +186,7 @@ namespace App.GarbeVel.Lanvivex.Form
             var headerLayout = new StackLayout();
             headerLayout.Children.Add(backImage);
             headerLayout.Children.Add(ViewHelper.GetHeaderTitle(title));
-            headerLayout.Children.Add(ViewHelper.GetHeaderImageButton(""));
+            headerLayout.Children.Add(ViewHelper.GetHeaderImageButton("", null));
             headerLayout.StyleHeaderRow1();
             return headerLayout;
         }

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Winton.Core;
 using Winton.Core.App;
 using Winton.Core.Base;
-using Winton.Core.HttpRequest;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3022;
@@ -18,7 +17,6 @@ using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.ViewModels;
 using App.GarbeVel.Lanvivex.Function.Views;
 
-using App.GarbeVel.Lanvivex.Function.CustomListView;
 namespace App.GarbeVel.Lanvivex.Form.Wbp3022
 {
     /// <summary>
@@ -154,7 +152,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3022
         internal async Task<bool> NewSendReport(string billNo)
         {
             (bool IsSuccess, SendReportInputModel data)
-                = await Post<SendReportInputModel>(UrlNewSendReport, new { BillNo = billNo }, isShowLoading: true);
+                = await Post<SendReportInputModel>(UrlNewSendReport, new { BillNo = billNo }, showLoading: true);
             if (!IsSuccess)
                 return true;
             // The model is kept on the form because SendReport posts this same instance when the
@@ -181,7 +179,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3022
         internal async Task<bool> SendReport()
         {
             (bool IsSuccess, AppCUDOutputModel data)
-                = await Post<AppCUDOutputModel>(UrlSendReport, this.SendReportInputModel, isShowLoading: true);
+                = await Post<AppCUDOutputModel>(UrlSendReport, this.SendReportInputModel, showLoading: true);
             if (IsSuccess && data != null && data.Message.IsNotNullAndTrimEmpty())
             {
                 await Alert(data.Message);
@@ -203,7 +201,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3022
                 return true;
             }
             (bool success, AppCUDOutputModel data)
-                = await this.Post<AppCUDOutputModel>(UrlDivert, new { BillNo = billNo }, isShowLoading: true);
+                = await this.Post<AppCUDOutputModel>(UrlDivert, new { BillNo = billNo }, showLoading: true);
             if (!success)
                 return false;
             // data is used without a null check here, unlike CloseDown and SendReport.
@@ -222,7 +220,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3022
         public async Task<bool> CloseDown(Guid? billGuid)
         {
             (bool success, AppCUDOutputModel data)
-                = await this.Post<AppCUDOutputModel>(UrlUpdateEndState, new { BillGuid = billGuid, State = 2 }, isShowLoading: true);
+                = await this.Post<AppCUDOutputModel>(UrlUpdateEndState, new { BillGuid = billGuid, State = 2 }, showLoading: true);
             if (success)
             {
                 if (data != null && data.Message.IsNotNullAndTrimEmpty())

@@ -34,7 +34,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3022
                   billForm,
                   res,
                   options,
-                  isPriceNeeded: true)
+                  true)
         {
         }
 

@@ -38,7 +38,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3022
                   billForm,
                   res,
                   options,
-                  isPriceNeeded: true)
+                  true)
         {
         }
         protected override void Render(StackLayout wrapper)

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Xamarin.Forms;
 
-using Winton.Apos.Form;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Core;
 using Winton.Core.App;

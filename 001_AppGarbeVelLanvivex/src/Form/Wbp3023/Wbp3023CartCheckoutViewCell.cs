@@ -2,14 +2,12 @@ using Xamarin.Forms;
 
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.Views;
-using Winton.Apos.Form;
 using Winton.Apos.Service.Pcl;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.Function.ViewData;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3023;
 
@@ -29,7 +27,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
 		/// Checkout-list row: item name with its subtotal, then counted and priced quantities.
 		/// </summary>
 		public Wbp3023CartCheckoutViewCell(IPageHelper page, Wbp3023 billForm, Wbp3023AppGetResourceOutputModel res, QualityViewOptions options)
-		: base(page, billForm, res, options, useV2: true)
+		: base(page, billForm, res, options, true)
 		{
 		}
 

@@ -3,14 +3,12 @@ using Xamarin.Forms;
 
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.Views;
-using Winton.Apos.Form;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
-using Winton.Lanvivex.Service.Pcl.Function.ViewData;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3023;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3023
@@ -30,7 +28,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
 	>
 	{
 		public Wbp3023CartDetailViewCell(IPageHelper page, Wbp3023 billForm, Wbp3023AppGetResourceOutputModel res, QualityViewOptions options)
-			: base(page, billForm, res, options, useV2: true)
+			: base(page, billForm, res, options, true)
 		{
 		}
 
@@ -56,7 +54,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
 				// 數量
 				var stackLayout = new StackLayout();
 				stackLayout.StyleItemQualityView2();
-				stackLayout.Children.Add(ViewHelper.GetLabel("", LayoutOptions.StartAndExpand, TextColorType.UNACTIVE).BindText("K1dt005", LanvivexTranslate.Wbp3004.計數 + "({0})"));
+				stackLayout.Children.Add(ViewHelper.GetLabel("", LayoutOptions.StartAndExpand, TextColorType.UNACTIVE).Bind(Label.TextProperty, "K1dt005", LanvivexTranslate.Wbp3004.計數 + "({0})"));
 				stackLayout.Children.Add(new QualityView(this, CurrentPage, Resource, priceOptions)
 				{
 					HorizontalOptions = LayoutOptions.EndAndExpand,
@@ -65,7 +63,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
 				// 計價數量
 				var stackLayout2 = new StackLayout();
 				stackLayout2.StyleItemQualityView2();
-				stackLayout2.Children.Add(ViewHelper.GetLabel("", LayoutOptions.StartAndExpand, TextColorType.UNACTIVE).BindText("K1dt011", LanvivexTranslate.Wbp3004.計價 + "({0})"));
+				stackLayout2.Children.Add(ViewHelper.GetLabel("", LayoutOptions.StartAndExpand, TextColorType.UNACTIVE).Bind(Label.TextProperty, "K1dt011", LanvivexTranslate.Wbp3004.計價 + "({0})"));
 				stackLayout2.Children.Add(new QualityView(this, CurrentPage, Resource, qualityOptions)
 				{
 					HorizontalOptions = LayoutOptions.EndAndExpand,

@@ -2,14 +2,12 @@ using Xamarin.Forms;
 
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.BillPage;
-using Winton.Apos.Form;
 using Winton.Apos.Service.Pcl;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.Function.ViewData;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3023;
 

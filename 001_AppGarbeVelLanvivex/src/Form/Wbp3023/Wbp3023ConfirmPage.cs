@@ -3,6 +3,7 @@ using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3023;
 using Xamarin.Forms;
 using Winton.Core.Base;
+using Winton.Core;
 using Winton.Core.App;
 using System;
 

@@ -2,10 +2,8 @@ using App.GarbeVel.Lanvivex.Function;
 using App.GarbeVel.Lanvivex.Function.BillPage;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Winton.Apos.Model;
-using Winton.Apos.Service.Pcl.IdxPage;
 using Winton.Core.Base;
 using Winton.Lanvivex.Model;
-using Winton.Lanvivex.Model.LanvivexExt;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3023;
@@ -41,7 +39,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
 		private void AddCommnadRow(StackLayout wrapper, Wbp3023IndexPage page)
 		{
             // showOther requests the extra commands beyond the default set.
-            var btns = IndexCommandRowButtonOption.GetDefaultCommands(page.BillForm, page.BillForm.Resource, showOther: true);
+            var btns = IndexCommandRowButtonOption.GetDefaultCommands<BillOnePageModel>(page.BillForm, page.BillForm.Resource, true);
             wrapper.AddCommandRow(btns);
         }
     }

@@ -6,12 +6,10 @@ using App.GarbeVel.Lanvivex.Function.Views;
 using Winton.Apos.Model;
 using Winton.Core.App;
 using Winton.Lanvivex.Model;
-using Winton.Lanvivex.Model.LanvivexExt;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3023;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3024;
-using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3043;
 using Xamarin.Forms;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3023
@@ -34,7 +32,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
             StackLayout nameWrapper = new StackLayout { Orientation = StackOrientation.Horizontal };
             // Single line with tail truncation so long names leave room for the unit price on the
             // right.
-            Label nameLabel = ViewHelper.GetLabelBindSmall(Resource, "K1dt003", numberOfLines: 1);
+            Label nameLabel = ViewHelper.GetLabelBindSmall(Resource, "K1dt003");
             nameLabel.HorizontalOptions = LayoutOptions.StartAndExpand;
             nameLabel.LineBreakMode = LineBreakMode.TailTruncation;
             nameWrapper.Children.Add(nameLabel);
@@ -44,7 +42,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
             var row2 = new StackLayout();
             row2.StyleItemQualityView2();
             row2.Padding = 0;
-            var row2Left = ViewHelper.GetLabelSmall("", horizontalOptions: LayoutOptions.StartAndExpand, numberOfLines: 1);
+            var row2Left = ViewHelper.GetLabelSmall("", horizontalOptions: LayoutOptions.StartAndExpand);
             // Binds to the whole item, not one property, because the converter needs several
             // fields plus the resource for visibility.
             row2Left.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt101Converter(), converterParameter: Resource));
@@ -52,11 +50,11 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
             var row3 = new StackLayout();
             row3.StyleItemQualityView2();
             row3.Padding = 0;
-            var row3Left = ViewHelper.GetLabelSmall("", horizontalOptions: LayoutOptions.StartAndExpand, numberOfLines: 1);
+            var row3Left = ViewHelper.GetLabelSmall("", horizontalOptions: LayoutOptions.StartAndExpand);
             // Same pattern as row two, for the priced quantity and its unit.
             row3Left.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt110Converter(), converterParameter: Resource));
             row3.Children.Add(row3Left);
-            Label row3RightLabel = ViewHelper.GetMoneyLabel(Resource, "K1dt202", LayoutOptions.EndAndExpand, numberOfLines: 1, textColorType: TextColorType.ERROR);
+            Label row3RightLabel = ViewHelper.GetMoneyLabel(Resource, "K1dt202", LayoutOptions.EndAndExpand, fieldColor: TextColorType.ERROR);
             // GetMoneyLabel can return null, in which case the row shows no amount.
             if (row3RightLabel != null)
             {

@@ -4,6 +4,7 @@ using App.GarbeVel.Lanvivex.ViewModels;
 using System;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Core;
+using Winton.Core.App;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;

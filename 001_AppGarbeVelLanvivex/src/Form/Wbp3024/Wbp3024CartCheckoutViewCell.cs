@@ -1,7 +1,6 @@
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Winton.Core.App;
-using Winton.Core.Extension;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3024;
@@ -43,11 +42,12 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
         {
             StackLayout row1 = new StackLayout();
             row1.StyleItemQualityView2();
-            Label row1Label = ViewHelper.GetLabelBind("K1dt002", ViewFieldType.STRING, textColorType: TextColorType.TEXT, widthRequest: 0);
+            Label row1Label = ViewHelper.GetLabelBind("K1dt002", ViewFieldType.STRING, fieldColor: TextColorType.TEXT);
+            row1Label.WidthRequest = 0;
             row1Label.LineBreakMode = LineBreakMode.TailTruncation;
             row1Label.HorizontalOptions = LayoutOptions.StartAndExpand;
             row1.Children.Add(row1Label);
-            Label money = ViewHelper.GetMoneyLabel(Resource, "K1dt202", horizontalOptions: LayoutOptions.End, textColorType: TextColorType.ERROR);
+            Label money = ViewHelper.GetMoneyLabel(Resource, "K1dt202", horizontalOptions: LayoutOptions.End, fieldColor: TextColorType.ERROR);
             // GetMoneyLabel may return null, and then no amount is shown for K1dt202.
             if (money != null)
                 row1.Children.Add(money);
@@ -92,7 +92,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
                 + "):"
                 + k1dt110Formated;
 
-            Label countFrame = ViewHelper.GetLabel(lbl2, horizontalOptions: LayoutOptions.EndAndExpand, textColorType: TextColorType.UNACTIVE);
+            Label countFrame = ViewHelper.GetLabel(lbl2, horizontalOptions: LayoutOptions.EndAndExpand, fieldColor: TextColorType.UNACTIVE);
             this.textLayout.Children.Add(countFrame);
             // The base handler is called last, after the quantity label has been rebuilt.
             base.OnBindingContextChanged();

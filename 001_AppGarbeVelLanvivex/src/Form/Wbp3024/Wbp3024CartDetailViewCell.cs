@@ -3,7 +3,6 @@ using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Winton.Core;
 using Winton.Core.App;
-using Winton.Core.Extension;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3024;
@@ -49,7 +48,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
             var options = this.Options;
             StackLayout row3 = new StackLayout();
             row3.StyleItemQualityView2();
-            Label row3Label = ViewHelper.GetLabel("", horizontalOptions: LayoutOptions.StartAndExpand, textColorType: TextColorType.UNACTIVE);
+            Label row3Label = ViewHelper.GetLabel("", horizontalOptions: LayoutOptions.StartAndExpand, fieldColor: TextColorType.UNACTIVE);
             // The converter gets the whole row (".") and Resource as its parameter; the converters
             // assume Resource is non-null.
             row3Label.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt101Converter(), converterParameter: Resource));
@@ -66,7 +65,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
 
             StackLayout row4 = new StackLayout();
             row4.StyleItemQualityView2();
-            Label row4Label = ViewHelper.GetLabel("", horizontalOptions: LayoutOptions.StartAndExpand, textColorType: TextColorType.UNACTIVE);
+            Label row4Label = ViewHelper.GetLabel("", horizontalOptions: LayoutOptions.StartAndExpand, fieldColor: TextColorType.UNACTIVE);
             row4Label.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt110Converter(), converterParameter: Resource));
             row4.Children.Add(row4Label);
             row4.Children.Add(new QualityView(this, this.CurrentPage, Resource, options2)

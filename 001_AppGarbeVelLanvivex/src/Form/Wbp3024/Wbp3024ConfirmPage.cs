@@ -2,7 +2,6 @@ using App.GarbeVel.Lanvivex.Function.BillPage;
 using App.GarbeVel.Lanvivex.Function.Views;
 using System;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.CallingService;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3024;
 using Xamarin.Forms;
@@ -42,7 +41,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
             // 單號 (K1mf003)
             AddK1mf003Row(container);
             // 廠商 (K1mf101)
-            ViewHelper.AddPreviewLabelRow(container, BillForm.Resource, "K1mf101", singleRow: true);
+            ViewHelper.AddPreviewLabelRow(container, BillForm.Resource, "K1mf101", addRowFrameLine: true);
             // 備注 (K1mf010)
             AddK1mf010Row(container);
             return container;

@@ -43,7 +43,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
         {
             // These are the default index commands for this form; the meaning of the true flag is
             // left to GetDefaultCommands.
-            List<IndexCommandRowButtonOption> cmds = IndexCommandRowButtonOption.GetDefaultCommands(page.BillForm, page.BillForm.Resource, true);
+            List<IndexCommandRowButtonOption> cmds = IndexCommandRowButtonOption.GetDefaultCommands<Winton.Lanvivex.Service.Pcl.BillOnePageModel>(page.BillForm, page.BillForm.Resource, true);
             wrapper.AddCommandRow(cmds);
         }
     }

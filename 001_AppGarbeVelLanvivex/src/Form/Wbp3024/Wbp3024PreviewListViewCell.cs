@@ -1,5 +1,4 @@
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
-using App.GarbeVel.Lanvivex.Wbp3024;
 using Winton.Core.App;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
@@ -37,7 +36,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
             row2.Orientation = StackOrientation.Horizontal;
             // A widthRequest of 1 with TailTruncation lets the label shrink so the unit price
             // keeps its space.
-            Label row2Label1 = ViewHelper.GetLabelBindSmall(this.BillForm.Resource, "K1dt003", ViewFieldType.TEXT, textColorType: TextColorType.UNACTIVE, widthRequest: 1);
+            Label row2Label1 = ViewHelper.GetLabelBindSmall(this.BillForm.Resource, "K1dt003", ViewFieldType.TEXT, fieldColor: TextColorType.UNACTIVE);
+            row2Label1.WidthRequest = 1;
             row2Label1.HorizontalOptions = LayoutOptions.StartAndExpand;
             row2Label1.LineBreakMode = LineBreakMode.TailTruncation;
             row2.Children.Add(row2Label1);
@@ -49,7 +49,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
             StackLayout row3 = new StackLayout();
             row3.StyleItemQualityView2();
             row3.Padding = 0;
-            Label row3Label = ViewHelper.GetLabelSmall("", horizontalOptions: LayoutOptions.StartAndExpand, textColorType: TextColorType.UNACTIVE, widthRequest: 1);
+            Label row3Label = ViewHelper.GetLabelSmall("", horizontalOptions: LayoutOptions.StartAndExpand, fieldColor: TextColorType.UNACTIVE);
+            row3Label.WidthRequest = 1;
             // These WithValue converters take no resource parameter, unlike the cart's
             // K1dt101Converter.
             row3Label.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt101WithValueConverter()));
@@ -59,7 +60,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
             StackLayout row4 = new StackLayout();
             row4.StyleItemQualityView2();
             row4.Padding = 0;
-            Label row4Label = ViewHelper.GetLabelSmall("", horizontalOptions: LayoutOptions.StartAndExpand, textColorType: TextColorType.UNACTIVE, widthRequest: 1);
+            Label row4Label = ViewHelper.GetLabelSmall("", horizontalOptions: LayoutOptions.StartAndExpand, fieldColor: TextColorType.UNACTIVE);
+            row4Label.WidthRequest = 1;
             row4Label.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt110WithValueConverter()));
             row4.Children.Add(row4Label);
 
@@ -68,8 +70,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
                 this.BillForm.Resource,
                 "K1dt202",
                 horizontalOptions: LayoutOptions.EndAndExpand,
-                widthRequest: 1,
-                textColorType: TextColorType.ERROR);
+                fieldColor: TextColorType.ERROR);
             // GetMoneyLabel may return null, and then no amount is shown.
             if (row4Msg != null)
                 row4.Children.Add(row4Msg);

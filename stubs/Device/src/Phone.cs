@@ -9,6 +9,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ZXing.Net.Mobile.Forms;
 
+#pragma warning disable CS0618 // the app's root is a MasterDetailPage
+
 namespace Lanvivex.StandIn
 {
     /// <summary>
@@ -26,6 +28,7 @@ namespace Lanvivex.StandIn
         readonly HashSet<Page> _shown = new HashSet<Page>();
         readonly bool _ownsData;
         ScreenText _screen;
+        VisualElement _focused;
         int _crashesShown;
         bool _disposed;
 
@@ -98,6 +101,7 @@ namespace Lanvivex.StandIn
                     if (!input.IsEnabled || input.IsReadOnly)
                         throw new InvalidOperationException(number + " takes no text now (disabled or read only)");
                     var text = space < 0 ? "" : rest.Substring(space + 1);
+                    OnUiThread(() => Focus(input));
                     OnUiThread(() => input.Text = text.Length > input.MaxLength ? text.Substring(0, input.MaxLength) : text);
                     break;
                 case "back":
@@ -226,7 +230,7 @@ namespace Lanvivex.StandIn
         }
 
         /// <summary>A tap as the phone's touch handling does it; a disabled element takes none.</summary>
-        static void Tap(object target)
+        void Tap(object target)
         {
             switch (target)
             {
@@ -241,6 +245,9 @@ namespace Lanvivex.StandIn
                 case ToolbarItem item:
                     if (item.IsEnabled)
                         ((IMenuItemController)item).Activate();
+                    return;
+                case MasterDetailPage panel:
+                    panel.IsPresented = false;
                     return;
                 case VisualElement element when !element.IsEnabled:
                     return;
@@ -261,7 +268,17 @@ namespace Lanvivex.StandIn
             foreach (var tap in taps)
                 tap.SendTapped(view);
             if (taps.Count == 0)
-                view.Focus();
+                Focus(view);
+        }
+
+        /// <summary>The element tapped into takes the focus from the one before, as the platform's renderers report it.</summary>
+        void Focus(VisualElement element)
+        {
+            if (_focused == element)
+                return;
+            ((IElementController)_focused)?.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+            _focused = element;
+            ((IElementController)element).SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
         }
 
         /// <summary>The open camera or gallery delivers the picture; else a scanning barcode view on the screen reads it.</summary>

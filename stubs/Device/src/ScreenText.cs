@@ -68,6 +68,9 @@ namespace Lanvivex.StandIn
             }
             foreach (var item in chain.SelectMany(p => p.ToolbarItems))
                 screen.Add(0, "(toolbar) " + item.Text, item, 0, item.IsEnabled);
+            // A presented panel leaves the edge of the page beside it uncovered: a tap there closes the panel.
+            foreach (var panel in chain.OfType<MasterDetailPage>().Where(m => m.IsPresented))
+                screen.Add(0, "(beside the panel: a tap closes it)", panel, 0);
             screen.Page(shown);
             return screen;
         }

@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
+using Winton.Apos.Service.Pcl.Function;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp2001;
 
@@ -26,6 +27,20 @@ namespace Lanvivex.Server
         public string MinAppVersion { get; set; }
         public string WebVersion { get; set; }
         public string Culture { get; set; }
+        /// <summary>Decimal places of quantities (Lpdt036), unit prices (Lpdt042), line amounts (Lpdt043) and bill totals (Lpdt044).</summary>
+        public PrecisionService Precision { get; set; }
+
+        /// <summary>The bills of each form, by menu No; kept in memory.</summary>
+        [JsonIgnore]
+        public ConcurrentDictionary<string, object> BillBooks { get; } = new ConcurrentDictionary<string, object>();
+
+        /// <summary>Pictures uploaded to the file center, by system file name, until a bill keeps them.</summary>
+        [JsonIgnore]
+        public ConcurrentDictionary<string, StoredFile> TempFiles { get; } = new ConcurrentDictionary<string, StoredFile>();
+
+        /// <summary>Pictures kept with bills (store attachments), by Pict001.</summary>
+        [JsonIgnore]
+        public ConcurrentDictionary<string, StoredFile> Attachments { get; } = new ConcurrentDictionary<string, StoredFile>();
 
         /// <summary>Logged-in sessions by token; dropped at logout.</summary>
         [JsonIgnore]
@@ -40,6 +55,8 @@ namespace Lanvivex.Server
         }
 
         public Store FindStore(string id) => Stores.Find(c => string.Equals(c.Id, id?.Trim(), StringComparison.OrdinalIgnoreCase));
+
+        public Product FindProduct(string no) => Products.Find(c => string.Equals(c.No, no?.Trim(), StringComparison.OrdinalIgnoreCase));
 
         public User FindUser(string account) => Users.Find(c => string.Equals(c.Account, account?.Trim(), StringComparison.OrdinalIgnoreCase));
 
@@ -105,7 +122,14 @@ namespace Lanvivex.Server
         public decimal Price { get; set; }
         /// <summary>Order quantities go in multiples of this.</summary>
         public decimal Step { get; set; }
+        /// <summary>The product's picture, a file in the pictures folder; none when empty.</summary>
+        public string Picture { get; set; }
+        /// <summary>The picture's version (Imge004), sent with the product so the app fetches a changed picture anew.</summary>
+        public int? PictureVersion { get; set; }
     }
+
+    /// <summary>A picture kept by the file center.</summary>
+    public record StoredFile(byte[] Bytes, string FileName, string Ext);
 
     public class Named
     {

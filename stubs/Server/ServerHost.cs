@@ -17,6 +17,7 @@ namespace Lanvivex.Server
             var app = builder.Build();
             AccountRoutes.Map(app);
             Wbp2001Routes.Map(app);
+            FileCenterRoutes.Map(app);
             foreach (var form in BillFormApi.All) form.Map(app);
             return app;
         }

@@ -55,7 +55,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillListView
             {
                 var group = (ViewModels.CartGroupModel)e.Item;
 
-                var item = this._items.FirstOrDefault(c => c.GroupValue == group.Title);
+                var item = this._items.FirstOrDefault(c => c.GroupValue == group.Value);
                 if (item != null)
                 {
                     // Appearing events are muted and the list is disabled during the jump, so
@@ -174,11 +174,11 @@ namespace App.GarbeVel.Lanvivex.Function.BillListView
             Device.BeginInvokeOnMainThread(() =>
             {
                 var target = _appearingItem.GroupValue;
-                // Groups are matched on Title against the item's GroupValue, the same key the tap
+                // Groups are matched on Value against the item's GroupValue, the same key the tap
                 // handler uses.
                 var group = _groups.FirstOrDefault(c =>
                 {
-                    return c.Title == target;
+                    return c.Value == target;
                 });
 
                 if (group != null)
@@ -204,7 +204,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillListView
                 oldValue.ActivedValue = "";
             }
 
-            var newValue = this._groups.FirstOrDefault(c => c.Title == target);
+            var newValue = this._groups.FirstOrDefault(c => c.Value == target);
             if (newValue != null)
             {
                 newValue.ActivedValue = newValue.Value;

@@ -223,9 +223,9 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
         }
         protected virtual async Task<bool> DoCancelFilter()
         {
-            // The top page is removed directly and then PopAsync pops the page beneath it. Both
+            // The page beneath the top one is removed directly and then PopAsync pops the top. Both
             // levels leave the stack in one step.
-            var currentPage = base.Navigation.NavigationStack[base.Navigation.NavigationStack.Count - 1];
+            var currentPage = base.Navigation.NavigationStack[base.Navigation.NavigationStack.Count - 2];
             this.Navigation.RemovePage(currentPage);
             await this.PopAsync();
             return true;

@@ -515,9 +515,9 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
         {
             (this as ILanvivexPageHelper).StartLoader();
 
-            // This removes the top page of the stack, then pops one more, so the app goes back two
-            // pages.
-            this.Navigation.RemovePage(this.Navigation.NavigationStack[this.Navigation.NavigationStack.Count - 1]);
+            // This removes the page under the top one (the search page), then pops the top, so the
+            // app goes back two pages.
+            this.Navigation.RemovePage(this.Navigation.NavigationStack[this.Navigation.NavigationStack.Count - 2]);
 
             await this.PopAsync();
         }

@@ -52,12 +52,12 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3022
             wrapper.Children.Add(row1);
             var row2 = new StackLayout() { Orientation = StackOrientation.Horizontal };
             Label label4 = ViewHelper.GetLabel("");
-            // Binds to the whole Resource through the converters rather than to a single field, so
-            // the text is composed from several values.
-            label4.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt101Converter(), source: Resource));
+            // Binds to the whole line through the converters, with the resource as their parameter,
+            // so the text is composed from several values.
+            label4.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt101Converter(), converterParameter: Resource));
             row2.Children.Add(label4);
             Label label5 = ViewHelper.GetLabel("");
-            label5.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt110Converter(), source: Resource));
+            label5.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt110Converter(), converterParameter: Resource));
             row2.Children.Add(label5);
             // The second row is end-aligned so the quantities sit under the amount.
             row2.HorizontalOptions = LayoutOptions.EndAndExpand;

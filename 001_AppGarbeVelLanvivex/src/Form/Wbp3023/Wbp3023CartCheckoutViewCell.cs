@@ -53,12 +53,12 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
 			var numberRow = new StackLayout() { Orientation = StackOrientation.Horizontal };
 			{
 				var label = ViewHelper.GetLabel("", null, TextColorType.TEXT);
-				// Binding to the resource object itself lets the converter format the quantity
-				// together with its unit.
-				label.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt101Converter(), source: Resource));
+				// Binding to the line itself, with the resource as parameter, lets the converter format
+				// the quantity together with its unit.
+				label.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt101Converter(), converterParameter: Resource));
 				numberRow.Children.Add(label);
 				var k1dt102 = ViewHelper.GetLabel("", null, TextColorType.TEXT);
-				k1dt102.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt110Converter(), source: Resource));
+				k1dt102.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt110Converter(), converterParameter: Resource));
 				numberRow.Children.Add(k1dt102);
 			}
 			numberRow.HorizontalOptions = LayoutOptions.EndAndExpand;

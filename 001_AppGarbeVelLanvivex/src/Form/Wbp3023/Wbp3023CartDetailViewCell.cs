@@ -114,7 +114,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
 		private Label CreateK1dt102Label()
 		{
 			var result = ViewHelper.GetLabel("", null, TextColorType.UNACTIVE);
-			result.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt102Converter(), source: Resource));
+			result.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt102Converter(), converterParameter: Resource));
 
 			return result;
 		}

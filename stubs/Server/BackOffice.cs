@@ -126,6 +126,10 @@ namespace Lanvivex.Server
         public string Picture { get; set; }
         /// <summary>The picture's version (Imge004), sent with the product so the app fetches a changed picture anew.</summary>
         public int? PictureVersion { get; set; }
+        /// <summary>The unit a purchase is priced in (K1dt011d), when not the product's own unit.</summary>
+        public string PriceUnit { get; set; }
+        /// <summary>How many price units one of the product's units holds, e.g. 25 kg a bag.</summary>
+        public decimal? PriceUnitFactor { get; set; }
     }
 
     /// <summary>A picture kept by the file center.</summary>

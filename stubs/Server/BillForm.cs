@@ -49,6 +49,9 @@ namespace Lanvivex.Server
 
         protected abstract void SetQuantity(TDetail line, decimal? quantity);
 
+        /// <summary>The quantity a line's amount is priced by: its quantity.</summary>
+        protected virtual decimal? PricedQuantity(TDetail line) => GetQuantity(line);
+
         /// <summary>The form's own resource: field names and which fields show, edit and are required.</summary>
         protected abstract void FillResource(TResource resource, ApiCall c);
 
@@ -115,7 +118,7 @@ namespace Lanvivex.Server
                 return book.Bills.Count(b => b.Store == storeId && b.Master.K1mf006 != true);
         }
 
-        BillBook<TMaster, TDetail> Book(BackOffice office) => (BillBook<TMaster, TDetail>)office.BillBooks.GetOrAdd(No, _ => new BillBook<TMaster, TDetail>());
+        protected BillBook<TMaster, TDetail> Book(BackOffice office) => (BillBook<TMaster, TDetail>)office.BillBooks.GetOrAdd(No, _ => new BillBook<TMaster, TDetail>());
 
         TResource Resource(ApiCall c)
         {
@@ -169,11 +172,14 @@ namespace Lanvivex.Server
                 Page = page,
                 PerPage = perPage,
                 Total = found.Count,
-                Data = found.Skip((page - 1) * perPage).Take(perPage).Select(m => Convert<TOnePage>(m)).ToList(),
+                Data = found.Skip((page - 1) * perPage).Take(perPage).Select(m => OnePageItem(c, m)).ToList(),
             };
         }
 
-        TMaster NewMaster(ApiCall c)
+        /// <summary>A bill's row in the one-page list.</summary>
+        protected virtual TOnePage OnePageItem(ApiCall c, TMaster master) => Convert<TOnePage>(master);
+
+        protected virtual TMaster NewMaster(ApiCall c)
         {
             var master = new TMaster
             {
@@ -193,9 +199,9 @@ namespace Lanvivex.Server
         /// quantities, reasons and notes of the bill's kept lines; only those are linked to the
         /// bill (K1dt700 = K1mf800).
         /// </summary>
-        TOutput Catalogue(ApiCall c, TMaster master, List<TDetail> kept)
+        protected virtual TOutput Catalogue(ApiCall c, TMaster master, List<TDetail> kept)
         {
-            var lines = c.Office.Products.Select(p =>
+            var lines = Products(c, master, kept).Select(p =>
             {
                 var line = kept.FirstOrDefault(k => k.K1dt001 == p.No);
                 line = line == null ? NewLine(c, p, master) : Clone(line);
@@ -210,6 +216,9 @@ namespace Lanvivex.Server
             };
         }
 
+        /// <summary>The products a bill to fill in lists: the catalogue.</summary>
+        protected virtual IEnumerable<Product> Products(ApiCall c, TMaster master, List<TDetail> kept) => c.Office.Products;
+
         TDetail NewLine(ApiCall c, Product p, TMaster master)
         {
             var line = new TDetail { K1dt001 = p.No };
@@ -219,7 +228,7 @@ namespace Lanvivex.Server
         }
 
         /// <summary>The catalogue's values of the line's product: name, category, unit, price and picture.</summary>
-        void SetLine(ApiCall c, TDetail line, Product p, TMaster master)
+        protected virtual void SetLine(ApiCall c, TDetail line, Product p, TMaster master)
         {
             line.K1dt002 = p.Name;
             line.K1dt003 = p.No;
@@ -237,7 +246,7 @@ namespace Lanvivex.Server
         /// worked out here: K1dt202 = K1dt201 × quantity by Lpdt043; the bill's quantity K1mf303
         /// and amount K1mf302 (by Lpdt044) are their sums.
         /// </summary>
-        TOutput Validate(ApiCall c, TInput input)
+        protected virtual TOutput Validate(ApiCall c, TInput input)
         {
             var precision = c.Office.Precision;
             var master = input.Master ?? throw new ApiError("沒有單據表頭！");
@@ -264,7 +273,7 @@ namespace Lanvivex.Server
                 }
                 CheckLine(line, row, c);
                 SetLine(c, line, product, master);
-                line.K1dt202 = precision.Lpdt043Round(line.K1dt201 * quantity);
+                line.K1dt202 = precision.Lpdt043Round(line.K1dt201 * PricedQuantity(line));
                 line.K1dt700 = master.K1mf800;
             }
             master.K1mf303 = precision.Lpdt036Round(lines.Sum(l => GetQuantity(l)));
@@ -363,7 +372,7 @@ namespace Lanvivex.Server
             return kept;
         }
 
-        static string NextNumber(BillBook<TMaster, TDetail> book, string store, DateTime date)
+        protected static string NextNumber(BillBook<TMaster, TDetail> book, string store, DateTime date)
         {
             var prefix = store + date.ToString("yyMMdd");
             var last = book.Bills.Select(b => b.Master.K1mf100).Where(n => n != null && n.StartsWith(prefix))
@@ -371,7 +380,7 @@ namespace Lanvivex.Server
             return prefix + (last + 1).ToString("000");
         }
 
-        static void Confirm(TMaster master)
+        protected virtual void Confirm(TMaster master)
         {
             if (master.K1mf006 == true)
                 throw new ApiError("單據已提交！");
@@ -389,7 +398,7 @@ namespace Lanvivex.Server
                 master.K1mf007 = DateTime.Now;
         }
 
-        (string Store, TMaster Master, List<TDetail> Detail) Find(ApiCall c, string k1mf100)
+        protected (string Store, TMaster Master, List<TDetail> Detail) Find(ApiCall c, string k1mf100)
         {
             var book = Book(c.Office);
             lock (book)
@@ -410,7 +419,7 @@ namespace Lanvivex.Server
         static T Clone<T>(T value) => Convert<T>(value);
 
         /// <summary>A copy of value as T, through JSON, so that replies never share what is kept.</summary>
-        static T Convert<T>(object value)
+        protected static T Convert<T>(object value)
         {
             var serializer = JsonSerializer.Create(JsonSettingBase.GetSerializerSettings());
             return JObject.FromObject(value, serializer).ToObject<T>(serializer);

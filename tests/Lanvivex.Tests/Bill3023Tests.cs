@@ -1,0 +1,41 @@
+using System.Linq;
+using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3023;
+using Xunit;
+
+namespace Lanvivex.Tests
+{
+    public class Bill3023Tests : PurchaseJobTest
+    {
+        [Fact]
+        public void ReceivedQuantitiesSetTheAmountPaidWhichMayNotPassTheAmount()
+        {
+            LogIn();
+            Phone.Tap("wbp3023.png");
+            Phone.Do("wait");
+            Phone.Tap("icon_new.png");
+            Phone.Do("wait");
+            TapAfter("白吐司", "icon_jia_gree.png");
+            Phone.Tap("(button) 下單");
+            Assert.Matches(@"付款金額：\n\[\d+\] \(label\) NT45\n", Phone.Do("wait"));
+
+            // Back in the cart: 2 then 1 again, the server's amount; the amount paid follows.
+            Phone.Tap("icon_goback.png");
+            TapAfter("白吐司", "icon_jia_gree.png");
+            TapAfter("白吐司", "icon_jian_gree.png");
+            Phone.Tap("(button) 下單");
+            Assert.Matches(@"付款金額：\n\[\d+\] \(label\) NT45\n", Phone.Do("wait"));
+
+            TapAfter("付款金額：", "(label) NT");
+            Phone.Type("(entry)", "50");
+            Assert.Contains("付款金額不可大於原單金額", Popup(Phone.Tap("確認")));
+            Phone.Tap("付款金額不可大於原單金額");
+            TapAfter("付款金額：", "(label) NT");
+            Phone.Type("(entry)", "40");
+            Phone.Tap("確認");
+            Phone.Tap("(button) 提交");
+            Assert.Contains("(label) 已提交", Phone.Do("wait"));
+            var receipt = Bill<Wbw3023Wbik1dt>("WBP3023");
+            Assert.Equal((40m, 45m, 1m), (receipt.Master.K1mf304.Value, receipt.Master.K1mf302.Value, receipt.Detail.Single().K1dt101.Value));
+        }
+    }
+}

@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
+using App.GarbeVel.Lanvivex.Function.Views;
+using Lanvivex.Server;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Winton.Apos.Service.Pcl.Function;
+using Winton.Core;
+using Winton.Lanvivex.Service.Model;
+using Winton.Lanvivex.Service.Pcl;
+using Winton.Lanvivex.Service.Pcl.ViewModel;
+using Xamarin.Forms;
+using Xunit;
+
+namespace Lanvivex.Tests
+{
+    /// <summary>Bill 3002 (store scrap) from its menu tile through the phone and the server, and the stepper and server checks it rests on.</summary>
+    public class Bill3002Tests : JobTest
+    {
+        List<(string Store, Wbik1mf Master, List<Wbik1dt> Detail)> Bills => ((BillBook<Wbik1mf, Wbik1dt>)Office.BillBooks["WBP3002"]).Bills;
+
+        /// <summary>Taps the first element showing what, below the cart line of the product named.</summary>
+        string TapBelow(string label, string what)
+        {
+            var lines = Phone.Screen.Split('\n');
+            var at = Array.FindIndex(lines, l => l.EndsWith("(label) " + label));
+            var line = lines.Skip(at).First(l => l.Contains(what));
+            return Phone.Do("tap " + line.Trim().TrimStart('[').Split(']')[0]);
+        }
+
+        string TypeBelow(string product, string quantity)
+        {
+            TapBelow(product, "(tap StackLayout)");
+            Phone.Type("(entry)", quantity);
+            return Phone.Tap("確認");
+        }
+
+        /// <summary>A call to the server as the app makes it, as user A001 of store S001.</summary>
+        async Task<JsonResponseModel> Post(string url, object body)
+        {
+            using var http = new HttpClient { BaseAddress = new Uri(Server.Address()) };
+            async Task<JsonResponseModel> Send(string to, object content, string token)
+            {
+                var request = new HttpRequestMessage(HttpMethod.Post, to) { Content = new StringContent(content.ToJsonNet(), Encoding.UTF8, "application/json") };
+                request.Headers.Add("apptoken", token);
+                request.Headers.Add("appversion", Office.MinAppVersion);
+                return JsonConvert.DeserializeObject<JsonResponseModel>(await (await http.SendAsync(request)).Content.ReadAsStringAsync());
+            }
+            var login = await Send("App/Login/StoreLogin", new { custNo = "C001", account = "A001", password = "1234", dept001 = "S001" }, "");
+            return await Send(url, body, JObject.FromObject(login.Data).ToObject<LoginResultModel>().Token.ToString());
+        }
+
+        static BillInputModel Bill(params Wbik1dt[] lines) => new BillInputModel { Master = new Wbik1mf { K1mf003 = DateTime.Today }, Detail = lines.ToList() };
+
+        [Fact]
+        public void ScrapBillIsOrderedSavedListedAndConfirmed()
+        {
+            LogIn();
+            Phone.Tap("門市報廢");
+            Assert.Contains("(Wbp3002IndexPage) ==", Phone.Do("wait"));
+            Phone.Tap("icon_new.png");
+            var cart = Phone.Do("wait");
+            foreach (var category in new[] { "麵包", "乳品", "原料" })
+                Assert.Contains("(row)\n    (label) " + category + "\n", cart);
+            Assert.Contains("(label) 白吐司\n    (label) P001\n    (label) NT45.00\n    (label) /\n    (label) 條\n", cart);
+            Phone.Tap("(button) 下單");
+            Assert.Contains("(Wbp3002CartPage)", Phone.Do("wait"));
+
+            // Line amounts round at amount precision 0: 45 × 2.5 = 112.5 -> 113, 35 × 1.5 = 52.5 -> 53; 166, not 165.
+            TapBelow("白吐司", "icon_jia_gree.png");
+            Assert.Contains("合計：NT90", TapBelow("白吐司", "icon_jia_gree.png"));
+            TypeBelow("白吐司", "2.5");
+            TapBelow("可頌", "icon_jia_gree.png");
+            Assert.Contains("合計：NT166", TypeBelow("可頌", "1.5"));
+            Phone.Tap("(button) 下單");
+            var confirm = Phone.Do("wait");
+            Assert.Contains("(Wbp3002ConfirmPage)", confirm);
+            Assert.Contains("(label) 條\n    (label) x\n    (label) 2.5\n", confirm);
+            Assert.Contains("(label) 已報廢4.0件商品\n(label) 合計：\n(label) NT166\n", confirm);
+
+            Phone.Tap("(button) 保存");
+            var list = Phone.Do("wait");
+            var (_, master, detail) = Assert.Single(Bills);
+            var no = "S001" + master.K1mf003.Value.ToString("yyMMdd") + "001";
+            Assert.Equal((no, false, 166m), (master.K1mf100, master.K1mf006.Value, master.K1mf302.Value));
+            Assert.Equal(new decimal?[] { 113, 53 }, detail.Select(l => l.K1dt202));
+            Assert.Contains("(label) 開立中\n    (label) 單號\n    (label) " + no + "\n", list);
+
+            // 提交 on the row opens the preview; its 提交 confirms the bill; a confirmed bill opens in the preview.
+            Phone.Tap("(button) 提交");
+            Assert.Contains("(label) " + no + " 開立中", Phone.Do("wait"));
+            Phone.Tap("(button) 提交");
+            Assert.Contains("(label) 已提交\n    (label) 單號\n    (label) " + no + "\n", Phone.Do("wait"));
+            Assert.Equal((true, 20), (master.K1mf006.Value, master.BillState.Value));
+            Phone.Tap(no);
+            var preview = Phone.Do("wait");
+            Assert.Contains("(Wbp3002PreviewPage)", preview);
+            Assert.Contains("(label) " + no + " 已提交", preview);
+            Assert.DoesNotContain("(button)", preview);
+        }
+
+        [Fact]
+        public async Task BillIsDeletedAfterTheYesNo()
+        {
+            Assert.Equal("200", (await Post("App2/Wbp3002/Create", Bill(new Wbik1dt { K1dt001 = "P003", K1dt101 = 1 }))).Status);
+            var no = Assert.Single(Bills).Master.K1mf100;
+            LogIn();
+            Phone.Tap("門市報廢");
+            Phone.Do("wait");
+            Phone.Tap("(button) 刪除");
+            Assert.Contains("(label) " + no + " 開立中", Phone.Do("wait"));
+            Assert.Contains("確定刪除資料", Popup(Phone.Tap("(button) 刪除")));
+            Phone.Tap("取消");
+            Assert.Single(Bills);
+            Phone.Tap("(button) 刪除");
+            Phone.Tap("確定");
+            Assert.Contains("(label) 暫無資料", Phone.Do("wait"));
+            Assert.Empty(Bills);
+        }
+
+        /// <summary>The quantity stepper of a cart line (ProductDetailView's QualityView), tapped as the cart's cells are.</summary>
+        [Fact]
+        public void StepperStopsAtZeroJumpsToTheMinimumAndKeepsToTheMaximum()
+        {
+            decimal? Tap(int part, decimal quantity, decimal? min = null, decimal? max = null, decimal? pack = null) => Forms.UiThread.Invoke(() =>
+            {
+                var line = new Wbik1dt { K1dt101 = quantity, K1dt103 = max, K1dt104 = min };
+                var options = new QualityViewOptions { Field = "K1dt101", GetMaxValue = l => l.K1dt103, GetMinValue = l => l.K1dt104, GetQuality = l => l.K1dt101, GetQualityBase = l => pack, IsAddToCart = l => l.K1dt101 > 0 };
+                options.SetQuality += (s, e) => e.Item.K1dt101 = e.Quality;
+                var resource = new AppResourceModel { Master = new List<FieldDefModel>(), Detail = new List<FieldDefModel>() };
+                var view = ((StackLayout)new QualityView(null, null, resource, options) { BindingContext = line }.Content).Children[part];
+                foreach (var tap in view.GestureRecognizers.OfType<TapGestureRecognizer>())
+                    tap.SendTapped(view);
+                return line.K1dt101;
+            });
+            const int minus = 0, plus = 2;
+            Assert.Equal(0m, Tap(minus, 0.5m));
+            Assert.Equal(0m, Tap(minus, 5, min: 5));
+            Assert.Equal(5m, Tap(plus, 0, min: 5));
+            Assert.Equal(20m, Tap(plus, 18, max: 20, pack: 5));
+            Assert.Equal(18m, Tap(plus, 18, max: 20, pack: 6));
+        }
+
+        /// <summary>ValidateCart, as the app posts it: an empty cart and a line over its upper limit (K1dt103) are refused.</summary>
+        [Fact]
+        public async Task ServerRefusesAnEmptyCartAndAQuantityOverTheLimit()
+        {
+            Task<JsonResponseModel> Validate(Wbik1dt line) => Post("App2/Wbp3002/ValidateCart", Bill(line));
+            Assert.Equal(new[] { "請至少輸入一項商品的數量！" }, (await Validate(new Wbik1dt { K1dt001 = "P001", K1dt101 = 0 })).Errors);
+            Assert.Equal(new[] { "第1項 白吐司：數量超過上限 5！" }, (await Validate(new Wbik1dt { K1dt001 = "P001", K1dt101 = 6, K1dt103 = 5 })).Errors);
+            Assert.Equal("200", (await Validate(new Wbik1dt { K1dt001 = "P001", K1dt101 = 5, K1dt103 = 5 })).Status);
+        }
+    }
+
+    /// <summary>The rules bill 3002's list and amounts rest on, on the project's own classes.</summary>
+    public class Bill3002RuleTests
+    {
+        [Fact]
+        public void AmountsRoundHalfAwayFromZeroByTheirPrecision()
+        {
+            var precision = new PrecisionService { Lpdt043 = 0 };
+            Assert.Equal(113m, precision.Lpdt043Round(45m * 2.5m));
+            Assert.Equal(0m, precision.Lpdt043Round(null));
+            Assert.Equal(2.35m, precision.Lpdt044Round(2.345m));
+        }
+
+        /// <summary>刪除 and 提交 only while unconfirmed, 提交 only with the right to confirm; 編輯 until the bill is received.</summary>
+        [Fact]
+        public void RowButtonsFollowTheBillsState()
+        {
+            string Shown(bool? confirmed, bool received, bool? canConfirm)
+            {
+                var bill = new BillOnePageModel { K1mf006 = confirmed, K1mf007 = received ? DateTime.Today : (DateTime?)null };
+                var buttons = IndexCommandRowButtonOption.GetDefaultCommands<BillOnePageModel>(null, new AppResourceModel { CanConfirm = canConfirm });
+                return string.Concat(buttons.Select((b, i) => b.IsVisible(bill) ? "刪編提"[i].ToString() : ""));
+            }
+            Assert.Equal("刪編提", Shown(null, false, true));
+            Assert.Equal("刪編提", Shown(false, false, true));
+            Assert.Equal("刪編", Shown(false, false, null));
+            Assert.Equal("編", Shown(true, false, true));
+            Assert.Equal("", Shown(true, true, true));
+        }
+    }
+}

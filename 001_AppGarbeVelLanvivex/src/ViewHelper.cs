@@ -670,7 +670,7 @@ namespace App.GarbeVel.Lanvivex
             return txt;
         }
 
-        public static Label GetLabelSmall(string text,
+        public static Label GetLabelSmall(this string text,
             LayoutOptions? horizontalOptions = null,
             TextColorType fieldColor = TextColorType.TEXT,
             int minusFontSize = 1)
@@ -755,7 +755,7 @@ namespace App.GarbeVel.Lanvivex
             return GetLabelBindSmall(field, ViewFieldType.STRING, null, TextColorType.ERROR);
         }
 
-        public static StackLayout GetUnitPriceView(IAppResourceModel resource, string unitField, string unitNameField)
+        public static StackLayout GetUnitPriceView(this IAppResourceModel resource, string unitField, string unitNameField)
         {
             var wrapper = new StackLayout();
             wrapper.StyleUnitPriceView1();
@@ -859,7 +859,7 @@ namespace App.GarbeVel.Lanvivex
             return label;
         }
 
-        public static Label GetFormValueLabel1Small(string field,
+        public static Label GetFormValueLabel1Small(this string field,
                 ViewFieldType fieldType,
                 TextColorType fieldColor = TextColorType.TEXT,
                 int minusFontSize = 1,
@@ -879,7 +879,7 @@ namespace App.GarbeVel.Lanvivex
             return stateRow;
         }
 
-        public static void AddLabelStateRow(StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.YMD, TextColorType fieldColor = TextColorType.MAIN)
+        public static void AddLabelStateRow(this StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.YMD, TextColorType fieldColor = TextColorType.MAIN)
         {
             var stateRow = GetLabelStateRow(resource, field, fieldType, fieldColor);
             // The row is added, together with its divider line, only when AddFieldLabel put
@@ -908,7 +908,7 @@ namespace App.GarbeVel.Lanvivex
             return labelRow;
         }
 
-        public static void AddIndexLabelRow(StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
+        public static void AddIndexLabelRow(this StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
         {
             AddIndexLabelRow(container, resource, field, field, fieldType, addRowFrameLine, fieldColor);
         }
@@ -1140,7 +1140,7 @@ namespace App.GarbeVel.Lanvivex
             return rows;
         }
 
-        public static void AddItemImageRows1(StackLayout wrapper, View rightPart, IPageHelper page)
+        public static void AddItemImageRows1(this StackLayout wrapper, View rightPart, IPageHelper page)
         {
             wrapper.Children.Add(GetItemImageRows1(rightPart, page));
         }
@@ -1160,7 +1160,7 @@ namespace App.GarbeVel.Lanvivex
             return row;
         }
 
-        public static void AddItemRow1(StackLayout wrapper, IAppResourceModel resource, string field,
+        public static void AddItemRow1(this StackLayout wrapper, IAppResourceModel resource, string field,
             TextColorType fieldColor = TextColorType.TEXT,
             ViewFieldType fieldType = ViewFieldType.TEXT,
             int minusFontSize = 0)
@@ -1174,7 +1174,7 @@ namespace App.GarbeVel.Lanvivex
             wrapper.Children.Add(text);
         }
 
-        public static void AddItemRow1Small(StackLayout wrapper, IAppResourceModel resource, string field,
+        public static void AddItemRow1Small(this StackLayout wrapper, IAppResourceModel resource, string field,
             TextColorType fieldColor = TextColorType.TEXT,
             ViewFieldType fieldType = ViewFieldType.TEXT,
             int minusFontSize = 1)
@@ -1196,7 +1196,7 @@ namespace App.GarbeVel.Lanvivex
             wrapper.Children.Add(text);
         }
 
-        public static void AddItemRow1Small(StackLayout wrapper, string field,
+        public static void AddItemRow1Small(this StackLayout wrapper, string field,
             TextColorType fieldColor = TextColorType.TEXT,
             ViewFieldType fieldType = ViewFieldType.TEXT,
             int minusFontSize = 1)
@@ -1222,7 +1222,7 @@ namespace App.GarbeVel.Lanvivex
             wrapper.Children.Add(row);
         }
 
-        public static void AddItemRowUnitPriceAndQuality(StackLayout wrapper, IAppResourceModel resource, string unitField, string unitNameField, string qualityField)
+        public static void AddItemRowUnitPriceAndQuality(this StackLayout wrapper, IAppResourceModel resource, string unitField, string unitNameField, string qualityField)
         {
             wrapper.Children.Add(GetItemRowUnitPriceAndQuality(resource, unitField, unitNameField, qualityField));
         }
@@ -1307,7 +1307,7 @@ namespace App.GarbeVel.Lanvivex
             return GetItemRowUnitPriceWhateverView(resource, new QualityView(cell, page, resource, options));
         }
 
-        public static void AddItemRowUnitPriceQualityView(StackLayout wrapper, ViewCell cell, IPageHelper page, IAppResourceModel resource, QualityViewOptions options)
+        public static void AddItemRowUnitPriceQualityView(this StackLayout wrapper, ViewCell cell, IPageHelper page, IAppResourceModel resource, QualityViewOptions options)
         {
             var qualityView = GetItemRowUnitPriceQualityView(cell, page, resource, options);
 
@@ -1459,7 +1459,7 @@ namespace App.GarbeVel.Lanvivex
             return row;
         }
 
-        public static void AddCheckoutRowNameMoneyQualityView(StackLayout wrapper, ViewCell cell, IPageHelper page, IAppResourceModel resource, QualityViewOptions options)
+        public static void AddCheckoutRowNameMoneyQualityView(this StackLayout wrapper, ViewCell cell, IPageHelper page, IAppResourceModel resource, QualityViewOptions options)
         {
             var row = GetCheckoutRowNameMoneyQualityView(cell, page, resource, options);
 

@@ -11,12 +11,14 @@ namespace Winton.Lanvivex.Model
     public class Wbik1mfModel : Wbik1mfBaseModel
     {
         /// <summary>
-        /// BillState codes: 0 open (editable, can be submitted), 10 returned (editable again).
+        /// BillState codes: 0 open (editable, can be submitted), 10 returned (editable again),
+        /// 40 in audit (awaiting the store's audit or approval).
         /// </summary>
         public enum BillStateEnum
         {
             開立中 = 0,
-            已退回 = 10
+            已退回 = 10,
+            稽核中 = 40
         }
     }
 }

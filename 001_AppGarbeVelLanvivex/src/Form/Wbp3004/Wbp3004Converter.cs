@@ -4,7 +4,6 @@ using App.GarbeVel.Lanvivex;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3004;
-using Winton.Lanvivex.Service.Pcl.ViewModel.Wbs4001;
 using Xamarin.Forms;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3004

@@ -2,7 +2,6 @@ using App.GarbeVel.Lanvivex.Function;
 using App.GarbeVel.Lanvivex.Function.BillPage;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.Views;
-using App.GarbeVel.Lanvivex.MasterPage;
 using App.GarbeVel.Lanvivex.ViewModels;
 using System.Collections.Generic;
 using Winton.Core;
@@ -150,7 +149,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3005 {
         }
 
         protected override void Render(StackLayout wrapper) {
-            this.ViewHelper.AddCheckoutRowNameMoneyQualityView(wrapper, this, this.CurrentPage, this.Resource, this.Options);
+            ViewHelper.AddCheckoutRowNameMoneyQualityView(wrapper, this, this.CurrentPage, this.Resource, this.Options);
         }
     }
 
@@ -172,8 +171,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3005 {
             var container = ViewHelper.GetItemRowContainer1();
             ViewHelper.AddItemRow1(container, Resource, "K1dt002", TextColorType.TEXT, ViewFieldType.TEXT, 0);
             ViewHelper.AddItemRow1Small(container, Resource, "K1dt003", TextColorType.UNACTIVE, ViewFieldType.TEXT, 1);
-            this.ViewHelper.AddItemImageRows1(wrapper, container, this.CurrentPage);
-            this.ViewHelper.AddItemRowUnitPriceQualityView(wrapper, this, this.CurrentPage, Resource, Options);
+            ViewHelper.AddItemImageRows1(wrapper, container, this.CurrentPage);
+            ViewHelper.AddItemRowUnitPriceQualityView(wrapper, this, this.CurrentPage, Resource, Options);
         }
     }
 
@@ -305,15 +304,15 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3005 {
 
             ViewHelper.AddLabelStateRow(container, resource, "K1mf003", ViewFieldType.YMD, TextColorType.MAIN);
 
-            ViewHelper.AddIndexLabelRow(container, resource, "K1mf012", ViewFieldType.TEXT, bold: true, textColorType: TextColorType.TEXT);
+            ViewHelper.AddIndexLabelRow(container, resource, "K1mf012", ViewFieldType.TEXT, addRowFrameLine: true, fieldColor: TextColorType.TEXT);
 
-            ViewHelper.AddIndexLabelRow(container, resource, "K1mf100", ViewFieldType.TEXT, bold: true, textColorType: TextColorType.TEXT);
+            ViewHelper.AddIndexLabelRow(container, resource, "K1mf100", ViewFieldType.TEXT, addRowFrameLine: true, fieldColor: TextColorType.TEXT);
 
-            ViewHelper.AddIndexLabelRow(container, resource, "K1mf010", ViewFieldType.TEXT, bold: false, textColorType: TextColorType.TEXT);
+            ViewHelper.AddIndexLabelRow(container, resource, "K1mf010", ViewFieldType.TEXT, addRowFrameLine: false, fieldColor: TextColorType.TEXT);
 
             container.Children.Add(ViewHelper.GetRowEndFrameLine());
 
-            container.Children.Add(this.ViewHelper.GetSummerizeRow1(resource, LanvivexTranslate.Wbp3005.撥出, TextColorType.UNACTIVE));
+            container.Children.Add(ViewHelper.GetSummerizeRow1(resource, LanvivexTranslate.Wbp3005.撥出, TextColorType.UNACTIVE));
 
             this.AddCommnadRow(container, page);
 
@@ -410,10 +409,10 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3005 {
 
             receivedContainer.StyleItemQualityView1();
 
-            receivedContainer.Children.Add(ViewHelper.GetLabel(LanvivexTranslate.Wbp3005.收貨量 + "：", textColorType: TextColorType.UNACTIVE));
+            receivedContainer.Children.Add(ViewHelper.GetLabel(LanvivexTranslate.Wbp3005.收貨量 + "：", fieldColor: TextColorType.UNACTIVE));
 
             LblK1dt102 = ViewHelper.GetLabelBind("K1dt102", ViewFieldType.QUALITY
-                , textColorType: TextColorType.UNACTIVE);
+                , fieldColor: TextColorType.UNACTIVE);
 
             receivedContainer.Children.Add(LblK1dt102);
 
@@ -451,7 +450,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3005 {
 
             container.StyleItemQualityView1();
 
-            container.Children.Add(ViewHelper.GetLabel($"{fieldName}：", textColorType: TextColorType.UNACTIVE));
+            container.Children.Add(ViewHelper.GetLabel($"{fieldName}：", fieldColor: TextColorType.UNACTIVE));
 
             var textField = fieldName == LanvivexTranslate.Wbp3005.撥出量 ? outQualityField : inQualityField;
 
@@ -459,9 +458,9 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3005 {
             // sent one. k1dt must be given whenever the chosen field equals inQualityField. With
             // the default empty inQualityField, an empty outQualityField also reaches this check.
             if (textField == inQualityField && k1dt.K1dt101 != k1dt.K1dt102) {
-                container.Children.Add(ViewHelper.GetLabelBind(textField, ViewFieldType.QUALITY, textColorType: TextColorType.ERROR));
+                container.Children.Add(ViewHelper.GetLabelBind(textField, ViewFieldType.QUALITY, fieldColor: TextColorType.ERROR));
             } else {
-                container.Children.Add(ViewHelper.GetLabelBind(textField, ViewFieldType.QUALITY, textColorType: TextColorType.UNACTIVE));
+                container.Children.Add(ViewHelper.GetLabelBind(textField, ViewFieldType.QUALITY, fieldColor: TextColorType.UNACTIVE));
             }
 
             return container;
@@ -476,7 +475,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3005 {
         /// </summary>
         protected override void SetExtendStyle(BillCartChangeBy changeBy, Wbik1dt item) {
 
-            Color color = item.K1dt102 != item.K1dt101 ? this.ViewHelper.GetErrorColor() : this.ViewHelper.GetUnActiveColor();
+            Color color = item.K1dt102 != item.K1dt101 ? ViewHelper.GetErrorColor() : ViewHelper.GetUnActiveColor();
 
             if (LblK1dt102 != null && LblK1dt102.TextColor != color) {
                 LblK1dt102.TextColor = color;

@@ -1,11 +1,6 @@
-using App.Extensions;
 using App.GarbeVel.Lanvivex.Function;
 using App.GarbeVel.Lanvivex.Function.BillPage;
-using App.GarbeVel.Lanvivex.Function.Model;
 using App.GarbeVel.Lanvivex.Function.Views;
-using App.GarbeVel.Lanvivex.Model.Api.Wbt1k00;
-using App.GarbeVel.Lanvivex.Model.Params.Wbw3001;
-using App.GarbeVel.Lanvivex.Model.Params.Wbw3002;
 using App.GarbeVel.Lanvivex.ViewModels;
 using Newtonsoft.Json;
 using System;
@@ -13,21 +8,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Winton.Apos.Model;
-using Winton.Apos.Service.Pcl.ViewModel;
-using Winton.Apos.Service.Pcl.ViewModel.Wbt1k00;
-using Winton.Apos.Service.Pcl.ViewModel.Wbt2000;
-using Winton.Apos.Service.Pcl.ViewModel.Wbt4105;
 using Winton.Core;
 using Winton.Core.App;
-using Winton.Core.Base.Api;
-using Winton.Core.Base.Extensions;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp2040;
+using _ = Winton.Lanvivex.Service.Pcl._;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3008;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3010;
-using Winton.Lanvivex.Service.Pcl.ViewModel.Wbw3001;
 using Xamarin.Forms;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3008

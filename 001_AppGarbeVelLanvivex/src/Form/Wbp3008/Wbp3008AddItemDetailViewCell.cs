@@ -1,11 +1,10 @@
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
-using App.GarbeVel.Lanvivex.Function.Model;
 using App.GarbeVel.Lanvivex.Function.Views;
 using App.GarbeVel.Lanvivex.ViewModels;
-using ValueDataType = Winton.Core.App.Models.OrderedDictionaryValueDataType;
 using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Service.Pcl;
+using _ = Winton.Lanvivex.Service.Pcl._;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3008;
 using Xamarin.Forms;
 using Winton.Lanvivex.Service.Model;
@@ -16,7 +15,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3008
     /// Row on the add-item page where staff enter an inspected quantity through a QualityView.
     /// </summary>
     public class Wbp3008AddItemDetailViewCell : BillCartDetailViewCell<
-        App.GarbeVel.Lanvivex.Form.Wbp3008.Wbp3008,
+        global::App.GarbeVel.Lanvivex.Form.Wbp3008.Wbp3008,
         Wbp3008AppGetResourceOutputModel,
         Wbik1mf,
         Wbik1dt,

@@ -1,5 +1,4 @@
 using App.GarbeVel.Lanvivex.Function.BillPage;
-using App.GarbeVel.Lanvivex.Function.Model;
 using Newtonsoft.Json;
 using Winton.Core;
 using Winton.Core.App;
@@ -15,7 +14,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3008
     /// Page for picking items into the inspection bill.
     /// </summary>
     public class Wbp3008AddItemPage : BillAddItemPage<
-        App.GarbeVel.Lanvivex.Form.Wbp3008.Wbp3008,
+        global::App.GarbeVel.Lanvivex.Form.Wbp3008.Wbp3008,
         Wbp3008AppGetResourceOutputModel,
         Wbik1mf,
         Wbik1dt,

@@ -13,7 +13,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3008
     /// Checkout row showing name, amount and an editable quantity.
     /// </summary>
     public class Wbp3008CartCheckoutViewCell : BillCartCheckoutViewCell<
-        App.GarbeVel.Lanvivex.Form.Wbp3008.Wbp3008,
+        global::App.GarbeVel.Lanvivex.Form.Wbp3008.Wbp3008,
         Wbp3008AppGetResourceOutputModel,
         Wbik1mf,
         Wbik1dt,

@@ -7,7 +7,6 @@ using Xamarin.Forms;
 using Winton.Core.App;
 using App.GarbeVel.Lanvivex.Function;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3004;
-using Winton.Core.App.Form;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.Views;
 

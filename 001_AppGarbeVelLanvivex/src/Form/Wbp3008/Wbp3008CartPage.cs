@@ -1,6 +1,5 @@
 using System;
 using Winton.Core;
-using Winton.Core.App.Form;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
@@ -11,7 +10,6 @@ using Xamarin.Forms;
 using App.GarbeVel.Lanvivex.Function;
 using App.GarbeVel.Lanvivex.Function.BillPage;
 using App.GarbeVel.Lanvivex.Function.Views;
-using Winton.Lanvivex.Service.Pcl.ViewModel.Ksp3004;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3008
 {

@@ -1,12 +1,9 @@
-using App.GarbeVel.Lanvivex.Business.KSP1031;
 using App.GarbeVel.Lanvivex.Function;
 using App.GarbeVel.Lanvivex.Function.BillPage;
 using Winton.Core;
 using Winton.Core.App;
-using Winton.Core.Repository.SQLite;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.Function.Bill;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3008;
 using Xamarin.Forms;

@@ -1,14 +1,11 @@
-using APIs.KSP.Server.GetOneVendor;
 using App.GarbeVel.Lanvivex.Function.Views;
-using App.GarbeVel.Lanvivex.Function.ManageBills;
 using System;
 using System.Collections.Generic;
 using Winton.Core;
-using Winton.Core.App.Form;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.ViewModel.KSP.Enum;
 using Winton.Core.App;
+using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3008;
 using Xamarin.Forms;

@@ -1,19 +1,13 @@
-using App.GarbeVel.Lanvivex.Business.KSP1031;
 using App.GarbeVel.Lanvivex.Function;
 using App.GarbeVel.Lanvivex.Function.BillPage;
 using System;
 using Winton.Core;
-using Winton.Core.App.Form;
-using Winton.Lanvivex.Function.Service;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.Function.Bill;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3008;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3004;
 using Xamarin.Forms;
-using App.GarbeVel.Lanvivex.Function.ManageBills;
-using Winton.Lanvivex.Service.ViewModel.KSP.Enum;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3008
 {

@@ -1,6 +1,7 @@
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Winton.Core.App;
+using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3008;
@@ -136,7 +137,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3008
             {
                 // The audit row shows only while the bill is in audit and the line has a quantity
                 // mismatch. In every other state it is hidden, even when the quantities differ.
-                var value = BillForm.PreviewOnePageItem.BillState == (int?)BillState.AuditProcess && item.K1dt102 != item.K1dt103;
+                var value = BillForm.PreviewOnePageItem.BillState == (int?)Wbik1mfModel.BillStateEnum.稽核中 && item.K1dt102 != item.K1dt103;
                 if (AuditRow.IsVisible != value)
                 {
                     isChange = true;

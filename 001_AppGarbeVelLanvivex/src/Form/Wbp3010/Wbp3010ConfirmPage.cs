@@ -13,7 +13,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3010
     /// preview page, so quantity mismatches are highlighted here too.
     /// </summary>
     public class Wbp3010ConfirmPage : BillConfirmPage<
-        App.GarbeVel.Lanvivex.Form.Wbp3010.Wbp3010,
+        global::App.GarbeVel.Lanvivex.Form.Wbp3010.Wbp3010,
         Wbp3010AppGetResourceOutputModel,
         Wbik1mf,
         Wbp3010AppDetailModel,
@@ -44,7 +44,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3010
 
         protected override View GetMasterView(StackLayout container)
         {
-            ViewHelper.AddPreviewLabelRow(container, BillForm.Resource, nameof(BillWbik1mf.K1mf011), ViewFieldType.TEXT, true, TextColorType.TEXT);
+            ViewHelper.AddPreviewLabelRow(container, BillForm.Resource, nameof(Wbik1mf.K1mf011), ViewFieldType.TEXT, true, TextColorType.TEXT);
 
             // Null is passed as the second argument, unlike the preview page, which uses the
             // one-argument overload.

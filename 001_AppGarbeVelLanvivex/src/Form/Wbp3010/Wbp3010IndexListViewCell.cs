@@ -1,5 +1,6 @@
 using App.GarbeVel.Lanvivex.Function.Views;
 using Winton.Lanvivex.Service.Pcl;
+using _ = Winton.Lanvivex.Service.Pcl._;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3010;
 using Xamarin.Forms;
 
@@ -25,15 +26,13 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3010
 
             wrapper.Children.Add(ViewHelper.GetRowEndFrameLine());
             wrapper.Children.Add(ViewHelper.GetSummerizeRow1(resource, LanvivexTranslate.Wbp3010.撥入, TextColorType.UNACTIVE));
-            // The default commands include stock in/out because transfers here are received, not
-            // created.
             AddCommnadRow(wrapper, page);
             View = wrapper;
         }
 
         void AddCommnadRow(StackLayout wrapper, Wbp3010IndexPage page)
         {
-            var rowBtns = IndexCommandRowButtonOption.GetDefaultCommands(page.BillForm, page.BillForm.Resource, isWithStockInOutCommand: true);
+            var rowBtns = IndexCommandRowButtonOption.GetDefaultCommands<Wbp3010AppOnePageOutputModel>(page.BillForm, page.BillForm.Resource);
             wrapper.AddCommandRow(rowBtns);
         }
     }

@@ -7,7 +7,6 @@ using App.GarbeVel.Lanvivex.Function.Views;
 using Newtonsoft.Json;
 using Winton.Core;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
-using App.Extensions;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3010;
 using Winton.Lanvivex.Service.Model;
 
@@ -17,7 +16,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3010
     /// Index of incoming transfers; staff cannot create new ones from here.
     /// </summary>
     public class Wbp3010IndexPage : BillIndexPage<
-        App.GarbeVel.Lanvivex.Form.Wbp3010.Wbp3010,
+        global::App.GarbeVel.Lanvivex.Form.Wbp3010.Wbp3010,
         Wbp3010AppGetResourceOutputModel,
         Wbik1mf,
         Wbp3010AppDetailModel,

@@ -1,9 +1,9 @@
-using App.Extensions;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using Winton.Core.App;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
+using _ = Winton.Lanvivex.Service.Pcl._;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3010;
 using Xamarin.Forms;
 
@@ -13,7 +13,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3010
     /// Preview row that shows K1dt101 beside K1dt102 and flags a difference in color.
     /// </summary>
     public class Wbp3010PreviewListViewCell : BillPreviewListViewCell<
-        App.GarbeVel.Lanvivex.Form.Wbp3010.Wbp3010,
+        global::App.GarbeVel.Lanvivex.Form.Wbp3010.Wbp3010,
         Wbp3010AppGetResourceOutputModel,
         Wbik1mf,
         Wbp3010AppDetailModel,
@@ -53,10 +53,10 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3010
             wrapper2.HorizontalOptions = LayoutOptions.End;
 
             // The label is created only when the resource marks K1dt102 visible.
-            if (BillForm.Resource.IsVisible(nameof(BillWbik1dt.K1dt102)))
+            if (BillForm.Resource.IsVisible(nameof(Wbik1dt.K1dt102)))
             {
-                wrapper2.Children.Add(ViewHelper.GetLabelSmall(BillForm.Resource.GetName(nameof(BillWbik1dt.K1dt102)) + ":", LayoutOptions.End, TextColorType.UNACTIVE, 1));
-                LblK1dt102 = ViewHelper.GetFormValueLabel1Small(nameof(BillWbik1dt.K1dt102), ViewFieldType.QUALITY, TextColorType.UNACTIVE, 1);
+                wrapper2.Children.Add(ViewHelper.GetLabelSmall(BillForm.Resource.GetName(nameof(Wbik1dt.K1dt102)) + ":", LayoutOptions.End, TextColorType.UNACTIVE, 1));
+                LblK1dt102 = ViewHelper.GetFormValueLabel1Small(nameof(Wbik1dt.K1dt102), ViewFieldType.QUALITY, TextColorType.UNACTIVE, 1);
                 wrapper2.Children.Add(LblK1dt102);
             }
 

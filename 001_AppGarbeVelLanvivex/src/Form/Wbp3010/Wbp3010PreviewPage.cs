@@ -16,7 +16,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3010
     /// Preview of a transfer before confirmation, sharing its row cell with the confirm page.
     /// </summary>
     public class Wbp3010PreviewPage : BillPreviewPage<
-        App.GarbeVel.Lanvivex.Form.Wbp3010.Wbp3010,
+        global::App.GarbeVel.Lanvivex.Form.Wbp3010.Wbp3010,
         Wbp3010AppGetResourceOutputModel,
         Wbik1mf,
         Wbp3010AppDetailModel,
@@ -45,7 +45,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3010
 
         protected override View GetMasterView(StackLayout container)
         {
-            ViewHelper.AddPreviewLabelRow(container, BillForm.Resource, nameof(BillWbik1mf.K1mf011), ViewFieldType.TEXT, true, TextColorType.TEXT);
+            ViewHelper.AddPreviewLabelRow(container, BillForm.Resource, nameof(Wbik1mf.K1mf011), ViewFieldType.TEXT, true, TextColorType.TEXT);
 
             // The preview shows K1mf003 in addition to the confirm page's rows.
             AddK1mf003Row(container);

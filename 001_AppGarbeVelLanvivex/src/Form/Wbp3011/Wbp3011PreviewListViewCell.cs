@@ -1,7 +1,6 @@
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using Winton.Core;
 using Winton.Core.App;
-using Winton.Core.App.Extension;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;

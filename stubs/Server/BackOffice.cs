@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
 using Winton.Apos.Service.Pcl.Function;
+using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp2001;
 
@@ -29,6 +30,12 @@ namespace Lanvivex.Server
         public string Culture { get; set; }
         /// <summary>Decimal places of quantities (Lpdt036), unit prices (Lpdt042), line amounts (Lpdt043) and bill totals (Lpdt044).</summary>
         public PrecisionService Precision { get; set; }
+        /// <summary>Units of products with their factor to the count unit; a product's other unit is the one it is bought and priced in.</summary>
+        public List<Wbiitut> ProductUnits { get; set; }
+        /// <summary>Store → product → quantity bought (in the product's buying unit) not yet received; goods receipts (3004) use it up.</summary>
+        public Dictionary<string, Dictionary<string, decimal>> Purchases { get; set; }
+        /// <summary>Deliveries to stores for them to receive (3008).</summary>
+        public List<Receipt> Receipts { get; set; }
 
         /// <summary>The bills of each form, by menu No; kept in memory.</summary>
         [JsonIgnore]
@@ -130,6 +137,17 @@ namespace Lanvivex.Server
 
     /// <summary>A picture kept by the file center.</summary>
     public record StoredFile(byte[] Bytes, string FileName, string Ext);
+
+    /// <summary>A delivery to a store: its number, sent DaysAgo, its courier (Kuaidi100 code and tracking number) and product → quantity.</summary>
+    public class Receipt
+    {
+        public string No { get; set; }
+        public string Store { get; set; }
+        public int DaysAgo { get; set; }
+        public string Courier { get; set; }
+        public string TrackingNo { get; set; }
+        public Dictionary<string, decimal> Lines { get; set; }
+    }
 
     public class Named
     {

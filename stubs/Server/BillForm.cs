@@ -37,7 +37,7 @@ namespace Lanvivex.Server
         where TOutput : BillOutputModel<TMaster, TDetail>, new()
         where TOnePage : BillOnePageModel, new()
     {
-        public const int Open = 0, Confirmed = 20, Received = 30;
+        public const int Open = 0, Confirmed = 20, Received = 30, Audit = 40;
 
         /// <summary>One-page categories: 0 all bills, 1 not yet confirmed, 2 confirmed.</summary>
         public const int CategoryAll = 0, CategoryUnconfirmed = 1, CategoryConfirmed = 2;
@@ -54,6 +54,18 @@ namespace Lanvivex.Server
 
         /// <summary>A form's own check of a line with a quantity; throw ApiError to refuse it.</summary>
         protected virtual void CheckLine(TDetail line, int row, ApiCall c) { }
+
+        /// <summary>A form's own check of a bill about to be saved: a reply instead of saving it, or null to save.</summary>
+        protected virtual AppCUDOutputModel CheckSave(ApiCall c, TMaster master) => null;
+
+        /// <summary>What a form does once a bill is saved (within the book's lock).</summary>
+        protected virtual void Saved(ApiCall c, TMaster master, List<TDetail> detail) { }
+
+        /// <summary>What a form does once a bill is deleted (within the book's lock).</summary>
+        protected virtual void Destroyed(ApiCall c, TMaster master) { }
+
+        /// <summary>The quantity the line's amount is priced by.</summary>
+        protected virtual decimal? AmountQuantity(TDetail line) => GetQuantity(line);
 
         public override void Map(IEndpointRouteBuilder app)
         {
@@ -76,7 +88,7 @@ namespace Lanvivex.Server
                 lock (Book(c.Office))
                 {
                     var bill = Find(c, c.Str("k1mf100"));
-                    Confirm(bill.Master);
+                    Confirm(c, bill.Master, bill.Detail);
                     return new AppCUDOutputModel { Data = bill.Master.K1mf100, Message = "提交成功" };
                 }
             });
@@ -87,8 +99,7 @@ namespace Lanvivex.Server
                     var bill = Find(c, c.Str("k1mf100"));
                     if (bill.Master.K1mf006 != true)
                         throw new ApiError("單據尚未提交！");
-                    if (!bill.Master.K1mf007.HasValue)
-                        SetState(bill.Master, Received);
+                    Approve(c, bill.Master, bill.Detail);
                     return Output(bill);
                 }
             });
@@ -101,6 +112,7 @@ namespace Lanvivex.Server
                     if (bill.Master.K1mf006 == true)
                         throw new ApiError("單據已提交，不可刪除！");
                     book.Bills.RemoveAll(b => b.Master == bill.Master);
+                    Destroyed(c, bill.Master);
                     foreach (var upload in bill.Master.Upload1s ?? new List<BillUploadImageModel>())
                         c.Office.Attachments.TryRemove(upload.Pict001 ?? "", out var _);
                     return new AppCUDOutputModel { Data = bill.Master.K1mf100, Message = "刪除成功" };
@@ -115,7 +127,10 @@ namespace Lanvivex.Server
                 return book.Bills.Count(b => b.Store == storeId && b.Master.K1mf006 != true);
         }
 
-        BillBook<TMaster, TDetail> Book(BackOffice office) => (BillBook<TMaster, TDetail>)office.BillBooks.GetOrAdd(No, _ => new BillBook<TMaster, TDetail>());
+        public BillBook<TMaster, TDetail> Book(BackOffice office) => (BillBook<TMaster, TDetail>)office.BillBooks.GetOrAdd(No, _ => NewBook(office));
+
+        /// <summary>The form's bills when the server starts: none, unless a form's bills come with data.json.</summary>
+        protected virtual BillBook<TMaster, TDetail> NewBook(BackOffice office) => new BillBook<TMaster, TDetail>();
 
         TResource Resource(ApiCall c)
         {
@@ -169,7 +184,7 @@ namespace Lanvivex.Server
                 Page = page,
                 PerPage = perPage,
                 Total = found.Count,
-                Data = found.Skip((page - 1) * perPage).Take(perPage).Select(m => Convert<TOnePage>(m)).ToList(),
+                Data = found.Skip((page - 1) * perPage).Take(perPage).Select(m => OnePageItem(m)).ToList(),
             };
         }
 
@@ -193,7 +208,7 @@ namespace Lanvivex.Server
         /// quantities, reasons and notes of the bill's kept lines; only those are linked to the
         /// bill (K1dt700 = K1mf800).
         /// </summary>
-        TOutput Catalogue(ApiCall c, TMaster master, List<TDetail> kept)
+        protected virtual TOutput Catalogue(ApiCall c, TMaster master, List<TDetail> kept)
         {
             var lines = c.Office.Products.Select(p =>
             {
@@ -219,7 +234,7 @@ namespace Lanvivex.Server
         }
 
         /// <summary>The catalogue's values of the line's product: name, category, unit, price and picture.</summary>
-        void SetLine(ApiCall c, TDetail line, Product p, TMaster master)
+        protected virtual void SetLine(ApiCall c, TDetail line, Product p, TMaster master)
         {
             line.K1dt002 = p.Name;
             line.K1dt003 = p.No;
@@ -264,7 +279,7 @@ namespace Lanvivex.Server
                 }
                 CheckLine(line, row, c);
                 SetLine(c, line, product, master);
-                line.K1dt202 = precision.Lpdt043Round(line.K1dt201 * quantity);
+                line.K1dt202 = precision.Lpdt043Round(line.K1dt201 * AmountQuantity(line));
                 line.K1dt700 = master.K1mf800;
             }
             master.K1mf303 = precision.Lpdt036Round(lines.Sum(l => GetQuantity(l)));
@@ -282,6 +297,9 @@ namespace Lanvivex.Server
             var input = c.Read<TInput>();
             var checkedBill = Validate(c, input);
             var master = checkedBill.Master;
+            var refusal = CheckSave(c, master);
+            if (refusal != null)
+                return refusal;
             var book = Book(c.Office);
             lock (book)
             {
@@ -325,13 +343,14 @@ namespace Lanvivex.Server
                 }
                 master.Upload1s = KeepUploads(c, master, old.Master?.Upload1s);
                 if (confirm)
-                    Confirm(master);
+                    Confirm(c, master, checkedBill.Detail);
                 foreach (var line in checkedBill.Detail)
                 {
                     line.K1dt700 = master.K1mf800;
                     line.K1dt800 = Guid.NewGuid();
                 }
                 book.Bills.Add((store, master, checkedBill.Detail));
+                Saved(c, master, checkedBill.Detail);
                 return new AppCUDOutputModel { Data = master.K1mf100, Message = "儲存成功" };
             }
         }
@@ -363,7 +382,7 @@ namespace Lanvivex.Server
             return kept;
         }
 
-        static string NextNumber(BillBook<TMaster, TDetail> book, string store, DateTime date)
+        protected static string NextNumber(BillBook<TMaster, TDetail> book, string store, DateTime date)
         {
             var prefix = store + date.ToString("yyMMdd");
             var last = book.Bills.Select(b => b.Master.K1mf100).Where(n => n != null && n.StartsWith(prefix))
@@ -371,7 +390,7 @@ namespace Lanvivex.Server
             return prefix + (last + 1).ToString("000");
         }
 
-        static void Confirm(TMaster master)
+        protected virtual void Confirm(ApiCall c, TMaster master, List<TDetail> detail)
         {
             if (master.K1mf006 == true)
                 throw new ApiError("單據已提交！");
@@ -380,10 +399,35 @@ namespace Lanvivex.Server
             SetState(master, Confirmed);
         }
 
-        static void SetState(TMaster master, int state)
+        /// <summary>A form's approval of a submitted bill: by default it is received.</summary>
+        protected virtual void Approve(ApiCall c, TMaster master, List<TDetail> detail)
+        {
+            if (!master.K1mf007.HasValue)
+                SetState(master, Received);
+        }
+
+        /// <summary>
+        /// Names the resource's fields from lists like "K1mf003 日期, K1mf010 備註": all of them show;
+        /// editable and required list field ids.
+        /// </summary>
+        protected static void SetFields(TResource resource, string master, string detail, string editable, string required)
+        {
+            List<FieldDefModel> Defs(string list) => list.Split(',').Select(f => f.Trim().Split(' ')).Select(f => new FieldDefModel { Field = f[0], Name = f[1] }).ToList();
+            List<string> Ids(string list) => list.Split(',').Select(f => f.Trim()).ToList();
+            resource.Master = Defs(master);
+            resource.Detail = Defs(detail);
+            resource.VisiableFields = resource.Master.Concat(resource.Detail).Select(f => f.Field).ToList();
+            resource.EditableFields = Ids(editable);
+            resource.RequiredFields = Ids(required);
+        }
+
+        /// <summary>The bill as the one-page list shows it.</summary>
+        protected virtual TOnePage OnePageItem(TMaster master) => Convert<TOnePage>(master);
+
+        protected static void SetState(TMaster master, int state)
         {
             master.BillState = state;
-            master.BillStateName = state == Open ? "開立中" : state == Confirmed ? "已提交" : "已收單";
+            master.BillStateName = state == Open ? "開立中" : state == Confirmed ? "已提交" : state == Audit ? "待稽核" : "已收單";
             master.BillStateShortName = master.BillStateName;
             if (state == Received)
                 master.K1mf007 = DateTime.Now;
@@ -410,7 +454,7 @@ namespace Lanvivex.Server
         static T Clone<T>(T value) => Convert<T>(value);
 
         /// <summary>A copy of value as T, through JSON, so that replies never share what is kept.</summary>
-        static T Convert<T>(object value)
+        protected static T Convert<T>(object value)
         {
             var serializer = JsonSerializer.Create(JsonSettingBase.GetSerializerSettings());
             return JObject.FromObject(value, serializer).ToObject<T>(serializer);

@@ -37,7 +37,7 @@ namespace Lanvivex.Server
         where TOutput : BillOutputModel<TMaster, TDetail>, new()
         where TOnePage : BillOnePageModel, new()
     {
-        public const int Open = 0, Confirmed = 20, Received = 30;
+        public const int Open = 0, Confirmed = 20, Received = 30, Audit = 40;
 
         /// <summary>One-page categories: 0 all bills, 1 not yet confirmed, 2 confirmed.</summary>
         public const int CategoryAll = 0, CategoryUnconfirmed = 1, CategoryConfirmed = 2;
@@ -57,6 +57,16 @@ namespace Lanvivex.Server
 
         /// <summary>A form's own check of a line with a quantity; throw ApiError to refuse it.</summary>
         protected virtual void CheckLine(TDetail line, int row, ApiCall c) { }
+
+        /// <summary>A form's own check of a bill about to be saved: a reply instead of saving it, or null to save.</summary>
+        protected virtual AppCUDOutputModel CheckSave(ApiCall c, TMaster master) => null;
+
+        /// <summary>What a form does once a bill is saved (within the book's lock).</summary>
+        protected virtual void Saved(ApiCall c, TMaster master, List<TDetail> detail) { }
+
+        /// <summary>What a form does once a bill is deleted (within the book's lock).</summary>
+        protected virtual void Destroyed(ApiCall c, TMaster master) { }
+
 
         public override void Map(IEndpointRouteBuilder app)
         {
@@ -79,7 +89,7 @@ namespace Lanvivex.Server
                 lock (Book(c.Office))
                 {
                     var bill = Find(c, c.Str("k1mf100"));
-                    Confirm(bill.Master);
+                    Confirm(c, bill.Master, bill.Detail);
                     return new AppCUDOutputModel { Data = bill.Master.K1mf100, Message = "提交成功" };
                 }
             });
@@ -90,8 +100,7 @@ namespace Lanvivex.Server
                     var bill = Find(c, c.Str("k1mf100"));
                     if (bill.Master.K1mf006 != true)
                         throw new ApiError("單據尚未提交！");
-                    if (!bill.Master.K1mf007.HasValue)
-                        SetState(bill.Master, Received);
+                    Approve(c, bill.Master, bill.Detail);
                     return Output(bill);
                 }
             });
@@ -104,6 +113,7 @@ namespace Lanvivex.Server
                     if (bill.Master.K1mf006 == true)
                         throw new ApiError("單據已提交，不可刪除！");
                     book.Bills.RemoveAll(b => b.Master == bill.Master);
+                    Destroyed(c, bill.Master);
                     foreach (var upload in bill.Master.Upload1s ?? new List<BillUploadImageModel>())
                         c.Office.Attachments.TryRemove(upload.Pict001 ?? "", out var _);
                     return new AppCUDOutputModel { Data = bill.Master.K1mf100, Message = "刪除成功" };
@@ -118,7 +128,10 @@ namespace Lanvivex.Server
                 return book.Bills.Count(b => b.Store == storeId && b.Master.K1mf006 != true);
         }
 
-        protected BillBook<TMaster, TDetail> Book(BackOffice office) => (BillBook<TMaster, TDetail>)office.BillBooks.GetOrAdd(No, _ => new BillBook<TMaster, TDetail>());
+        public BillBook<TMaster, TDetail> Book(BackOffice office) => (BillBook<TMaster, TDetail>)office.BillBooks.GetOrAdd(No, _ => NewBook(office));
+
+        /// <summary>The form's bills when the server starts: none, unless a form's bills come with data.json.</summary>
+        protected virtual BillBook<TMaster, TDetail> NewBook(BackOffice office) => new BillBook<TMaster, TDetail>();
 
         TResource Resource(ApiCall c)
         {
@@ -291,6 +304,9 @@ namespace Lanvivex.Server
             var input = c.Read<TInput>();
             var checkedBill = Validate(c, input);
             var master = checkedBill.Master;
+            var refusal = CheckSave(c, master);
+            if (refusal != null)
+                return refusal;
             var book = Book(c.Office);
             lock (book)
             {
@@ -334,13 +350,14 @@ namespace Lanvivex.Server
                 }
                 master.Upload1s = KeepUploads(c, master, old.Master?.Upload1s);
                 if (confirm)
-                    Confirm(master);
+                    Confirm(c, master, checkedBill.Detail);
                 foreach (var line in checkedBill.Detail)
                 {
                     line.K1dt700 = master.K1mf800;
                     line.K1dt800 = Guid.NewGuid();
                 }
                 book.Bills.Add((store, master, checkedBill.Detail));
+                Saved(c, master, checkedBill.Detail);
                 return new AppCUDOutputModel { Data = master.K1mf100, Message = "儲存成功" };
             }
         }
@@ -380,7 +397,7 @@ namespace Lanvivex.Server
             return prefix + (last + 1).ToString("000");
         }
 
-        protected virtual void Confirm(TMaster master)
+        protected virtual void Confirm(ApiCall c, TMaster master, List<TDetail> detail)
         {
             if (master.K1mf006 == true)
                 throw new ApiError("單據已提交！");
@@ -389,10 +406,33 @@ namespace Lanvivex.Server
             SetState(master, Confirmed);
         }
 
-        static void SetState(TMaster master, int state)
+        /// <summary>A form's approval of a submitted bill: by default it is received.</summary>
+        protected virtual void Approve(ApiCall c, TMaster master, List<TDetail> detail)
+        {
+            if (!master.K1mf007.HasValue)
+                SetState(master, Received);
+        }
+
+        /// <summary>
+        /// Names the resource's fields from lists like "K1mf003 日期, K1mf010 備註": all of them show;
+        /// editable and required list field ids.
+        /// </summary>
+        protected static void SetFields(TResource resource, string master, string detail, string editable, string required)
+        {
+            List<FieldDefModel> Defs(string list) => list.Split(',').Select(f => f.Trim().Split(' ')).Select(f => new FieldDefModel { Field = f[0], Name = f[1] }).ToList();
+            List<string> Ids(string list) => list.Split(',').Select(f => f.Trim()).ToList();
+            resource.Master = Defs(master);
+            resource.Detail = Defs(detail);
+            resource.VisiableFields = resource.Master.Concat(resource.Detail).Select(f => f.Field).ToList();
+            resource.EditableFields = Ids(editable);
+            resource.RequiredFields = Ids(required);
+        }
+
+
+        protected static void SetState(TMaster master, int state)
         {
             master.BillState = state;
-            master.BillStateName = state == Open ? "開立中" : state == Confirmed ? "已提交" : "已收單";
+            master.BillStateName = state == Open ? "開立中" : state == Confirmed ? "已提交" : state == Audit ? "待稽核" : "已收單";
             master.BillStateShortName = master.BillStateName;
             if (state == Received)
                 master.K1mf007 = DateTime.Now;

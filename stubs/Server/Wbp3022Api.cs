@@ -31,9 +31,9 @@ namespace Lanvivex.Server
 
         protected override void SetCategory(Wbw3022Wbik1dt line, string category) => line.Itpm015 = category;
 
-        protected override void Confirm(Wbik1mf master)
+        protected override void Confirm(ApiCall c, Wbik1mf master, List<Wbw3022Wbik1dt> detail)
         {
-            base.Confirm(master);
+            base.Confirm(c, master, detail);
             master.BillState = Submitted;
             master.K1mf201 = 0;
         }

@@ -161,7 +161,7 @@ namespace App.GarbeVel.Lanvivex
             return label;
         }
 
-        public static Image GetHeaderImageButton(string icon, EventHandler even)
+        public static Image GetHeaderImageButton(string icon, EventHandler even = null)
         {
             Image img = GetImageButton(icon, even);
 
@@ -879,7 +879,7 @@ namespace App.GarbeVel.Lanvivex
             return stateRow;
         }
 
-        public static void AddLabelStateRow(StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.YMD, TextColorType fieldColor = TextColorType.MAIN)
+        public static void AddLabelStateRow(this StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.YMD, TextColorType fieldColor = TextColorType.MAIN)
         {
             var stateRow = GetLabelStateRow(resource, field, fieldType, fieldColor);
             // The row is added, together with its divider line, only when AddFieldLabel put
@@ -908,12 +908,12 @@ namespace App.GarbeVel.Lanvivex
             return labelRow;
         }
 
-        public static void AddIndexLabelRow(StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
+        public static void AddIndexLabelRow(this StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
         {
             AddIndexLabelRow(container, resource, field, field, fieldType, addRowFrameLine, fieldColor);
         }
 
-        public static void AddIndexLabelRow(StackLayout container, IAppResourceModel resource, string field, string visibleField, ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
+        public static void AddIndexLabelRow(this StackLayout container, IAppResourceModel resource, string field, string visibleField, ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
         {
             var labelRow = GetIndexLabelRow(resource, field, visibleField, fieldType, fieldColor);
             if (labelRow != null)

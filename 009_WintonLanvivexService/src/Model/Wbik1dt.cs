@@ -454,5 +454,25 @@ namespace Winton.Lanvivex.Service.Model
             set { base.HasProductDesc = value; }
         }
         #endregion
+
+        /// <summary>
+        /// 欄位名稱, 給資源設定與綁定使用
+        /// </summary>
+        public static class Field
+        {
+            public const string K1dt002 = nameof(Wbik1dtModel.K1dt002);
+            public const string K1dt005 = nameof(Wbik1dtModel.K1dt005);
+            public const string K1dt011 = nameof(Wbik1dtModel.K1dt011);
+            public const string K1dt011d = nameof(Wbik1dtModel.K1dt011d);
+            public const string K1dt011n = nameof(Wbik1dtModel.K1dt011n);
+            public const string K1dt012 = nameof(Wbik1dtModel.K1dt012);
+            public const string K1dt012d = nameof(Wbik1dtModel.K1dt012d);
+            public const string K1dt012n = nameof(Wbik1dtModel.K1dt012n);
+            public const string K1dt013 = nameof(Wbik1dtModel.K1dt013);
+            public const string K1dt013d = nameof(Wbik1dtModel.K1dt013d);
+            public const string K1dt013n = nameof(Wbik1dtModel.K1dt013n);
+            public const string K1dt101 = nameof(Wbik1dtModel.K1dt101);
+            public const string K1dt401 = nameof(Wbik1dtModel.K1dt401);
+        }
     }
 }

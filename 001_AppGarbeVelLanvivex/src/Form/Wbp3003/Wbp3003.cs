@@ -2,24 +2,15 @@ using System.Collections.Generic;
 using Winton.Core.App;
 using Winton.Core;
 using Xamarin.Forms;
-using Winton.Apos.Service.Pcl.ViewModel.Edit;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
-using WinTon.Lanvivex.NativeService.Pcl;
-using App.GarbeVel.Lanvivex.Form.Wbp1300;
-using App.GarbeVel.Lanvivex.Function.Common;
-using Winton.Apos.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3003;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Model;
 using Winton.Apos.Service.Pcl.Function;
-using Winton.Lanvivex.Service.Pcl.Exception;
 using App.GarbeVel.Lanvivex.ViewModels;
-using App.GarbeVel.Lanvivex.Function.Views.Selector;
-using Winton.Lanvivex.Service.Pcl.HttpService;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
-using Winton.Lanvivex.Service.Model.Common;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3003
 {

@@ -1,15 +1,11 @@
+using Winton.Lanvivex.Service.Pcl;
 using Winton.Core.App;
 using Xamarin.Forms;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
-using Winton.Lanvivex.Model.Common;
-using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp1300;
 using App.GarbeVel.Lanvivex.Function.Views;
-using App.GarbeVel.Lanvivex.Function.Extensions;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Lanvivex.Service.Model;
-using App.GarbeVel.Lanvivex.Function.Common;
 using Winton.Core;
-using App.GarbeVel.Lanvivex.Form.Wbp1300;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3003;
 

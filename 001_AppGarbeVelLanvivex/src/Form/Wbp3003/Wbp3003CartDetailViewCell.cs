@@ -1,10 +1,11 @@
+using System;
+using Winton.Lanvivex.Service.Pcl;
 using System.ComponentModel;
 using App.GarbeVel.Lanvivex.Function.BillListView;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using Winton.Core;
 using Xamarin.Forms;
 using Winton.Core.App;
-using App.GarbeVel.Lanvivex.Function.Filters;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3003;

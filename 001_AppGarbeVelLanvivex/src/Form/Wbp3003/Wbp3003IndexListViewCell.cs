@@ -2,8 +2,7 @@ using App.GarbeVel.Lanvivex.Function.Views;
 using Xamarin.Forms;
 using Winton.Core;
 using Winton.Core.App;
-using Winton.Lanvivex.Service.Pcl.Bo;
-using Winton.Lanvivex.Wrap;
+using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3003;
 

@@ -1,13 +1,10 @@
 using Winton.Core.App;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.Bo;
 using Xamarin.Forms;
 using App.GarbeVel.Lanvivex.Function.BillListView;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.BillPage;
-using App.GarbeVel.Lanvivex.Function.Filters;
 using App.GarbeVel.Lanvivex.Function.Views;
-using Winton.Lanvivex.Service.Model.Loader.Criterion;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3003;
 
 

@@ -2,17 +2,13 @@ using App.GarbeVel.Lanvivex.Function.BillPage;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using Xamarin.Forms;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.Bo;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3003;
 using App.GarbeVel.Lanvivex.Function.Views;
-using App.GarbeVel.Lanvivex.Function.Filters;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Model;
 using Winton.Core;
 using Winton.Core.App;
-using Winton.Lanvivex.Service.Model.Loader.Criterion;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
-using AppUtility = App.GarbeVel.AppUtility;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3003
 {

@@ -1,6 +1,7 @@
 using App.GarbeVel.Lanvivex.ViewModels;
 using System.Collections.Generic;
 using App.GarbeVel.Lanvivex.Function.Views;
+using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;

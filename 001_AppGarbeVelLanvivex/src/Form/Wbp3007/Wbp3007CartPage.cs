@@ -1,11 +1,9 @@
 using App.GarbeVel.Lanvivex.Function.BillPage;
-using App.GarbeVel.Lanvivex.Function.Commands;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Winton.Core.App;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
-using Winton.Lanvivex.Service.Pcl.Wbw3007;
 using Xamarin.Forms;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3007

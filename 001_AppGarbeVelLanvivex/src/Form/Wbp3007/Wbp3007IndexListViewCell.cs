@@ -1,5 +1,4 @@
 using App.GarbeVel.Lanvivex.Function.BillPage;
-using App.GarbeVel.Lanvivex.Function.Commands;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
@@ -34,7 +33,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3007
         {
             // The command set comes from the form and its resource, not from this cell, so index
             // pages share the same button rules.
-            var commands = IndexCommandRowButtonOption.GetDefaultCommands(page.BillForm, page.BillForm.Resource); 
+            var commands = IndexCommandRowButtonOption.GetDefaultCommands<BillOnePageModel>(page.BillForm, page.BillForm.Resource); 
             
             wrapper.AddCommandRow(commands);
         }

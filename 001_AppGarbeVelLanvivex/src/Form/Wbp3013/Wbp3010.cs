@@ -1,26 +1,20 @@
 using App.GarbeVel.Lanvivex;
 using Winton.Apos.Model;
-using Winton.Apos.Service.Pcl.ViewModel;
 using Winton.Core;
 using Winton.Core.App;
-using Winton.Core.DataBinder;
-using Winton.Core.TextValue;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
 using System.Net.Http;
 using Xamarin.Forms;
-using IUserModel = Winton.Apos.Service.Pcl.ViewModel.IUserModel;
 using AppGetResourceOutputModel = Winton.Lanvivex.Service.Pcl.ViewModel.AppGetResourceOutputModel;
 using Winton.Apos.Service.Pcl;
 using App.GarbeVel.Lanvivex.ViewModels;
 using App.GarbeVel.Lanvivex;
-using App.GarbeVel.Lanvivex.Function.View;
 using App.GarbeVel.Lanvivex.ViewModels;
 using App.GarbeVel.Lanvivex.Function;
 using App.GarbeVel.Lanvivex.Function.Views;
 using App.GarbeVel.Lanvivex.Function.BillPage;
-using App.GarbeVel.Lanvivex.Function.TimeLine;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3013

@@ -31,7 +31,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3018
         }
         private void AddCommnadRow(StackLayout wrapper, Wbp3018IndexPage page)
         {
-            var commands = Function.Views.IndexCommandRowButtonOption.GetDefaultCommands(page.BillForm, page.BillForm.Resource, true);
+            var commands = Function.Views.IndexCommandRowButtonOption.GetDefaultCommands<Winton.Lanvivex.Service.Pcl.BillOnePageModel>(page.BillForm, page.BillForm.Resource, true);
             FormLabelRowExtension.AddCommandRow(wrapper, commands);
         }
     }

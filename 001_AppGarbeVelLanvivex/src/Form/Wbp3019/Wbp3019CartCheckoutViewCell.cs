@@ -4,7 +4,7 @@ using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3019;
 using Winton.Core.App;
 using Xamarin.Forms;
-using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp2012;
+using App.GarbeVel.Lanvivex.Function.Views;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3019
 {

@@ -21,6 +21,8 @@ namespace Lanvivex.Server
         public List<Named> Suppliers { get; set; }
         public List<Named> Reasons { get; set; }
         public List<Named> Units { get; set; }
+        /// <summary>A product's units for counting in, large to small, each with its size in the product's own unit.</summary>
+        public List<ProductUnit> ProductUnits { get; set; }
         public List<WpoBmsgPoco> News { get; set; }
         public List<Wbp2001Todo> Todos { get; set; }
         public string MinAppVersion { get; set; }
@@ -105,6 +107,13 @@ namespace Lanvivex.Server
         public decimal Price { get; set; }
         /// <summary>Order quantities go in multiples of this.</summary>
         public decimal Step { get; set; }
+    }
+
+    public class ProductUnit
+    {
+        public string Product { get; set; }
+        public string Unit { get; set; }
+        public decimal Factor { get; set; }
     }
 
     public class Named

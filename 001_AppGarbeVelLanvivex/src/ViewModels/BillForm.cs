@@ -400,7 +400,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
         /// <summary>
         /// 開始輸入
         /// </summary>
-        protected async Task<(PostAsyncResult result, TOutput data)> Browse(Func<TInput, TInput> customBrowseInput = null)
+        public async Task<(PostAsyncResult result, TOutput data)> Browse(Func<TInput, TInput> customBrowseInput = null)
         {
             TInput input = new TInput();
             input.K1mf100 = this.K1mf100;

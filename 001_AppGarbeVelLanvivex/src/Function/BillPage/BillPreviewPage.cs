@@ -53,7 +53,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
         {
             // Reloads the model before anything is read, so the line items and stickers below
             // reflect the current server state rather than what the list page held.
-            await this.BillForm.ToBrowse(false, BillForm.PreviewOnePageItem.K1mf100); //重新取得Model資料
+            await this.BillForm.Browse(); //重新取得Model資料
 
             // Only lines whose K1dt700 equals the bill's K1mf800 are kept; lines of other documents in
             // the same result set are dropped.

@@ -1,0 +1,56 @@
+// Stand-in back-office server: the store stock count (Wbp3003): counted lines (K1dt401), counted in the product's large, middle and small units.
+using System.Linq;
+using Winton.Lanvivex.Service.Model;
+using Winton.Lanvivex.Service.Pcl;
+using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3003;
+
+namespace Lanvivex.Server
+{
+    public class Wbp3003Api : BillFormApi<Wbp3003AppGetResourceOutputModel, Wbik1mf, Wbik1dt, BillInputModel, BillOutputModel, BillOnePageModel>
+    {
+        public override string No => "WBP3003";
+
+        protected override decimal? GetQuantity(Wbik1dt line) => line.K1dt101;
+
+        protected override void SetQuantity(Wbik1dt line, decimal? quantity) => line.K1dt101 = quantity;
+
+        /// <summary>A counted line belongs to the count, also when nothing was found (0).</summary>
+        protected override bool InBill(Wbik1dt line) => line.K1dt401 == true;
+
+        protected override void FillResource(Wbp3003AppGetResourceOutputModel resource, ApiCall c)
+        {
+            resource.Master = Fields("K1mf003 盤點日期, K1mf010 備註, K1mf100 單號, K1mf302 金額, K1mf303 數量");
+            resource.Detail = Fields("K1dt001 品號, K1dt002 品名, K1dt003 規格, K1dt005 單位, K1dt011 大單位, K1dt011n 大單位數量, K1dt012 中單位, K1dt012n 中單位數量, "
+                + "K1dt013 小單位, K1dt013n 小單位數量, K1dt101 盤點數量, K1dt201 單價, K1dt202 金額, K1dt401 盤點");
+            resource.EditableFields = new() { "K1mf003", "K1mf010", "K1dt011n", "K1dt012n", "K1dt013n", "K1dt101", "K1dt401" };
+            resource.RequiredFields = new() { "K1mf003" };
+            resource.IsEnablePdqb = false;
+        }
+
+        /// <summary>
+        /// The line's units (large, middle, small, in data.json's order); when checked, a line
+        /// counted in units gets its quantity from them: the sum of count × unit size, in the
+        /// product's own unit.
+        /// </summary>
+        protected override void FillLine(ApiCall c, Wbik1dt line, Product p, bool checking)
+        {
+            var units = c.Office.ProductUnits.Where(u => u.Product == p.No).ToList();
+            string Name(int i) => i < units.Count ? c.Office.Units.Find(u => u.No == units[i].Unit)?.Name : null;
+            string Code(int i) => i < units.Count ? units[i].Unit : null;
+            (line.K1dt011, line.K1dt011d, line.K1dt012, line.K1dt012d, line.K1dt013, line.K1dt013d) = (Name(0), Code(0), Name(1), Code(1), Name(2), Code(2));
+            if (!checking || units.Count == 0)
+                return;
+            var counts = new[] { line.K1dt011n, line.K1dt012n, line.K1dt013n };
+            if (counts.Any(n => n < 0))
+                throw new ApiError($"{p.Name}：數量不正確！");
+            var own = units.Find(u => u.Unit == p.Unit)?.Factor ?? 1;
+            line.K1dt101 = Precision.Lpdt036Round(units.Select((u, i) => (counts[i] ?? 0) * u.Factor).Sum() / own);
+        }
+
+        /// <summary>The unit sizes the app counts with.</summary>
+        protected override void FillOutput(ApiCall c, BillOutputModel output)
+        {
+            output.Units = c.Office.ProductUnits.Select(u => new Wbiitut { Itut001 = u.Product, Itut002 = u.Unit, Itut006 = u.Factor }).ToList();
+        }
+    }
+}

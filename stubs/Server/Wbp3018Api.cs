@@ -1,0 +1,24 @@
+// Stand-in back-office server: the store tasting bill (Wbp3018): the quantity given to taste is K1dt101.
+using Winton.Lanvivex.Service.Model;
+using Winton.Lanvivex.Service.Pcl;
+using Winton.Lanvivex.Service.Pcl.ViewModel;
+using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3018;
+namespace Lanvivex.Server
+{
+    public class Wbp3018Api : BillFormApi<Wbp3018AppGetResourceOutputModel, Wbik1mf, Wbik1dt, BillInputModel, BillOutputModel, BillOnePageModel>
+    {
+        public override string No => "WBP3018";
+
+        protected override decimal? GetQuantity(Wbik1dt line) => line.K1dt101;
+
+        protected override void SetQuantity(Wbik1dt line, decimal? quantity) => line.K1dt101 = quantity;
+
+        protected override void FillResource(Wbp3018AppGetResourceOutputModel resource, ApiCall c)
+        {
+            resource.Master = Fields("K1mf003 試吃日期, K1mf010 備註, K1mf100 單號, K1mf302 金額, K1mf303 數量");
+            resource.Detail = Fields("K1dt001 品號, K1dt002 品名, K1dt003 規格, K1dt005 單位, K1dt101 試吃數量, K1dt201 單價, K1dt202 金額");
+            resource.EditableFields = new() { "K1mf003", "K1mf010", "K1dt101" };
+            resource.RequiredFields = new() { "K1mf003", "K1dt101" };
+        }
+    }
+}

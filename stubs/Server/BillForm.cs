@@ -1,8 +1,7 @@
-// Stand-in back-office server: the bill calls every bill form shares (interim, until the shared handler of issue 9 lands).
+// Stand-in back-office server: the bill calls every bill form shares, typed by the form's own request and reply classes.
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Runtime.CompilerServices;
 using Microsoft.AspNetCore.Routing;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -16,10 +15,19 @@ using Winton.Lanvivex2.Service;
 namespace Lanvivex.Server
 {
     /// <summary>
+    /// The bills of one form for all stores, and the lock their changes take.
+    /// </summary>
+    public class BillBook<TMaster, TDetail>
+    {
+        public List<(string Store, TMaster Master, List<TDetail> Detail)> Bills { get; } = new List<(string, TMaster, List<TDetail>)>();
+    }
+
+    /// <summary>
     /// A bill form's calls under Root: Resource, OnePage, New, Edit, ValidateCart, Create,
-    /// CreateAndConfirm, Update, UpdateAndConfirm, Preview, Confirm and Destroy. A new bill's lines
-    /// are the product catalogue; saving keeps the lines in the bill (InBill), works out amounts
-    /// and totals, and numbers the bill store + yyMMdd + sequence.
+    /// CreateAndConfirm, Update, UpdateAndConfirm, Preview, Confirm, Approve and Destroy. The
+    /// lines of a new bill are the product catalogue; saving keeps the lines with a quantity, with
+    /// amounts worked out here by the precision settings, and numbers the bill store + yyMMdd +
+    /// sequence. A form subclass names its quantity field and adds its own resource and checks.
     /// </summary>
     public abstract class BillFormApi<TResource, TMaster, TDetail, TInput, TOutput, TOnePage> : BillFormApi
         where TResource : AppGetResourceOutputModel, new()
@@ -29,31 +37,31 @@ namespace Lanvivex.Server
         where TOutput : BillOutputModel<TMaster, TDetail>, new()
         where TOnePage : BillOnePageModel, new()
     {
-        public const int Open = 0, Confirmed = 20;
+        public const int Open = 0, Confirmed = 20, Received = 30;
 
         /// <summary>One-page categories: 0 all bills, 1 not yet confirmed, 2 confirmed.</summary>
         public const int CategoryAll = 0, CategoryUnconfirmed = 1, CategoryConfirmed = 2;
 
-        /// <summary>Decimal places of quantities (Lpdt036), prices (Lpdt042), line amounts (Lpdt043) and totals (Lpdt044).</summary>
-        public static readonly PrecisionService Precision = new PrecisionService { Lpdt036 = 1, Lpdt042 = 2, Lpdt043 = 0, Lpdt044 = 0 };
-
-        static readonly ConditionalWeakTable<BackOffice, List<(string Store, TMaster Master, List<TDetail> Detail)>> Books = new();
-
+        /// <summary>The form's bill id, e.g. "Wbw3002".</summary>
         public string BillId => "Wbw" + No.Substring(3);
 
         protected abstract decimal? GetQuantity(TDetail line);
 
         protected abstract void SetQuantity(TDetail line, decimal? quantity);
 
+        /// <summary>The form's own resource: field names and which fields show, edit and are required.</summary>
         protected abstract void FillResource(TResource resource, ApiCall c);
+
+        /// <summary>A form's own check of a line in the bill; throw ApiError to refuse it.</summary>
+        protected virtual void CheckLine(TDetail line, int row, ApiCall c) { }
 
         /// <summary>Whether a line sent belongs to the bill; by default, when it has a quantity.</summary>
         protected virtual bool InBill(TDetail line) => GetQuantity(line) > 0;
 
-        /// <summary>A form's own values of a line from its product (and a form's own check when checking: throw ApiError).</summary>
-        protected virtual void FillLine(ApiCall c, TDetail line, Product p, bool checking) { }
+        /// <summary>A form's own values of a line from its product.</summary>
+        protected virtual void FillLine(ApiCall c, TDetail line, Product p) { }
 
-        /// <summary>A form's own additions to a bill sent to the app.</summary>
+        /// <summary>A form's own additions to a bill to fill in.</summary>
         protected virtual void FillOutput(ApiCall c, TOutput output) { }
 
         /// <summary>Field names from "K1mf003 日期, K1mf010 備註".</summary>
@@ -75,13 +83,7 @@ namespace Lanvivex.Server
             app.MapApi(Root + "/CreateAndConfirm", c => Save(c, true, true));
             app.MapApi(Root + "/Update", c => Save(c, false, false));
             app.MapApi(Root + "/UpdateAndConfirm", c => Save(c, false, true));
-            app.MapApi(Root + "/Preview", c =>
-            {
-                var bill = Find(c, c.Str("k1mf100"));
-                var output = new TOutput { Master = Clone(bill.Master), Detail = bill.Detail.Select(Clone).ToList() };
-                FillOutput(c, output);
-                return output;
-            });
+            app.MapApi(Root + "/Preview", c => Output(Find(c, c.Str("k1mf100"))));
             app.MapApi(Root + "/Confirm", c =>
             {
                 lock (Book(c.Office))
@@ -89,6 +91,18 @@ namespace Lanvivex.Server
                     var bill = Find(c, c.Str("k1mf100"));
                     Confirm(bill.Master);
                     return new AppCUDOutputModel { Data = bill.Master.K1mf100, Message = "提交成功" };
+                }
+            });
+            app.MapApi(Root + "/Approve", c =>
+            {
+                lock (Book(c.Office))
+                {
+                    var bill = Find(c, c.Str("k1mf100"));
+                    if (bill.Master.K1mf006 != true)
+                        throw new ApiError("單據尚未提交！");
+                    if (!bill.Master.K1mf007.HasValue)
+                        SetState(bill.Master, Received);
+                    return Output(bill);
                 }
             });
             app.MapApi(Root + "/Destroy", c =>
@@ -99,7 +113,9 @@ namespace Lanvivex.Server
                     var bill = Find(c, c.Str("k1mf100"));
                     if (bill.Master.K1mf006 == true)
                         throw new ApiError("單據已提交，不可刪除！");
-                    book.RemoveAll(b => b.Master == bill.Master);
+                    book.Bills.RemoveAll(b => b.Master == bill.Master);
+                    foreach (var upload in bill.Master.Upload1s ?? new List<BillUploadImageModel>())
+                        c.Office.Attachments.TryRemove(upload.Pict001 ?? "", out var _);
                     return new AppCUDOutputModel { Data = bill.Master.K1mf100, Message = "刪除成功" };
                 }
             });
@@ -109,122 +125,174 @@ namespace Lanvivex.Server
         {
             var book = Book(office);
             lock (book)
-                return book.Count(b => b.Store == storeId && b.Master.K1mf006 != true);
+                return book.Bills.Count(b => b.Store == storeId && b.Master.K1mf006 != true);
         }
 
-        /// <summary>The form's bills of all stores, kept in memory with the server's data.</summary>
-        public List<(string Store, TMaster Master, List<TDetail> Detail)> Book(BackOffice office) => Books.GetValue(office, _ => new());
+        BillBook<TMaster, TDetail> Book(BackOffice office) => (BillBook<TMaster, TDetail>)office.BillBooks.GetOrAdd(No, _ => new BillBook<TMaster, TDetail>());
 
         TResource Resource(ApiCall c)
         {
+            var fileCenter = c.BaseUrl + "FileCenter/";
             var resource = new TResource
             {
                 Title = c.Office.Menus.SelectMany(g => g.Bills).FirstOrDefault(m => m.No == No)?.Title,
-                OnePageCategories = new List<OnePageCategory> { new("全部", CategoryAll), new("待提交", CategoryUnconfirmed), new("已提交", CategoryConfirmed) },
-                PrecisionSetting = Precision,
+                OnePageCategories = new List<OnePageCategory>
+                {
+                    new OnePageCategory("全部", CategoryAll),
+                    new OnePageCategory("待提交", CategoryUnconfirmed),
+                    new OnePageCategory("已提交", CategoryConfirmed),
+                },
+                PrecisionSetting = c.Office.Precision,
+                IsAttachable = true,
                 CanConfirm = true,
                 IsDisplayUnitPrice = true,
+                Lanvivex2ProductImageUrlFormat = fileCenter + "ProductPicture/ExportMedium?k1dt001={0}&imge004={1}",
+                Lanvivex2UploadImageUrlFormat = fileCenter + "TempFile/ExportImage?imageSize=200&systemFileName={0}",
+                Lanvivex2UploadAttachmentUrlFormat = fileCenter + "StoreAttachment/ExportMedium?pict001={0}",
             };
             FillResource(resource, c);
             resource.VisiableFields ??= resource.Master.Concat(resource.Detail).Select(f => f.Field).ToList();
             return resource;
         }
 
-        /// <summary>The store's bills, newest first, by category, from bill date k1mf003Start and between k1mf100Start and k1mf100End.</summary>
+        /// <summary>
+        /// The store's bills, newest first, filtered by category, by bill date from k1mf003Start
+        /// and by number between k1mf100Start and k1mf100End; paged by page and perPage (default 50).
+        /// </summary>
         ResponsePagination<TOnePage> OnePage(ApiCall c)
         {
             var category = c.Body.GetValue("category", StringComparison.OrdinalIgnoreCase)?.ToObject<int?>() ?? CategoryAll;
             var from = c.Body.GetValue("k1mf003Start", StringComparison.OrdinalIgnoreCase)?.ToObject<DateTime?>();
             var start = c.Str("k1mf100Start");
             var end = c.Str("k1mf100End");
+            var page = Math.Max(1, c.Body.GetValue("page", StringComparison.OrdinalIgnoreCase)?.ToObject<int?>() ?? 1);
+            var perPage = Math.Max(1, c.Body.GetValue("perPage", StringComparison.OrdinalIgnoreCase)?.ToObject<int?>() ?? 50);
             var book = Book(c.Office);
-            List<TOnePage> found;
+            List<TMaster> found;
             lock (book)
             {
-                found = book.Where(b => b.Store == c.Session.Store.Id).Select(b => b.Master)
+                found = book.Bills.Where(b => b.Store == c.Session.Store.Id).Select(b => b.Master)
                     .Where(m => category == CategoryAll || (category == CategoryConfirmed) == (m.K1mf006 == true))
                     .Where(m => from == null || m.K1mf003 >= from.Value.Date)
                     .Where(m => string.IsNullOrEmpty(start) || string.CompareOrdinal(m.K1mf100, start) >= 0)
                     .Where(m => string.IsNullOrEmpty(end) || string.CompareOrdinal(m.K1mf100, end) <= 0)
-                    .OrderByDescending(m => m.K1mf003).ThenByDescending(m => m.K1mf100).Select(Convert<TOnePage>).ToList();
+                    .OrderByDescending(m => m.K1mf003).ThenByDescending(m => m.K1mf100).ToList();
             }
-            return new ResponsePagination<TOnePage> { Page = 1, PerPage = found.Count, Total = found.Count, Data = found };
+            return new ResponsePagination<TOnePage>
+            {
+                Page = page,
+                PerPage = perPage,
+                Total = found.Count,
+                Data = found.Skip((page - 1) * perPage).Take(perPage).Select(m => Convert<TOnePage>(m)).ToList(),
+            };
         }
 
         TMaster NewMaster(ApiCall c)
         {
-            var master = new TMaster { K1mf000 = BillId, K1mf001 = c.Session.Store.Id, K1mf011 = c.Session.Store.Name, K1mf003 = DateTime.Today, K1mf800 = Guid.NewGuid(), K1mf006 = false };
+            var master = new TMaster
+            {
+                K1mf000 = BillId,
+                K1mf001 = c.Session.Store.Id,
+                K1mf011 = c.Session.Store.Name,
+                K1mf003 = DateTime.Today,
+                K1mf800 = Guid.NewGuid(),
+                K1mf006 = false,
+            };
             SetState(master, Open);
             return master;
         }
 
-        /// <summary>A bill to fill in: one line per catalogue product, grouped by category, with the kept lines' values.</summary>
+        /// <summary>
+        /// A bill to fill in: one line per catalogue product, grouped by category, carrying the
+        /// quantities, reasons and notes of the bill's kept lines; only those are linked to the
+        /// bill (K1dt700 = K1mf800).
+        /// </summary>
         TOutput Catalogue(ApiCall c, TMaster master, List<TDetail> kept)
         {
             var lines = c.Office.Products.Select(p =>
             {
                 var line = kept.FirstOrDefault(k => k.K1dt001 == p.No);
-                if (line == null)
-                {
-                    line = new TDetail { K1dt001 = p.No, K1dt202 = 0 };
-                    SetQuantity(line, 0);
-                }
-                else line = Clone(line);
-                SetLine(c, line, p, master, false);
-                // Only the bill's own lines carry its K1mf800: the preview lists those.
-                line.K1dt700 = kept.Any(k => k.K1dt001 == p.No) ? master.K1mf800 : null;
+                line = line == null ? NewLine(c, p, master) : Clone(line);
+                SetLine(c, line, p, master);
                 return line;
             }).ToList();
-            var output = new TOutput { Master = master, Detail = lines };
+            var output = new TOutput
+            {
+                Master = master,
+                Detail = lines,
+                GroupTitles = lines.Select(l => l.GroupValue).Distinct().Select(g => new TextValueModel(g, g)).ToList(),
+            };
             FillOutput(c, output);
             return output;
         }
 
-        /// <summary>The catalogue's values of a line: name, category (its group), unit and price.</summary>
-        void SetLine(ApiCall c, TDetail line, Product p, TMaster master, bool checking)
+        TDetail NewLine(ApiCall c, Product p, TMaster master)
+        {
+            var line = new TDetail { K1dt001 = p.No };
+            SetQuantity(line, 0);
+            line.K1dt202 = 0;
+            return line;
+        }
+
+        /// <summary>The catalogue's values of the line's product: name, category, unit, price and picture.</summary>
+        void SetLine(ApiCall c, TDetail line, Product p, TMaster master)
         {
             line.K1dt002 = p.Name;
             line.K1dt003 = p.No;
             line.K1dt004 = c.Office.Categories.Find(x => x.No == p.Category)?.Name ?? p.Category;
             line.K1dt005 = c.Office.Units.Find(x => x.No == p.Unit)?.Name;
             line.K1dt005d = p.Unit;
-            line.K1dt201 = Precision.Lpdt042Round(p.Price);
-            line.K1dt700 = master.K1mf800;
-            FillLine(c, line, p, checking);
+            line.K1dt201 = c.Office.Precision.Lpdt042Round(p.Price);
+            line.Imge004 = string.IsNullOrEmpty(p.Picture) ? null : p.PictureVersion;
+            FillLine(c, line, p);
         }
 
         /// <summary>
-        /// Checks the bill: a header and at least one line in the bill, each of a known product and
-        /// with its quantity within the quantity precision. K1dt202 = K1dt201 × quantity (Lpdt043);
-        /// the bill's quantity K1mf303 and amount K1mf302 (Lpdt044) are their sums.
+        /// Checks the bill: a header, and at least one line in the bill (InBill); each such line of a
+        /// known product, its quantity within the quantity precision and not above its upper limit
+        /// (K1dt103) when it has one, and its reason (K1dt501) a known one when given. Amounts are
+        /// worked out here: K1dt202 = K1dt201 × quantity by Lpdt043; the bill's quantity K1mf303
+        /// and amount K1mf302 (by Lpdt044) are their sums.
         /// </summary>
         TOutput Validate(ApiCall c, TInput input)
         {
+            var precision = c.Office.Precision;
             var master = input.Master ?? throw new ApiError("沒有單據表頭！");
             master.K1mf800 = input.K1mf800 ?? master.K1mf800 ?? Guid.NewGuid();
             var lines = (input.Detail ?? new List<TDetail>()).Where(InBill).ToList();
             if (lines.Count == 0)
-                throw new ApiError("請至少輸入一項商品！");
+                throw new ApiError("請至少輸入一項商品的數量！");
             if (lines.Select(l => l.K1dt001).Distinct().Count() != lines.Count)
                 throw new ApiError("商品重複！");
             for (int i = 0; i < lines.Count; i++)
             {
                 var line = lines[i];
-                var product = c.Office.Products.Find(p => p.No == line.K1dt001) ?? throw new ApiError($"第{i + 1}項：查無商品 {line.K1dt001}！");
-                SetLine(c, line, product, master, true);
-                var quantity = GetQuantity(line) ?? 0;
-                if (quantity < 0 || Precision.Lpdt036Round(quantity) != quantity)
-                    throw new ApiError($"第{i + 1}項 {product.Name}：數量不正確！");
-                line.K1dt202 = Precision.Lpdt043Round(line.K1dt201 * quantity);
+                var row = i + 1;
+                var product = c.Office.FindProduct(line.K1dt001) ?? throw new ApiError($"第{row}項：查無商品 {line.K1dt001}！");
+                var quantity = GetQuantity(line).Value;
+                if (precision.Lpdt036Round(quantity) != quantity)
+                    throw new ApiError($"第{row}項 {product.Name}：數量最多 {precision.Lpdt036} 位小數！");
+                if (line.K1dt103 > 0 && quantity > line.K1dt103)
+                    throw new ApiError($"第{row}項 {product.Name}：數量超過上限 {line.K1dt103}！");
+                if (!string.IsNullOrEmpty(line.K1dt501))
+                {
+                    var reason = c.Office.Reasons.Find(r => r.No == line.K1dt501) ?? throw new ApiError($"第{row}項 {product.Name}：查無原因 {line.K1dt501}！");
+                    line.K1dt502 = reason.Name;
+                }
+                CheckLine(line, row, c);
+                SetLine(c, line, product, master);
+                line.K1dt202 = precision.Lpdt043Round(line.K1dt201 * quantity);
+                line.K1dt700 = master.K1mf800;
             }
-            master.K1mf303 = Precision.Lpdt036Round(lines.Sum(l => GetQuantity(l) ?? 0));
-            master.K1mf302 = Precision.Lpdt044Round(lines.Sum(l => l.K1dt202));
+            master.K1mf303 = precision.Lpdt036Round(lines.Sum(l => GetQuantity(l)));
+            master.K1mf302 = precision.Lpdt044Round(lines.Sum(l => l.K1dt202));
             return new TOutput { Master = master, Detail = lines };
         }
 
         /// <summary>
-        /// Stores the checked bill: a new one gets its number (sent again with the same token K1mf800,
-        /// it updates the bill it made); an existing one must carry the token it was read with.
+        /// Stores the checked bill: a new one gets its number (or, sent again with the same token
+        /// K1mf800, updates the bill it made); an existing one must carry the token it was read
+        /// with and not be received yet. Newly uploaded pictures become the bill's attachments.
         /// </summary>
         AppCUDOutputModel Save(ApiCall c, bool isNew, bool confirm)
         {
@@ -235,36 +303,87 @@ namespace Lanvivex.Server
             lock (book)
             {
                 var store = c.Session.Store.Id;
-                var old = isNew ? book.FirstOrDefault(b => b.Store == store && b.Master.K1mf800 == master.K1mf800) : Find(c, input.K1mf100);
+                var old = isNew
+                    ? book.Bills.FirstOrDefault(b => b.Store == store && b.Master.K1mf800 == master.K1mf800)
+                    : Find(c, input.K1mf100);
                 if (!isNew && old.Master.K1mf800 != master.K1mf800)
                     throw new ApiError("單據已被他人修改，請重新開啟！");
+                if (old.Master != null && old.Master.K1mf007.HasValue)
+                    throw new ApiError("單據已收單，不可修改！");
                 if (old.Master != null && old.Master.K1mf006 == true && confirm)
                     throw new ApiError("單據已提交！");
+
                 master.K1mf000 = BillId;
                 master.K1mf001 = store;
                 master.K1mf011 = c.Session.Store.Name;
                 master.K1mf003 = (master.K1mf003 ?? DateTime.Today).Date;
                 master.K1mf999 = DateTime.Now;
                 master.EditorId = c.Session.User.Account;
-                master.K1mf100 = old.Master?.K1mf100 ?? NextNumber(book, store, master.K1mf003.Value);
-                master.K1mf997 = old.Master?.K1mf997 ?? master.K1mf999;
-                master.CreatorId = old.Master?.CreatorId ?? c.Session.User.Account;
-                master.K1mf006 = old.Master?.K1mf006 ?? false;
-                master.K1mf600 = old.Master?.K1mf600;
-                SetState(master, master.K1mf006 == true ? Confirmed : Open);
-                if (old.Master != null)
-                    book.Remove(old);
+                master.EditAt = master.K1mf999;
+                if (old.Master == null)
+                {
+                    master.K1mf100 = NextNumber(book, store, master.K1mf003.Value);
+                    master.K1mf997 = master.K1mf999;
+                    master.CreatorId = c.Session.User.Account;
+                    master.K1mf006 = false;
+                    SetState(master, Open);
+                }
+                else
+                {
+                    master.K1mf100 = old.Master.K1mf100;
+                    master.K1mf997 = old.Master.K1mf997;
+                    master.CreatorId = old.Master.CreatorId;
+                    master.K1mf006 = old.Master.K1mf006;
+                    master.K1mf600 = old.Master.K1mf600;
+                    master.BillState = old.Master.BillState;
+                    master.BillStateName = old.Master.BillStateName;
+                    master.BillStateShortName = old.Master.BillStateShortName;
+                    book.Bills.Remove(old);
+                }
+                master.Upload1s = KeepUploads(c, master, old.Master?.Upload1s);
                 if (confirm)
                     Confirm(master);
-                book.Add((store, master, checkedBill.Detail));
+                foreach (var line in checkedBill.Detail)
+                {
+                    line.K1dt700 = master.K1mf800;
+                    line.K1dt800 = Guid.NewGuid();
+                }
+                book.Bills.Add((store, master, checkedBill.Detail));
                 return new AppCUDOutputModel { Data = master.K1mf100, Message = "儲存成功" };
             }
         }
 
-        static string NextNumber(List<(string Store, TMaster Master, List<TDetail> Detail)> book, string store, DateTime date)
+        /// <summary>
+        /// The attachments the bill keeps: those it had and still lists, and newly uploaded ones,
+        /// moved from the file center's uploads to the store attachments with a Pict001 of their own.
+        /// </summary>
+        List<BillUploadImageModel> KeepUploads(ApiCall c, TMaster master, List<BillUploadImageModel> before)
+        {
+            var kept = new List<BillUploadImageModel>();
+            foreach (var upload in master.Upload1s ?? new List<BillUploadImageModel>())
+            {
+                if (upload.IsNewFile == true)
+                {
+                    if (!c.Office.TempFiles.TryRemove(upload.SystemFileName ?? "", out var file))
+                        throw new ApiError("上傳的圖片已失效，請重新上傳！");
+                    var pict001 = Guid.NewGuid().ToString("N");
+                    c.Office.Attachments[pict001] = file;
+                    kept.Add(new BillUploadImageModel { Pict001 = pict001, Pict700 = master.K1mf800, Pict997 = DateTime.Now, FileName = file.FileName, Ext = file.Ext, SystemFileName = pict001, Size = file.Bytes.Length, IsNewFile = false });
+                }
+                else if (before != null && before.Any(b => b.Pict001 == upload.Pict001))
+                {
+                    kept.Add(before.First(b => b.Pict001 == upload.Pict001));
+                }
+            }
+            foreach (var gone in (before ?? new List<BillUploadImageModel>()).Where(b => kept.All(k => k.Pict001 != b.Pict001)))
+                c.Office.Attachments.TryRemove(gone.Pict001 ?? "", out var _);
+            return kept;
+        }
+
+        static string NextNumber(BillBook<TMaster, TDetail> book, string store, DateTime date)
         {
             var prefix = store + date.ToString("yyMMdd");
-            var last = book.Select(b => b.Master.K1mf100).Where(n => n != null && n.StartsWith(prefix))
+            var last = book.Bills.Select(b => b.Master.K1mf100).Where(n => n != null && n.StartsWith(prefix))
                 .Select(n => int.TryParse(n.Substring(prefix.Length), out var seq) ? seq : 0).DefaultIfEmpty(0).Max();
             return prefix + (last + 1).ToString("000");
         }
@@ -281,7 +400,10 @@ namespace Lanvivex.Server
         static void SetState(TMaster master, int state)
         {
             master.BillState = state;
-            master.BillStateName = master.BillStateShortName = state == Open ? "開立中" : "已提交";
+            master.BillStateName = state == Open ? "開立中" : state == Confirmed ? "已提交" : "已收單";
+            master.BillStateShortName = master.BillStateName;
+            if (state == Received)
+                master.K1mf007 = DateTime.Now;
         }
 
         (string Store, TMaster Master, List<TDetail> Detail) Find(ApiCall c, string k1mf100)
@@ -289,9 +411,17 @@ namespace Lanvivex.Server
             var book = Book(c.Office);
             lock (book)
             {
-                var bill = book.FirstOrDefault(b => b.Store == c.Session.Store.Id && b.Master.K1mf100 == k1mf100?.Trim());
-                return bill.Master == null ? throw new ApiError($"查無單據 {k1mf100}！") : bill;
+                var bill = book.Bills.FirstOrDefault(b => b.Store == c.Session.Store.Id && b.Master.K1mf100 == k1mf100?.Trim());
+                if (bill.Master == null)
+                    throw new ApiError($"查無單據 {k1mf100}！");
+                return bill;
             }
+        }
+
+        /// <summary>The bill as kept: its header and the lines with a quantity.</summary>
+        TOutput Output((string Store, TMaster Master, List<TDetail> Detail) bill)
+        {
+            return new TOutput { Master = Clone(bill.Master), Detail = bill.Detail.Select(Clone).ToList() };
         }
 
         static T Clone<T>(T value) => Convert<T>(value);

@@ -27,24 +27,29 @@ namespace Lanvivex.Server
             resource.IsEnablePdqb = false;
         }
 
-        /// <summary>
-        /// The line's units (large, middle, small, in data.json's order); when checked, a line
-        /// counted in units gets its quantity from them: the sum of count × unit size, in the
-        /// product's own unit.
-        /// </summary>
-        protected override void FillLine(ApiCall c, Wbik1dt line, Product p, bool checking)
+        /// <summary>The line's units: large, middle and small, in data.json's order, with no count yet.</summary>
+        protected override void FillLine(ApiCall c, Wbik1dt line, Product p)
         {
             var units = c.Office.ProductUnits.Where(u => u.Product == p.No).ToList();
             string Name(int i) => i < units.Count ? c.Office.Units.Find(u => u.No == units[i].Unit)?.Name : null;
             string Code(int i) => i < units.Count ? units[i].Unit : null;
             (line.K1dt011, line.K1dt011d, line.K1dt012, line.K1dt012d, line.K1dt013, line.K1dt013d) = (Name(0), Code(0), Name(1), Code(1), Name(2), Code(2));
-            if (!checking || units.Count == 0)
+            line.K1dt011n ??= units.Count > 0 ? 0 : null;
+            line.K1dt012n ??= units.Count > 1 ? 0 : null;
+            line.K1dt013n ??= units.Count > 2 ? 0 : null;
+        }
+
+        /// <summary>A line counted in units: its quantity is the sum of count × unit size, in the product's own unit.</summary>
+        protected override void CheckLine(Wbik1dt line, int row, ApiCall c)
+        {
+            var units = c.Office.ProductUnits.Where(u => u.Product == line.K1dt001).ToList();
+            if (units.Count == 0)
                 return;
             var counts = new[] { line.K1dt011n, line.K1dt012n, line.K1dt013n };
-            if (counts.Any(n => n < 0))
-                throw new ApiError($"{p.Name}：數量不正確！");
-            var own = units.Find(u => u.Unit == p.Unit)?.Factor ?? 1;
-            line.K1dt101 = Precision.Lpdt036Round(units.Select((u, i) => (counts[i] ?? 0) * u.Factor).Sum() / own);
+            var own = units.Find(u => u.Unit == c.Office.FindProduct(line.K1dt001).Unit)?.Factor ?? 1;
+            var quantity = c.Office.Precision.Lpdt036Round(units.Select((u, i) => (counts[i] ?? 0) * u.Factor).Sum() / own);
+            if (counts.Any(n => n < 0) || quantity != line.K1dt101)
+                throw new ApiError($"第{row}項 {line.K1dt002}：數量與單位數量不符！");
         }
 
         /// <summary>The unit sizes the app counts with.</summary>

@@ -1,5 +1,4 @@
 using System.Linq;
-using Lanvivex.Server;
 using Xunit;
 
 namespace Lanvivex.Tests
@@ -22,7 +21,7 @@ namespace Lanvivex.Tests
             var list = Tap("保存");
             Assert.Contains("S001", list);
             Assert.Contains("開立中", list);
-            var bill = new Wbp3003Api().Book(Office).Single();
+            var bill = Bills("WBP3003").Single();
             Assert.Equal(5, bill.Detail.Count);
             var croissant = bill.Detail.Single(l => l.K1dt001 == "P002");
             Assert.Equal((25m, 1m, 2m, 1m, "盒"), (croissant.K1dt101.Value, croissant.K1dt011n.Value, croissant.K1dt012n.Value, croissant.K1dt013n.Value, croissant.K1dt011));

@@ -1,5 +1,4 @@
 using System.Linq;
-using Lanvivex.Server;
 using Xunit;
 
 namespace Lanvivex.Tests
@@ -19,7 +18,7 @@ namespace Lanvivex.Tests
 
             Tap("下單");
             Assert.DoesNotContain("開立中", Tap("提交"));
-            var bill = new Wbp3007Api().Book(Office).Single();
+            var bill = Bills("WBP3007").Single();
             var line = Assert.Single(bill.Detail);
             Assert.Equal(("P001", 2m, true, true), (line.K1dt001, line.K1dt101.Value, line.K1dt401.Value, bill.Master.K1mf006.Value));
         }

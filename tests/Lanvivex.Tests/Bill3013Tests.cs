@@ -1,4 +1,3 @@
-using Lanvivex.Server;
 using Xunit;
 
 namespace Lanvivex.Tests
@@ -12,7 +11,7 @@ namespace Lanvivex.Tests
             TapAfter("奶油", "icon_jia_gree.png");
             Tap("下單");
             Assert.Contains("開立中", Tap("保存"));
-            Assert.Single(new Wbp3013Api().Book(Office));
+            Assert.Single(Bills("WBP3013"));
 
             var preview = Tap("(button) 刪除");
             Assert.Contains("Wbp3013PreviewPage", preview);
@@ -20,7 +19,7 @@ namespace Lanvivex.Tests
             Assert.DoesNotContain("白吐司", preview);
             Assert.Contains("確定刪除資料", Popup(Tap("(button) 刪除")));
             Assert.Contains("暫無資料", Tap("確定"));
-            Assert.Empty(new Wbp3013Api().Book(Office));
+            Assert.Empty(Bills("WBP3013"));
         }
     }
 }

@@ -1,5 +1,4 @@
 using System.Linq;
-using Lanvivex.Server;
 using Xunit;
 
 namespace Lanvivex.Tests
@@ -17,7 +16,7 @@ namespace Lanvivex.Tests
             var preview = Tap("(button) 提交");
             Assert.Contains("Wbp3018PreviewPage", preview);
             Assert.DoesNotContain("開立中", Tap("(button) 提交"));
-            var bill = new Wbp3018Api().Book(Office).Single();
+            var bill = Bills("WBP3018").Single();
             Assert.Equal((true, 1m, 35m), (bill.Master.K1mf006.Value, bill.Master.K1mf303.Value, bill.Master.K1mf302.Value));
         }
     }

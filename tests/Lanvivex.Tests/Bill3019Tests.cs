@@ -1,5 +1,4 @@
 using System.Linq;
-using Lanvivex.Server;
 using Xunit;
 
 namespace Lanvivex.Tests
@@ -19,7 +18,7 @@ namespace Lanvivex.Tests
             TapAfter("奶油", "icon_jia_gree.png");
             Tap("下單");
             Assert.Contains("NT360", Tap("保存"));
-            var line = new Wbp3019Api().Book(Office).Single().Detail.Single();
+            var line = Bills("WBP3019").Single().Detail.Single();
             Assert.Equal(("P004", 3m, 360m), (line.K1dt001, line.K1dt101.Value, line.K1dt202.Value));
         }
     }

@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
+using Lanvivex.Server;
+using Winton.Lanvivex.Service.Model;
 
 namespace Lanvivex.Tests
 {
@@ -15,6 +18,10 @@ namespace Lanvivex.Tests
         }
 
         /// <summary>Taps what shows text and waits for the server's reply.</summary>
+        /// <summary>The bills the server holds for the form with menu No no.</summary>
+        protected List<(string Store, Wbik1mf Master, List<Wbik1dt> Detail)> Bills(string no) =>
+            ((BillBook<Wbik1mf, Wbik1dt>)Office.BillBooks.GetOrAdd(no, _ => new BillBook<Wbik1mf, Wbik1dt>())).Bills;
+
         protected string Tap(string text)
         {
             Phone.Tap(text);

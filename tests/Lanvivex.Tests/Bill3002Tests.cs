@@ -19,42 +19,9 @@ using Xunit;
 namespace Lanvivex.Tests
 {
     /// <summary>Bill 3002 (store scrap) from its menu tile through the phone and the server, and the stepper and server checks it rests on.</summary>
-    public class Bill3002Tests : JobTest
+    public class Bill3002Tests : BillJobTest
     {
         List<(string Store, Wbik1mf Master, List<Wbik1dt> Detail)> Bills => ((BillBook<Wbik1mf, Wbik1dt>)Office.BillBooks["WBP3002"]).Bills;
-
-        /// <summary>Taps the first element showing what, below the cart line of the product named.</summary>
-        string TapBelow(string label, string what)
-        {
-            var lines = Phone.Screen.Split('\n');
-            var at = Array.FindIndex(lines, l => l.EndsWith("(label) " + label));
-            var line = lines.Skip(at).First(l => l.Contains(what));
-            return Phone.Do("tap " + line.Trim().TrimStart('[').Split(']')[0]);
-        }
-
-        string TypeBelow(string product, string quantity)
-        {
-            TapBelow(product, "(tap StackLayout)");
-            Phone.Type("(entry)", quantity);
-            return Phone.Tap("確認");
-        }
-
-        /// <summary>A call to the server as the app makes it, as user A001 of store S001.</summary>
-        async Task<JsonResponseModel> Post(string url, object body)
-        {
-            using var http = new HttpClient { BaseAddress = new Uri(Server.Address()) };
-            async Task<JsonResponseModel> Send(string to, object content, string token)
-            {
-                var request = new HttpRequestMessage(HttpMethod.Post, to) { Content = new StringContent(content.ToJsonNet(), Encoding.UTF8, "application/json") };
-                request.Headers.Add("apptoken", token);
-                request.Headers.Add("appversion", Office.MinAppVersion);
-                return JsonConvert.DeserializeObject<JsonResponseModel>(await (await http.SendAsync(request)).Content.ReadAsStringAsync());
-            }
-            var login = await Send("App/Login/StoreLogin", new { custNo = "C001", account = "A001", password = "1234", dept001 = "S001" }, "");
-            return await Send(url, body, JObject.FromObject(login.Data).ToObject<LoginResultModel>().Token.ToString());
-        }
-
-        static BillInputModel Bill(params Wbik1dt[] lines) => new BillInputModel { Master = new Wbik1mf { K1mf003 = DateTime.Today }, Detail = lines.ToList() };
 
         [Fact]
         public void ScrapBillIsOrderedSavedListedAndConfirmed()

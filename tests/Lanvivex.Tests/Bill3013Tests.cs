@@ -8,10 +8,10 @@ namespace Lanvivex.Tests
         public void RequisitionIsSavedPreviewedAndDeleted()
         {
             NewBill("門市領用");
-            TapAfter("奶油", "icon_jia_gree.png");
+            TapBelow("奶油", "icon_jia_gree.png");
             Tap("下單");
             Assert.Contains("開立中", Tap("保存"));
-            Assert.Single(Bills("WBP3013"));
+            Assert.Single(Book("WBP3013"));
 
             var preview = Tap("(button) 刪除");
             Assert.Contains("Wbp3013PreviewPage", preview);
@@ -19,7 +19,7 @@ namespace Lanvivex.Tests
             Assert.DoesNotContain("白吐司", preview);
             Assert.Contains("確定刪除資料", Popup(Tap("(button) 刪除")));
             Assert.Contains("暫無資料", Tap("確定"));
-            Assert.Empty(Bills("WBP3013"));
+            Assert.Empty(Book("WBP3013"));
         }
     }
 }

@@ -1,14 +1,25 @@
 using System;
 using System.Collections.Generic;
-using System.Text.RegularExpressions;
+using System.Linq;
+using System.Net.Http;
+using System.Text;
+using System.Threading.Tasks;
 using Lanvivex.Server;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Winton.Core;
 using Winton.Lanvivex.Service.Model;
+using Winton.Lanvivex.Service.Pcl;
 
 namespace Lanvivex.Tests
 {
     /// <summary>A bill form's job: opened from its tile, worked through its pages by tapping what they show.</summary>
     public abstract class BillJobTest : JobTest
     {
+        /// <summary>The bills the server holds for the form with menu No no.</summary>
+        protected List<(string Store, Wbik1mf Master, List<Wbik1dt> Detail)> Book(string no) =>
+            ((BillBook<Wbik1mf, Wbik1dt>)Office.BillBooks.GetOrAdd(no, _ => new BillBook<Wbik1mf, Wbik1dt>())).Bills;
+
         /// <summary>Logs in, opens the tile and starts a new bill: the cart.</summary>
         protected string NewBill(string tile)
         {
@@ -18,33 +29,44 @@ namespace Lanvivex.Tests
         }
 
         /// <summary>Taps what shows text and waits for the server's reply.</summary>
-        /// <summary>The bills the server holds for the form with menu No no.</summary>
-        protected List<(string Store, Wbik1mf Master, List<Wbik1dt> Detail)> Bills(string no) =>
-            ((BillBook<Wbik1mf, Wbik1dt>)Office.BillBooks.GetOrAdd(no, _ => new BillBook<Wbik1mf, Wbik1dt>())).Bills;
-
         protected string Tap(string text)
         {
             Phone.Tap(text);
             return Phone.Do("wait");
         }
 
-        /// <summary>Taps the first element showing text below the first line showing anchor (e.g. a product's + button).</summary>
-        protected string TapAfter(string anchor, string text, int skip = 0)
+        /// <summary>Taps the first (or skip+1st) element showing what, below the cart line of the product named.</summary>
+        protected string TapBelow(string label, string what, int skip = 0)
         {
-            var screen = Phone.Screen;
-            var rest = screen.Substring(screen.IndexOf(anchor, StringComparison.Ordinal));
-            var numbered = new Regex(@"\[(\d+)\][^\n]*" + Regex.Escape(text)).Matches(rest);
-            return Phone.Do("tap " + numbered[skip].Groups[1].Value);
+            var lines = Phone.Screen.Split('\n');
+            var at = Array.FindIndex(lines, l => l.EndsWith("(label) " + label));
+            var line = lines.Skip(at).Where(l => l.Contains(what)).ElementAt(skip);
+            return Phone.Do("tap " + line.Trim().TrimStart('[').Split(']')[0]);
         }
 
-        /// <summary>Types a quantity into the popup that tapping the quantity below anchor opens.</summary>
-        protected string TypeQuantity(string anchor, string quantity, int skip = 0)
+        /// <summary>Types a quantity into the popup that tapping the (skip+1st) quantity below the product opens.</summary>
+        protected string TypeBelow(string product, string quantity, int skip = 0)
         {
-            var screen = Phone.Screen;
-            var rest = screen.Substring(screen.IndexOf(anchor, StringComparison.Ordinal));
-            Phone.Do("tap " + new Regex(@"\[(\d+)\] \(tap StackLayout\)").Matches(rest)[skip].Groups[1].Value);
+            TapBelow(product, "(tap StackLayout)", skip);
             Phone.Type("(entry)", quantity);
-            return Phone.Tap("(button) 確認");
+            return Phone.Tap("確認");
         }
+
+        /// <summary>A call to the server as the app makes it, as user A001 of store S001.</summary>
+        protected async Task<JsonResponseModel> Post(string url, object body)
+        {
+            using var http = new HttpClient { BaseAddress = new Uri(Server.Address()) };
+            async Task<JsonResponseModel> Send(string to, object content, string token)
+            {
+                var request = new HttpRequestMessage(HttpMethod.Post, to) { Content = new StringContent(content.ToJsonNet(), Encoding.UTF8, "application/json") };
+                request.Headers.Add("apptoken", token);
+                request.Headers.Add("appversion", Office.MinAppVersion);
+                return JsonConvert.DeserializeObject<JsonResponseModel>(await (await http.SendAsync(request)).Content.ReadAsStringAsync());
+            }
+            var login = await Send("App/Login/StoreLogin", new { custNo = "C001", account = "A001", password = "1234", dept001 = "S001" }, "");
+            return await Send(url, body, JObject.FromObject(login.Data).ToObject<LoginResultModel>().Token.ToString());
+        }
+
+        protected static BillInputModel Bill(params Wbik1dt[] lines) => new BillInputModel { Master = new Wbik1mf { K1mf003 = DateTime.Today }, Detail = lines.ToList() };
     }
 }

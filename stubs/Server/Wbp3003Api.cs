@@ -1,4 +1,5 @@
 // Stand-in back-office server: the store stock count (Wbp3003): counted lines (K1dt401), counted in the product's large, middle and small units.
+using System.Collections.Generic;
 using System.Linq;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
@@ -28,8 +29,9 @@ namespace Lanvivex.Server
         }
 
         /// <summary>The line's units: large, middle and small, in data.json's order, with no count yet.</summary>
-        protected override void FillLine(ApiCall c, Wbik1dt line, Product p)
+        protected override void SetLine(ApiCall c, Wbik1dt line, Product p, Wbik1mf master)
         {
+            base.SetLine(c, line, p, master);
             var units = c.Office.ProductUnits.Where(u => u.Product == p.No).ToList();
             string Name(int i) => i < units.Count ? c.Office.Units.Find(u => u.No == units[i].Unit)?.Name : null;
             string Code(int i) => i < units.Count ? units[i].Unit : null;
@@ -52,10 +54,12 @@ namespace Lanvivex.Server
                 throw new ApiError($"第{row}項 {line.K1dt002}：數量與單位數量不符！");
         }
 
-        /// <summary>The unit sizes the app counts with.</summary>
-        protected override void FillOutput(ApiCall c, BillOutputModel output)
+        /// <summary>A bill to fill in, with the unit sizes the app counts with.</summary>
+        protected override BillOutputModel Catalogue(ApiCall c, Wbik1mf master, List<Wbik1dt> kept)
         {
+            var output = base.Catalogue(c, master, kept);
             output.Units = c.Office.ProductUnits.Select(u => new Wbiitut { Itut001 = u.Product, Itut002 = u.Unit, Itut006 = u.Factor }).ToList();
+            return output;
         }
     }
 }

@@ -2,14 +2,12 @@ using Xamarin.Forms;
 
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.Views;
-using Winton.Apos.Form;
 using Winton.Apos.Service.Pcl;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Pcl;
-using Winton.Lanvivex.Service.Pcl.Function.ViewData;
 using Winton.Lanvivex.Service.Pcl.ViewModel;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3023;
 
@@ -29,7 +27,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
 		/// Checkout-list row: item name with its subtotal, then counted and priced quantities.
 		/// </summary>
 		public Wbp3023CartCheckoutViewCell(IPageHelper page, Wbp3023 billForm, Wbp3023AppGetResourceOutputModel res, QualityViewOptions options)
-		: base(page, billForm, res, options, useV2: true)
+		: base(page, billForm, res, options, true)
 		{
 		}
 
@@ -55,12 +53,12 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
 			var numberRow = new StackLayout() { Orientation = StackOrientation.Horizontal };
 			{
 				var label = ViewHelper.GetLabel("", null, TextColorType.TEXT);
-				// Binding to the resource object itself lets the converter format the quantity
-				// together with its unit.
-				label.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt101Converter(), source: Resource));
+				// Binding to the line itself, with the resource as parameter, lets the converter format
+				// the quantity together with its unit.
+				label.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt101Converter(), converterParameter: Resource));
 				numberRow.Children.Add(label);
 				var k1dt102 = ViewHelper.GetLabel("", null, TextColorType.TEXT);
-				k1dt102.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt110Converter(), source: Resource));
+				k1dt102.SetBinding(Label.TextProperty, new Binding(".", converter: new K1dt110Converter(), converterParameter: Resource));
 				numberRow.Children.Add(k1dt102);
 			}
 			numberRow.HorizontalOptions = LayoutOptions.EndAndExpand;

@@ -161,7 +161,7 @@ namespace App.GarbeVel.Lanvivex
             return label;
         }
 
-        public static Image GetHeaderImageButton(string icon, EventHandler even)
+        public static Image GetHeaderImageButton(string icon, EventHandler even = null)
         {
             Image img = GetImageButton(icon, even);
 
@@ -913,7 +913,7 @@ namespace App.GarbeVel.Lanvivex
             AddIndexLabelRow(container, resource, field, field, fieldType, addRowFrameLine, fieldColor);
         }
 
-        public static void AddIndexLabelRow(StackLayout container, IAppResourceModel resource, string field, string visibleField, ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
+        public static void AddIndexLabelRow(this StackLayout container, IAppResourceModel resource, string field, string visibleField, ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
         {
             var labelRow = GetIndexLabelRow(resource, field, visibleField, fieldType, fieldColor);
             if (labelRow != null)

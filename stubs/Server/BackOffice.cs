@@ -23,6 +23,7 @@ namespace Lanvivex.Server
         public List<Named> Suppliers { get; set; }
         public List<Named> Reasons { get; set; }
         public List<Named> Units { get; set; }
+        /// <summary>A product's units for counting in, large to small, each with its size in the product's own unit.</summary>
         public List<WpoBmsgPoco> News { get; set; }
         public List<Wbp2001Todo> Todos { get; set; }
         public string MinAppVersion { get; set; }

@@ -55,7 +55,7 @@ namespace Lanvivex.Server
         /// <summary>The form's own resource: field names and which fields show, edit and are required.</summary>
         protected abstract void FillResource(TResource resource, ApiCall c);
 
-        /// <summary>A form's own check of a line with a quantity; throw ApiError to refuse it.</summary>
+        /// <summary>A form's own check of a line in the bill; throw ApiError to refuse it.</summary>
         protected virtual void CheckLine(TDetail line, int row, ApiCall c) { }
 
         /// <summary>A form's own check of a bill about to be saved: a reply instead of saving it, or null to save.</summary>
@@ -67,6 +67,12 @@ namespace Lanvivex.Server
         /// <summary>What a form does once a bill is deleted (within the book's lock).</summary>
         protected virtual void Destroyed(ApiCall c, TMaster master) { }
 
+        /// <summary>Whether a line sent belongs to the bill; by default, when it has a quantity.</summary>
+        protected virtual bool InBill(TDetail line) => GetQuantity(line) > 0;
+
+        /// <summary>Field names from "K1mf003 日期, K1mf010 備註".</summary>
+        protected static List<FieldDefModel> Fields(string list) => list.Split(',')
+            .Select(f => f.Trim().Split(' ')).Select(f => new FieldDefModel { Field = f[0], Name = f[1] }).ToList();
 
         public override void Map(IEndpointRouteBuilder app)
         {
@@ -154,6 +160,7 @@ namespace Lanvivex.Server
                 Lanvivex2UploadAttachmentUrlFormat = fileCenter + "StoreAttachment/ExportMedium?pict001={0}",
             };
             FillResource(resource, c);
+            resource.VisiableFields ??= resource.Master.Concat(resource.Detail).Select(f => f.Field).ToList();
             return resource;
         }
 
@@ -253,7 +260,7 @@ namespace Lanvivex.Server
         }
 
         /// <summary>
-        /// Checks the bill: a header, and at least one line with a quantity; each such line of a
+        /// Checks the bill: a header, and at least one line in the bill (InBill); each such line of a
         /// known product, its quantity within the quantity precision and not above its upper limit
         /// (K1dt103) when it has one, and its reason (K1dt501) a known one when given. Amounts are
         /// worked out here: K1dt202 = K1dt201 × quantity by Lpdt043; the bill's quantity K1mf303
@@ -264,7 +271,7 @@ namespace Lanvivex.Server
             var precision = c.Office.Precision;
             var master = input.Master ?? throw new ApiError("沒有單據表頭！");
             master.K1mf800 = input.K1mf800 ?? master.K1mf800 ?? Guid.NewGuid();
-            var lines = (input.Detail ?? new List<TDetail>()).Where(l => GetQuantity(l) > 0).ToList();
+            var lines = (input.Detail ?? new List<TDetail>()).Where(InBill).ToList();
             if (lines.Count == 0)
                 throw new ApiError("請至少輸入一項商品的數量！");
             if (lines.Select(l => l.K1dt001).Distinct().Count() != lines.Count)

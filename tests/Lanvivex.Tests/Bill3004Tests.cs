@@ -18,15 +18,15 @@ namespace Lanvivex.Tests
             Open("門市進貨");
             var cart = Tap("icon_new.png");
             Assert.Contains("(label) 採購量:2.0盒", cart);
-            cart = Quantity("可頌", "12");
+            cart = Quantity("可頌", "24");
             Assert.Contains("(label) 計價(盒)", cart);
-            Assert.Contains("合計：NT420", cart);
+            Assert.Contains("合計：NT840", cart);
             var confirm = Tap("(button) 下單");
-            Assert.Contains("(label) 計數(個):12.0\n    (label) 計價(盒):2.0\n    (label) NT420", confirm);
+            Assert.Contains("(label) 計數(個):24.0\n    (label) 計價(盒):2.0\n    (label) NT840", confirm);
             Assert.Contains("已提交", Tap("(button) 提交"));
 
             var line = Form<Wbp3004Api>().Book(Office).Bills.Single().Detail.Single();
-            Assert.Equal((12m, 2m, 420m), (line.K1dt101.Value, line.K1dt110.Value, line.K1dt202.Value));
+            Assert.Equal((24m, 2m, 840m), (line.K1dt101.Value, line.K1dt110.Value, line.K1dt202.Value));
             Assert.Equal(0, Office.Purchases["S001"]["P002"]);
         }
 

@@ -141,9 +141,10 @@ namespace App.GarbeVel.Lanvivex
             layout.Padding = new Thickness(0, 11, 0, 6);
         }
 
-        public static void AddInputRow(this StackLayout layout, WInputRowOption option)
+        public static StackLayout AddInputRow(this StackLayout layout, WInputRowOption option)
         {
             layout.Children.Add(new WInputRow(option));
+            return layout;
         }
     }
 }

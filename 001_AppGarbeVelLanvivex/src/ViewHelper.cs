@@ -213,7 +213,7 @@ namespace App.GarbeVel.Lanvivex
         /// <summary>
         /// < back >title</ >
         /// </summary>
-        public static StackLayout GetHeaderRow1(IPageHelper page, EventHandler evenBack, EventHandler even, string icon, string title)
+        public static StackLayout GetHeaderRow1(this IPageHelper page, EventHandler evenBack, EventHandler even, string icon, string title)
         {
             StackLayout rowHeader = new StackLayout();
 
@@ -554,7 +554,7 @@ namespace App.GarbeVel.Lanvivex
 
         #region IMAGE VIEW
 
-        public static Image GetImageButton(string icon, EventHandler even)
+        public static Image GetImageButton(string icon, EventHandler even = null)
         {
             var image = new Image { Source = new FileImageSource { File = icon } };
 
@@ -611,7 +611,7 @@ namespace App.GarbeVel.Lanvivex
             return image;
         }
 
-        public static Image GetAnchorDownImageButton(EventHandler even)
+        public static Image GetAnchorDownImageButton(EventHandler even = null)
         {
             var image = GetImageButton("icon_anchor_down.png", even);
 
@@ -635,7 +635,7 @@ namespace App.GarbeVel.Lanvivex
             return image;
         }
 
-        public static Image GetAnchorUpImageButton(EventHandler even)
+        public static Image GetAnchorUpImageButton(EventHandler even = null)
         {
             var image = GetImageButton("icon_anchor_up.png", even);
 
@@ -879,7 +879,7 @@ namespace App.GarbeVel.Lanvivex
             return stateRow;
         }
 
-        public static void AddLabelStateRow(StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.YMD, TextColorType fieldColor = TextColorType.MAIN)
+        public static void AddLabelStateRow(this StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.YMD, TextColorType fieldColor = TextColorType.MAIN)
         {
             var stateRow = GetLabelStateRow(resource, field, fieldType, fieldColor);
             // The row is added, together with its divider line, only when AddFieldLabel put
@@ -908,7 +908,7 @@ namespace App.GarbeVel.Lanvivex
             return labelRow;
         }
 
-        public static void AddIndexLabelRow(StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
+        public static void AddIndexLabelRow(this StackLayout container, IAppResourceModel resource, string field, ViewFieldType fieldType = ViewFieldType.TEXT, bool addRowFrameLine = true, TextColorType fieldColor = TextColorType.TEXT)
         {
             AddIndexLabelRow(container, resource, field, field, fieldType, addRowFrameLine, fieldColor);
         }
@@ -1140,7 +1140,7 @@ namespace App.GarbeVel.Lanvivex
             return rows;
         }
 
-        public static void AddItemImageRows1(StackLayout wrapper, View rightPart, IPageHelper page)
+        public static void AddItemImageRows1(this StackLayout wrapper, View rightPart, IPageHelper page)
         {
             wrapper.Children.Add(GetItemImageRows1(rightPart, page));
         }
@@ -1160,7 +1160,7 @@ namespace App.GarbeVel.Lanvivex
             return row;
         }
 
-        public static void AddItemRow1(StackLayout wrapper, IAppResourceModel resource, string field,
+        public static void AddItemRow1(this StackLayout wrapper, IAppResourceModel resource, string field,
             TextColorType fieldColor = TextColorType.TEXT,
             ViewFieldType fieldType = ViewFieldType.TEXT,
             int minusFontSize = 0)
@@ -1174,7 +1174,7 @@ namespace App.GarbeVel.Lanvivex
             wrapper.Children.Add(text);
         }
 
-        public static void AddItemRow1Small(StackLayout wrapper, IAppResourceModel resource, string field,
+        public static void AddItemRow1Small(this StackLayout wrapper, IAppResourceModel resource, string field,
             TextColorType fieldColor = TextColorType.TEXT,
             ViewFieldType fieldType = ViewFieldType.TEXT,
             int minusFontSize = 1)

@@ -79,7 +79,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001 {
                 stackLayout.Children.Add(label);
                 // The money label can come back null. The row is then built without a price and
                 // keeps the quantity control.
-                var moneyLabel = ViewHelper.GetMoneyLabel(Resource, "K1dt202", LayoutOptions.End, colorType:TextColorType.ERROR);
+                var moneyLabel = ViewHelper.GetMoneyLabel(Resource, "K1dt202", LayoutOptions.End, fieldColor:TextColorType.ERROR);
                 if (moneyLabel != null) {
                     stackLayout.Children.Add(moneyLabel);
                 }
@@ -153,7 +153,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001 {
                 label.HorizontalOptions = LayoutOptions.FillAndExpand;
                 label.StyleLabelColor(TextColorType.UNACTIVE);
                 stackLayout.Children.Add(label);
-                var price = ViewHelper.GetMoneyLabel(Resource, "K1dt202", LayoutOptions.End, colorType: TextColorType.ERROR);
+                var price = ViewHelper.GetMoneyLabel(Resource, "K1dt202", LayoutOptions.End, fieldColor: TextColorType.ERROR);
                 if (price != null) {
                     stackLayout.Children.Add(price);
                 }

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.Views;
+using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001;

@@ -3,16 +3,10 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using Xamarin.Forms;
-using Winton.Apos.Model.Modules.Wrk.Bcf;
-using Winton.Apos.Model.Modules.Wrk.Form.Wrkw2fmv1;
 using Winton.Apos.Service.Pcl;
-using Winton.Apos.Service.Pcl.ViewModel.Wrk.Form.Wrkw2fmv1;
 using Winton.Core;
 using Winton.Core.App;
-using Winton.Core.Model;
-using Winton.Core.App.Service.ListService;
 using App.GarbeVel.Lanvivex.Function.Views;
-using App.GarbeVel.Lanvivex.Tool;
 using App.GarbeVel.Lanvivex.Components;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Pcl;
@@ -119,9 +113,9 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                 var config = new Wbp3001ForecastInputModel();
                 switch (forecastMethod)
                 {
-                    case ForecastMethodEnum.Custom_ARIMA:
-                    case ForecastMethodEnum.Custom_SMA:
-                    case ForecastMethodEnum.Custom_EMA:
+                    case ForecastMethodEnum.ByWeek:
+                    case ForecastMethodEnum.ByDay:
+                    case ForecastMethodEnum.ByTimes:
                         // The model-based methods only let the user choose 1 to 5 past periods as
                         // the forecast count.
                         var dtOptions = new List<TextValueModel>() {
@@ -139,7 +133,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                         config.ForecastMethod = (int)forecastMethod;
                         config.ForecastCount = Convert.ToInt32(dtOption.Value);
                         break;
-                    case ForecastMethodEnum.Custom_DateRange:
+                    case ForecastMethodEnum.ByDayRange:
                         // The first date-range request defaults to the last three days through
                         // today. Later requests reopen with the range picked last time, stored
                         // back on the form below.
@@ -151,7 +145,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                         {
                             this.BillForm.DefaultForecastEnd = DateTime.Today;
                         }
-                        var range = await ShowDateRangePicker(BillForm.DefaultForecastStart, this.BillForm.DefaultForecastEnd, LanvivexTranslate.Wbp3001.請選擇預測區間);
+                        (DateTime? start, DateTime? end) range = await ShowDateRangePicker(BillForm.DefaultForecastStart, this.BillForm.DefaultForecastEnd, LanvivexTranslate.Wbp3001.請選擇預測區間);
                         // A missing start or end is treated as cancellation.
                         if (range.start == null || range.end == null)
                         {
@@ -188,14 +182,14 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
             {
                 switch (forecastMethod)
                 {
-                    case ForecastMethodEnum.ModelUse1:
-                    case ForecastMethodEnum.ModelUse3:
+                    case ForecastMethodEnum.By10000:
+                    case ForecastMethodEnum.ByReplenish:
                         return await this.BillForm.DoSalesForecastByMethod((int)forecastMethod);
-                    case ForecastMethodEnum.Custom_SVR:
-                    case ForecastMethodEnum.Custom_NeuralNetwork:
+                    case ForecastMethodEnum.BySales:
+                    case ForecastMethodEnum.ByDayAvgSales:
                         await this.Alert(LanvivexTranslate.Wbp3001.尚未在APP上提供該預測功能);
                         return true;
-                    case ForecastMethodEnum.CocoForecast:
+                    case ForecastMethodEnum.ByCoco:
                         return await this.BillForm.DoSalesForecastCoco();
                     default:
                         break;

@@ -1,16 +1,10 @@
 using App.GarbeVel.Lanvivex.Function.BillPage;
 using System.Collections.ObjectModel;
 using Xamarin.Forms;
-using Winton.Apos.Model.Modules.Wrk.Bcf;
-using Winton.Apos.Model.Modules.Wrk.Form.Wrkw2fmv1;
 using Winton.Apos.Service.Pcl;
-using Winton.Apos.Service.Pcl.ViewModel.Wrk.Form.Wrkw2fmv1;
 using Winton.Core;
 using Winton.Core.App;
-using Winton.Core.Model;
-using Winton.Core.App.Service.ListService;
 using App.GarbeVel.Lanvivex.Function.Views;
-using App.GarbeVel.Lanvivex.Tool;
 using App.GarbeVel.Lanvivex.Components;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Pcl;

@@ -14,10 +14,10 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
         {
             var view = new StackLayout();
             view.StyleIndexViewCell1();
-            view.AddLabelStateRow(resource, nameof(resource.K1mf003), ViewFieldType.YMD, TextColorType.MAIN);
-            view.AddIndexLabelRow(resource, nameof(resource.K1mf004), ViewFieldType.YMD);
-            view.AddIndexLabelRow(resource, nameof(resource.K1mf301), ViewFieldType.MONEY);
-            view.AddIndexLabelRow(resource, nameof(resource.K1mf100), ViewFieldType.TEXT, false);
+            view.AddLabelStateRow(resource, nameof(Wbp3001AppOnePageOutputModel.K1mf003), ViewFieldType.YMD, TextColorType.MAIN);
+            view.AddIndexLabelRow(resource, nameof(Wbp3001AppOnePageOutputModel.K1mf004), ViewFieldType.YMD);
+            view.AddIndexLabelRow(resource, nameof(Wbp3001AppOnePageOutputModel.K1mf301), ViewFieldType.MONEY);
+            view.AddIndexLabelRow(resource, nameof(Wbp3001AppOnePageOutputModel.K1mf100), ViewFieldType.TEXT, false);
             view.Children.Add(ViewHelper.GetRowEndFrameLine());
 
             var formRow = new StackLayout();
@@ -28,7 +28,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
             if (resource.IsVisible("K1MF302"))
             {
                 formRow.Children.Add(ViewHelper.GetLabel(LanvivexTranslate.Common.合計 + "：", LayoutOptions.End, TextColorType.UNACTIVE));
-                formRow.Children.Add(ViewHelper.GetMoneyLabel(nameof(resource.PaymentAmount), LayoutOptions.End, 1, TextColorType.ERROR));
+                formRow.Children.Add(ViewHelper.GetMoneyLabel(nameof(Wbp3001AppOnePageOutputModel.PaymentAmount), LayoutOptions.End, 1, TextColorType.ERROR));
             }
             view.Children.Add(formRow);
 

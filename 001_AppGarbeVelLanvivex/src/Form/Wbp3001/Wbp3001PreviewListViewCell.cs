@@ -35,19 +35,19 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
         {
             var container = ViewHelper.GetItemRowContainer1();
 
-            container.AddItemRow1(BillForm.Resource, nameof(BillForm.Resource.K1dt002), TextColorType.TEXT);
-            container.AddItemRow1Small(BillForm.Resource, nameof(BillForm.Resource.K1dt003), TextColorType.UNACTIVE, ViewFieldType.TEXT, 1);
+            container.AddItemRow1(BillForm.Resource, nameof(Wbw3001Wbik1dt.K1dt002), TextColorType.TEXT);
+            container.AddItemRow1Small(BillForm.Resource, nameof(Wbw3001Wbik1dt.K1dt003), TextColorType.UNACTIVE, ViewFieldType.TEXT, 1);
 
             OrderRow = ViewHelper.GetItemRowUnitPriceAndQuality(
                 BillForm.Resource,
-                nameof(BillForm.Resource.K1dt201),
-                nameof(BillForm.Resource.K1dt005),
-                nameof(BillForm.Resource.K1dt102));
+                nameof(Wbw3001Wbik1dt.K1dt201),
+                nameof(Wbw3001Wbik1dt.K1dt005),
+                nameof(Wbw3001Wbik1dt.K1dt102));
 
             FreeOrderRow = ViewHelper.GetItemRowEmptyAndQuality(
                 BillForm.Resource,
-                nameof(BillForm.Resource.K1dt005),
-                nameof(BillForm.Resource.K1dt102));
+                nameof(Wbw3001Wbik1dt.K1dt005),
+                nameof(Wbw3001Wbik1dt.K1dt102));
 
             container.Children.Add(OrderRow);
             container.Children.Add(FreeOrderRow);

@@ -34,9 +34,9 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
             AddK1mf003Row(container);
             AddK1mf004Row(container);
 
-            container.AddPreviewLabelRow(BillForm.Resource, nameof(BillForm.Resource.K1mf113));
-            container.AddPreviewLabelRow(BillForm.Resource, nameof(BillForm.Resource.K1mf112));
-            container.AddPreviewLabelRow(BillForm.Resource, nameof(BillForm.Resource.K1mf104));
+            container.AddPreviewLabelRow(BillForm.Resource, nameof(Wbw3001Wbik1mf.K1mf113));
+            container.AddPreviewLabelRow(BillForm.Resource, nameof(Wbw3001Wbik1mf.K1mf112));
+            container.AddPreviewLabelRow(BillForm.Resource, nameof(Wbw3001Wbik1mf.K1mf104));
             
             AddK1mf010Row(container);
 

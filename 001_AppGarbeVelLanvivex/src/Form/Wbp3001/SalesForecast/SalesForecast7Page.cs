@@ -369,7 +369,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 			}
 
 			// Query
-			var result = await Post<SalesForecast7Output>(ApiOnCorq309Changed, ScreenMaster, true, true);
+			(bool success, SalesForecast7Output output) result = await Post<SalesForecast7Output>(ApiOnCorq309Changed, ScreenMaster, true, true);
 			if (!result.success || result.output == null)
 			{
 				return;
@@ -383,7 +383,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 		{
 			// Null quantities are sent as zero so the server always receives numbers. The whole
 			// grouped detail is posted so every day can be recalculated.
-			var result = await Post<SalesForecast7Output>(ApiOnCorq203Changed, new
+			(bool success, SalesForecast7Output output) result = await Post<SalesForecast7Output>(ApiOnCorq203Changed, new
 			{
 				Corq202 = ScreenMaster.Corq202.NullToZero(),
 				Corq203 = ScreenMaster.Corq203.NullToZero(),

@@ -7,16 +7,13 @@ using Winton.Core;
 using Winton.Core.App.Views;
 using Winton.Core.App;
 using Winton.Lanvivex.Model;
-using Winton.Lanvivex.ModelAndFunction.Wbp3001;
 using Winton.Lanvivex.Service.Pcl.Function;
 using Winton.Lanvivex.Service.Pcl.Model;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001.SalesForecastBehavior;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001;
 using Xamarin.Forms;
 using App.GarbeVel.Lanvivex.Components;
-using Winton.Lanvivex.Service.Pcl.ViewModel.Wbk2002Behavior;
 using App.GarbeVel.Lanvivex.Function;
-using Winton.Core.App.Views.Layout;
 using Winton.Apos.Service.Pcl.Function;
 
 namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
@@ -124,7 +121,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
             {
                 K1mf800 = Option.K1mf800,
                 K1mf101 = Option.K1mf101
-            }, loadingMask: true);
+            }, showLoading: true);
             if (!success)
             {
                 return false;
@@ -324,7 +321,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
                 Corq307 = ScreenMaster.Corq307,
                 K1mf101 = Option.K1mf101,
                 Detail = ScreenGroupDetail
-            }, loadingMask: true);
+            }, showLoading: true);
             // On failure or an empty response, the screen keeps its current values.
             if (!success || output == null)
             {
@@ -346,7 +343,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
                 Corq202 = ScreenMaster.Corq202,
                 Corq203 = ScreenMaster.Corq203,
                 Detail = ScreenGroupDetail
-            }, loadingMask: true);
+            }, showLoading: true);
             if (!success || output == null)
             {
                 return;
@@ -454,7 +451,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
             {
                 ScreenGroupDetail.ForeachGroupItem(item =>
                 {
-                    wbicorqs.Add(item.Clone());
+                    wbicorqs.Add(item.Clone<SalesForecastCocoWbicorq>());
                     return true;
                 });
             }
@@ -463,7 +460,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
             {
                 SalesForecastCoco = new SalesForecastCocoInput()
                 {
-                    Master = ScreenMaster.Clone(),
+                    Master = ScreenMaster.Clone<SalesForecastCocoWbicorq>(),
                     Wbicorqs = wbicorqs
                 }
             };
@@ -529,7 +526,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
             {
                 return;
             }
-            var screenWbicorq = wbicorq.Clone();
+            var screenWbicorq = wbicorq.Clone<SalesForecastCocoWbicorq>();
             var labelWidth = 110;
             var stack = new StackLayout()
                 .AddInputRow(new WInputRowOption()

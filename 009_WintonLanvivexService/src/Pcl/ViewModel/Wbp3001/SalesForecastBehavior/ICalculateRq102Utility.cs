@@ -20,7 +20,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001.SalesForecastBehavior
         /// null Rq101 matches no rule and leaves Rq102 null. Negative results become 0, and the
         /// rest go through display rounding.
         /// </summary>
-        public static void CalculateRq102(ICalculateRq102 item, PrecisionService precision)
+        public static void CalculateRq102(this ICalculateRq102 item, PrecisionService precision)
         {
             if (item.Rq101 == 0m)
             {
@@ -48,7 +48,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001.SalesForecastBehavior
         /// <summary>
         /// Same rules, but Rq101 is first capped by Sys001 unless Sys001 is -1.
         /// </summary>
-        public static void CalculateRq102WithSys001(ICalculateRq102 item, PrecisionService precision)
+        public static void CalculateRq102WithSys001(this ICalculateRq102 item, PrecisionService precision)
         {
             const int sys001Sj = -1;
 

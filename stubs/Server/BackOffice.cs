@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Newtonsoft.Json;
+using Winton.Apos.Service.Pcl.Function;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp2001;
 
@@ -26,6 +27,10 @@ namespace Lanvivex.Server
         public string MinAppVersion { get; set; }
         public string WebVersion { get; set; }
         public string Culture { get; set; }
+        /// <summary>Decimal places of quantities (Lpdt036), unit prices (Lpdt042), line amounts (Lpdt043) and bill totals (Lpdt044).</summary>
+        public PrecisionService Precision { get; set; }
+        /// <summary>The store order's own data: promotions, price tiers, picking objects, sales history and stock.</summary>
+        public Wbp3001Data Wbp3001 { get; set; }
 
         /// <summary>Logged-in sessions by token; dropped at logout.</summary>
         [JsonIgnore]
@@ -40,6 +45,8 @@ namespace Lanvivex.Server
         }
 
         public Store FindStore(string id) => Stores.Find(c => string.Equals(c.Id, id?.Trim(), StringComparison.OrdinalIgnoreCase));
+
+        public Product FindProduct(string no) => Products.Find(c => string.Equals(c.No, no?.Trim(), StringComparison.OrdinalIgnoreCase));
 
         public User FindUser(string account) => Users.Find(c => string.Equals(c.Account, account?.Trim(), StringComparison.OrdinalIgnoreCase));
 

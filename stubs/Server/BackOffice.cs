@@ -32,6 +32,18 @@ namespace Lanvivex.Server
         /// <summary>The store order's own data: promotions, price tiers, picking objects, sales history and stock.</summary>
         public Wbp3001Data Wbp3001 { get; set; }
 
+        /// <summary>The bills of each form, by menu No; kept in memory.</summary>
+        [JsonIgnore]
+        public ConcurrentDictionary<string, object> BillBooks { get; } = new ConcurrentDictionary<string, object>();
+
+        /// <summary>Pictures uploaded to the file center, by system file name, until a bill keeps them.</summary>
+        [JsonIgnore]
+        public ConcurrentDictionary<string, StoredFile> TempFiles { get; } = new ConcurrentDictionary<string, StoredFile>();
+
+        /// <summary>Pictures kept with bills (store attachments), by Pict001.</summary>
+        [JsonIgnore]
+        public ConcurrentDictionary<string, StoredFile> Attachments { get; } = new ConcurrentDictionary<string, StoredFile>();
+
         /// <summary>Logged-in sessions by token; dropped at logout.</summary>
         [JsonIgnore]
         public ConcurrentDictionary<Guid, Session> Sessions { get; } = new ConcurrentDictionary<Guid, Session>();
@@ -112,7 +124,14 @@ namespace Lanvivex.Server
         public decimal Price { get; set; }
         /// <summary>Order quantities go in multiples of this.</summary>
         public decimal Step { get; set; }
+        /// <summary>The product's picture, a file in the pictures folder; none when empty.</summary>
+        public string Picture { get; set; }
+        /// <summary>The picture's version (Imge004), sent with the product so the app fetches a changed picture anew.</summary>
+        public int? PictureVersion { get; set; }
     }
+
+    /// <summary>A picture kept by the file center.</summary>
+    public record StoredFile(byte[] Bytes, string FileName, string Ext);
 
     public class Named
     {

@@ -35,7 +35,7 @@ namespace Lanvivex.Server
         where TDetail : Wbik1dt, new()
         where TInput : BillInputModel<TMaster, TDetail>
         where TOutput : BillOutputModel<TMaster, TDetail>, new()
-        where TOnePage : BillOnePageModel, new()
+        where TOnePage : Wbik1mf, IBillOnePageModel, new()
     {
         public const int Open = 0, Confirmed = 20, Received = 30;
 
@@ -59,7 +59,7 @@ namespace Lanvivex.Server
         {
             app.MapApi(Root + "/Resource", Resource);
             app.MapApi(Root + "/OnePage", OnePage);
-            app.MapApi(Root + "/New", c => Catalogue(c, NewMaster(c), new List<TDetail>()));
+            app.MapApi(Root + "/New", New);
             app.MapApi(Root + "/Edit", c =>
             {
                 var bill = Find(c, c.Str("k1mf100"));
@@ -115,7 +115,7 @@ namespace Lanvivex.Server
                 return book.Bills.Count(b => b.Store == storeId && b.Master.K1mf006 != true);
         }
 
-        BillBook<TMaster, TDetail> Book(BackOffice office) => (BillBook<TMaster, TDetail>)office.BillBooks.GetOrAdd(No, _ => new BillBook<TMaster, TDetail>());
+        protected BillBook<TMaster, TDetail> Book(BackOffice office) => (BillBook<TMaster, TDetail>)office.BillBooks.GetOrAdd(No, _ => new BillBook<TMaster, TDetail>());
 
         TResource Resource(ApiCall c)
         {
@@ -173,7 +173,10 @@ namespace Lanvivex.Server
             };
         }
 
-        TMaster NewMaster(ApiCall c)
+        /// <summary>A new bill: the catalogue under a new header.</summary>
+        protected virtual TOutput New(ApiCall c) => Catalogue(c, NewMaster(c), new List<TDetail>());
+
+        protected TMaster NewMaster(ApiCall c)
         {
             var master = new TMaster
             {
@@ -193,7 +196,7 @@ namespace Lanvivex.Server
         /// quantities, reasons and notes of the bill's kept lines; only those are linked to the
         /// bill (K1dt700 = K1mf800).
         /// </summary>
-        TOutput Catalogue(ApiCall c, TMaster master, List<TDetail> kept)
+        protected virtual TOutput Catalogue(ApiCall c, TMaster master, List<TDetail> kept)
         {
             var lines = c.Office.Products.Select(p =>
             {
@@ -219,7 +222,7 @@ namespace Lanvivex.Server
         }
 
         /// <summary>The catalogue's values of the line's product: name, category, unit, price and picture.</summary>
-        void SetLine(ApiCall c, TDetail line, Product p, TMaster master)
+        protected void SetLine(ApiCall c, TDetail line, Product p, TMaster master)
         {
             line.K1dt002 = p.Name;
             line.K1dt003 = p.No;
@@ -237,7 +240,7 @@ namespace Lanvivex.Server
         /// worked out here: K1dt202 = K1dt201 × quantity by Lpdt043; the bill's quantity K1mf303
         /// and amount K1mf302 (by Lpdt044) are their sums.
         /// </summary>
-        TOutput Validate(ApiCall c, TInput input)
+        protected virtual TOutput Validate(ApiCall c, TInput input)
         {
             var precision = c.Office.Precision;
             var master = input.Master ?? throw new ApiError("沒有單據表頭！");
@@ -332,9 +335,13 @@ namespace Lanvivex.Server
                     line.K1dt800 = Guid.NewGuid();
                 }
                 book.Bills.Add((store, master, checkedBill.Detail));
+                Saved(c, input, checkedBill);
                 return new AppCUDOutputModel { Data = master.K1mf100, Message = "儲存成功" };
             }
         }
+
+        /// <summary>What a form keeps of a bill besides its header and lines, once stored.</summary>
+        protected virtual void Saved(ApiCall c, TInput input, TOutput bill) { }
 
         /// <summary>
         /// The attachments the bill keeps: those it had and still lists, and newly uploaded ones,
@@ -389,7 +396,7 @@ namespace Lanvivex.Server
                 master.K1mf007 = DateTime.Now;
         }
 
-        (string Store, TMaster Master, List<TDetail> Detail) Find(ApiCall c, string k1mf100)
+        protected (string Store, TMaster Master, List<TDetail> Detail) Find(ApiCall c, string k1mf100)
         {
             var book = Book(c.Office);
             lock (book)
@@ -402,12 +409,12 @@ namespace Lanvivex.Server
         }
 
         /// <summary>The bill as kept: its header and the lines with a quantity.</summary>
-        TOutput Output((string Store, TMaster Master, List<TDetail> Detail) bill)
+        protected virtual TOutput Output((string Store, TMaster Master, List<TDetail> Detail) bill)
         {
             return new TOutput { Master = Clone(bill.Master), Detail = bill.Detail.Select(Clone).ToList() };
         }
 
-        static T Clone<T>(T value) => Convert<T>(value);
+        protected static T Clone<T>(T value) => Convert<T>(value);
 
         /// <summary>A copy of value as T, through JSON, so that replies never share what is kept.</summary>
         static T Convert<T>(object value)

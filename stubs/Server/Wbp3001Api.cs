@@ -11,6 +11,8 @@ using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl.Function;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001.SalesForecastBehavior;
+using Winton.Lanvivex2.Service.Form.Bill3001;
+using Winton.Lanvivex.Service.Pcl;
 
 namespace Lanvivex.Server
 {
@@ -41,9 +43,9 @@ namespace Lanvivex.Server
         public List<DailySales> Sales { get; set; }
         public List<StockCount> Stock { get; set; }
 
-        /// <summary>Each order's promo and free lines and its forecast, by the order's token K1mf800.</summary>
+        /// <summary>Each order's forecast, by the order's token K1mf800.</summary>
         [JsonIgnore]
-        public ConcurrentDictionary<Guid, (List<Wbw3001Wbik1dt> Promo, List<Wbw3001Wbik1dt> Free, SalesForecastSaveInput Forecast)> Extras { get; } = new ConcurrentDictionary<Guid, (List<Wbw3001Wbik1dt>, List<Wbw3001Wbik1dt>, SalesForecastSaveInput)>();
+        public ConcurrentDictionary<Guid, SalesForecastSaveInput> Forecasts { get; } = new ConcurrentDictionary<Guid, SalesForecastSaveInput>();
 
         /// <summary>Arrival reminders asked for: store, user and product, with the time asked.</summary>
         [JsonIgnore]
@@ -178,10 +180,11 @@ namespace Lanvivex.Server
         /// <summary>
         /// Checks an order's lines against the activities: each line bought together at least its
         /// least quantity; the free lines as earned and the promo lines within what may be bought.
+        /// Unless strict, nothing is refused: a promo line asked above what may be bought is cut down.
         /// </summary>
-        public (List<Wbw3001Wbik1dt> Promo, List<Wbw3001Wbik1dt> Free) Check(List<Wbw3001Wbik1dt> lines, List<Wbw3001Wbik1dt> promoAsked, Func<string, Wbw3001Wbik1dt> product, Func<decimal, decimal> amount)
+        public (List<Wbw3001Wbik1dt> Promo, List<Wbw3001Wbik1dt> Free) Check(List<Wbw3001Wbik1dt> lines, List<Wbw3001Wbik1dt> promoAsked, Func<string, Wbw3001Wbik1dt> product, Func<decimal, decimal> amount, bool strict = true)
         {
-            foreach (var needed in lines.SelectMany(l => l.NeedBuyK1dt001s ?? new List<string>()).Distinct())
+            foreach (var needed in strict ? lines.SelectMany(l => l.NeedBuyK1dt001s ?? new List<string>()).Distinct() : Enumerable.Empty<string>())
             {
                 var least = LeastBoughtTogether(needed, lines);
                 var bought = lines.Where(l => l.K1dt001 == needed).Sum(l => l.K1dt102 ?? 0);
@@ -199,27 +202,79 @@ namespace Lanvivex.Server
                 var buyer = lines.First(l => l.K1dt001 == p.K1dt503);
                 p.MaxQuality = Of(buyer.K1dt001, Wbik7mf.PROMO).Where(a => a.K7mf007 == p.K1dt001).Sum(a => Times(buyer.K1dt102, a.K7mf005) * (a.K7mf012 ?? 0));
                 var asked = promoAsked?.FirstOrDefault(a => a.K1dt503 == p.K1dt503 && a.K1dt001 == p.K1dt001)?.K1dt102 ?? 0;
-                if (asked > p.MaxQuality)
+                if (asked > p.MaxQuality && strict)
                     throw new ApiError($"{p.K1dt002}最多可加購 {p.MaxQuality:0.##}！");
-                p.K1dt102 = asked;
+                p.K1dt102 = Math.Min(asked, p.MaxQuality ?? 0);
                 p.K1dt202 = amount((p.K1dt201 ?? 0) * asked);
             }
-            return (promo.Where(p => p.K1dt102 > 0).ToList(), free.Where(f => f.K1dt102 > 0).ToList());
+            return strict ? (promo.Where(p => p.K1dt102 > 0).ToList(), free.Where(f => f.K1dt102 > 0).ToList()) : (promo, free);
         }
     }
 }
 
 namespace Lanvivex.Server
 {
-    /// <summary>The store order's calls under App2/Wbp3001 and those of its forecast pages.</summary>
-    public class Wbp3001Api : BillFormApi
+    /// <summary>
+    /// The store order: the quantity ordered is K1dt102. A line's price follows the price tiers;
+    /// promo lines are paid, free lines not; the bill pays its lines, its promo lines and the
+    /// shipping fee (K1mf301) less the deduction K1mf305.
+    /// </summary>
+    public class Wbp3001Api : BillFormApi<Wbp3001AppGetResourceOutputModel, Wbw3001Wbik1mf, Wbw3001Wbik1dt, Wbw3001InputModel, Wbw3001OutputModel, Wbp3001AppOnePageOutputModel>
     {
         public override string No => "WBP3001";
 
+        protected override decimal? GetQuantity(Wbw3001Wbik1dt line) => line.K1dt102;
+
+        protected override void SetQuantity(Wbw3001Wbik1dt line, decimal? quantity) => line.K1dt102 = quantity;
+
         public override void Map(IEndpointRouteBuilder app)
         {
+            base.Map(app);
             MapOrderCalls(app);
             MapForecastCalls(app);
+        }
+
+        protected override void FillResource(Wbp3001AppGetResourceOutputModel resource, ApiCall c)
+        {
+            var data = c.Office.Wbp3001;
+            resource.Master = new List<FieldDefModel>
+            {
+                new FieldDefModel { Field = "K1mf003", Name = "叫貨日期" },
+                new FieldDefModel { Field = "K1mf004", Name = "配送日期" },
+                new FieldDefModel { Field = "K1mf010", Name = "備註" },
+                new FieldDefModel { Field = "K1mf100", Name = "單號" },
+                new FieldDefModel { Field = "K1mf104", Name = "送貨地址" },
+                new FieldDefModel { Field = "K1mf112", Name = "聯絡電話" },
+                new FieldDefModel { Field = "K1mf113", Name = "聯絡窗口" },
+                new FieldDefModel { Field = "K1mf301", Name = "運費" },
+                new FieldDefModel { Field = "K1mf302", Name = "金額" },
+                new FieldDefModel { Field = "K1mf303", Name = "品項" },
+                new FieldDefModel { Field = "K1mf305", Name = "抵扣金額" },
+            };
+            resource.Detail = new List<FieldDefModel>
+            {
+                new FieldDefModel { Field = "K1dt001", Name = "品號" },
+                new FieldDefModel { Field = "K1dt002", Name = "品名" },
+                new FieldDefModel { Field = "K1dt003", Name = "規格" },
+                new FieldDefModel { Field = "K1dt005", Name = "單位" },
+                new FieldDefModel { Field = "K1dt101", Name = "建議量" },
+                new FieldDefModel { Field = "K1dt102", Name = "叫貨量" },
+                new FieldDefModel { Field = "K1dt201", Name = "單價" },
+                new FieldDefModel { Field = "K1dt202", Name = "金額" },
+                new FieldDefModel { Field = "Sys001", Name = "可訂量" },
+            };
+            resource.VisiableFields = resource.Master.Concat(resource.Detail).Select(f => f.Field).ToList();
+            resource.EditableFields = new List<string> { "K1mf004", "K1mf010", "K1mf104", "K1mf112", "K1mf113", "K1mf305", "K1dt102" };
+            resource.RequiredFields = new List<string> { "K1mf004", "K1dt102" };
+            resource.IsDisplayShippingFee = data.ShippingFee > 0;
+            resource.IsEnableJsob = data.Jsobs?.Any() == true;
+            resource.IsEnablePayment = false;
+            resource.IsEnableSalesForecast = data.Forecast?.IsEnable == true;
+            resource.IsSalesForecastByUser = data.Forecast?.IsCustomForecast == true;
+            resource.ValidateSys001Method = 2;
+            resource.IsEnableSys002 = true;
+            resource.IsDisplayK1mf304 = false;
+            resource.IsDisplayK1mf305 = data.Deductible > 0;
         }
 
         static T Field<T>(ApiCall c, string name) =>
@@ -229,10 +284,212 @@ namespace Lanvivex.Server
         static Wbp3001Promotions Promotions(ApiCall c) => new Wbp3001Promotions(c.Office.Wbp3001, DateTime.Today);
 
         static SalesForecastSaveInput SavedForecast(ApiCall c, Guid? k1mf800) =>
-            k1mf800 != null && c.Office.Wbp3001.Extras.TryGetValue(k1mf800.Value, out var extras) ? extras.Forecast : null;
+            k1mf800 != null && c.Office.Wbp3001.Forecasts.TryGetValue(k1mf800.Value, out var forecast) ? forecast : null;
+
+        /// <summary>A line of product no, for a promo or free line.</summary>
+        Wbw3001Wbik1dt ProductLine(ApiCall c, string no, Wbw3001Wbik1mf master)
+        {
+            var line = new Wbw3001Wbik1dt { K1dt001 = no };
+            SetLine(c, line, c.Office.FindProduct(no) ?? throw new ApiError($"查無商品 {no}！"), master);
+            line.K1dt700 = master.K1mf800;
+            return line;
+        }
+
+        /// <summary>The picking objects valid today, in their order.</summary>
+        static List<WbijsobModel> Jsobs(Wbp3001Data data) => (data.Jsobs ?? new List<WbijsobModel>())
+            .Where(j => (j.Jsob004 == null || j.Jsob004 <= DateTime.Today) && (j.Jsob005 == null || DateTime.Today <= j.Jsob005)).OrderBy(j => j.Jsob003).ToList();
+
+        /// <summary>The store's deductible amount, what its other open orders use of it and what is left.</summary>
+        Wbw3001RqykdamntUsingInfo Deduction(ApiCall c, Guid? k1mf800)
+        {
+            var book = Book(c.Office);
+            decimal using305;
+            lock (book)
+                using305 = book.Bills.Where(b => b.Store == c.Session.Store.Id && b.Master.K1mf006 != true && b.Master.K1mf800 != k1mf800).Sum(b => b.Master.K1mf305 ?? 0);
+            var deductible = c.Office.Wbp3001.Deductible;
+            return new Wbw3001RqykdamntUsingInfo { Rqykdamnt = deductible, UsingK1mf305 = using305, AvailableK1mf305 = Math.Max(0, deductible - using305) };
+        }
+
+        /// <summary>
+        /// A new order: a copy of the lines of CopyK1mf100 (and of its promo lines), for the same
+        /// object; else, while picking objects are valid, for the object NewById names, asked first
+        /// (a customized reply "jsob001" with the objects and the deduction left).
+        /// </summary>
+        protected override Wbw3001OutputModel New(ApiCall c)
+        {
+            var input = c.Read<Wbw3001InputModel>();
+            var master = NewMaster(c);
+            master.K1mf101 = c.Session.Store.Id;
+            if (!string.IsNullOrEmpty(input.CopyK1mf100))
+            {
+                var bill = Find(c, input.CopyK1mf100);
+                master.K1mf101 = bill.Master.K1mf101;
+                master.K1mf104 = bill.Master.K1mf104;
+                master.K1mf112 = bill.Master.K1mf112;
+                master.K1mf113 = bill.Master.K1mf113;
+                return Catalogue(c, master, bill.Detail.Where(l => l.K1dt302 != 1).ToList());
+            }
+            var jsobs = Jsobs(c.Office.Wbp3001);
+            if (jsobs.Count == 0)
+                return Catalogue(c, master, new List<Wbw3001Wbik1dt>());
+            if (string.IsNullOrEmpty(input.NewById))
+            {
+                var option = new Wbw3001Jsob001Option { Title = "請選擇叫貨對象", Options = jsobs.Select(j => new TextValueModel(j.Jsob002, j.Jsob001)).ToList() };
+                return new Wbw3001OutputModel { UserResponse = UserResponse.NewCustomize("jsob001", option), Jsob001Option = option, RqykdamntUsingInfo = Deduction(c, null) };
+            }
+            var jsob = jsobs.FirstOrDefault(j => j.Jsob001 == input.NewById) ?? throw new ApiError($"查無叫貨對象 {input.NewById}！");
+            master.K1mf101 = jsob.Jsob001;
+            var output = Catalogue(c, master, new List<Wbw3001Wbik1dt>());
+            output.Jsob001 = jsob.Jsob001;
+            output.RqykdamntUsingInfo = c.Office.Wbp3001.Deductible > 0 ? Deduction(c, null) : null;
+            return output;
+        }
+
+        /// <summary>
+        /// The order to fill in: its lines marked with their promotions, orderable quantity (Sys001),
+        /// order step (K1dt301) and tier price; its promo and free lines (those kept, K1dt302 3 and
+        /// 1, with their quantities), price tiers, forecast settings, recent contacts and the
+        /// deduction it may take.
+        /// </summary>
+        protected override Wbw3001OutputModel Catalogue(ApiCall c, Wbw3001Wbik1mf master, List<Wbw3001Wbik1dt> kept)
+        {
+            var data = c.Office.Wbp3001;
+            var promotions = Promotions(c);
+            var output = base.Catalogue(c, master, kept.Where(l => l.K1dt302 != 1 && l.K1dt302 != 3).ToList());
+            master.K1mf004 = master.K1mf004 ?? DateTime.Today.AddDays(data.LeadDays);
+            master.K1mf500 = master.K1mf500 ?? data.DraftVersion;
+            master.OtherBillState = master.OtherBillState ?? new Dictionary<string, DateTime?>();
+            foreach (var line in output.Detail)
+            {
+                promotions.Mark(line);
+                line.Sys001 = data.Orderable.TryGetValue(line.K1dt001, out var orderable) ? orderable : (decimal?)null;
+                line.Sys001Text = line.Sys001 == 0 ? "缺貨" : line.Sys001?.ToString("0.##");
+                line.NeedCheckMaxQuality = line.Sys001 != null;
+                line.K1dt301 = c.Office.FindProduct(line.K1dt001)?.Step;
+                Price(c, promotions, line);
+            }
+            var (promo, free) = promotions.Check(output.Detail, kept.Where(l => l.K1dt302 == 3).ToList(), no => ProductLine(c, no, master), a => c.Office.Precision.Lpdt043Round(a), false);
+            foreach (var line in output.Detail.Where(l => l.HasBeBuy == true))
+                line.BeBuyMinQuality = promotions.LeastBoughtTogether(line.K1dt001, output.Detail) is var least && least > 0 ? least : (decimal?)null;
+            output.PromoOrders = promo;
+            output.FreeOrders = free;
+            output.PricConfigs = promotions.PriceConfigs(output.Detail.Select(l => l.K1dt001));
+            output.SalesForecastConfig = ForecastConfig(data);
+            output.RecentContactWindows = data.ContactWindows;
+            output.RecentContactPhones = data.ContactPhones;
+            output.RecentAddresses = data.Addresses;
+            var deduction = Deduction(c, master.K1mf800);
+            output.RealtimeRqykdamntText = data.Deductible > 0 ? $"可抵扣餘額：{deduction.AvailableK1mf305:0.##}" : null;
+            output.SaveParams = SaveParams(data, master, deduction);
+            Amounts(c, master, output.Detail, promo, deduction);
+            return output;
+        }
+
+        /// <summary>Custom forecasts offer the methods of SalesForecastConfig and the overview (999).</summary>
+        static SalesForecastConfig ForecastConfig(Wbp3001Data data)
+        {
+            if (data.Forecast == null) return null;
+            var options = data.Forecast.GetCustomForecastOptions(false);
+            options.Add(new TextValueModel("多商品總覽", ((int)ForecastMethodEnum.ByCoco).ToString()));
+            return new SalesForecastConfig { IsEnable = data.Forecast.IsEnable, ForecastMethod = data.Forecast.ForecastMethod, IsCustomForecast = data.Forecast.IsCustomForecast, CustomForecastOptions = options };
+        }
+
+        static Wbw3001SaveParams SaveParams(Wbp3001Data data, Wbw3001Wbik1mf master, Wbw3001RqykdamntUsingInfo deduction) => new Wbw3001SaveParams
+        {
+            IsDisplayShippingFee = data.ShippingFee > 0,
+            IsDisplayK1mf304 = false,
+            IsDisplayK1mf305 = data.Deductible > 0,
+            CanDoKdamnt = deduction.AvailableK1mf305,
+            IsK1mf305Editable = data.Deductible > 0,
+            IsK1mf500Changed = master.K1mf500 != data.DraftVersion,
+        };
+
+        /// <summary>A line's unit price by its price tier and its amount.</summary>
+        static void Price(ApiCall c, Wbp3001Promotions promotions, Wbw3001Wbik1dt line)
+        {
+            line.K1dt201 = promotions.Price(line.K1dt001, line.K1dt102, line.OriginalK1dt201 ?? line.K1dt201);
+            line.K1dt202 = c.Office.Precision.Lpdt043Round(line.K1dt201 * (line.K1dt102 ?? 0));
+        }
+
+        /// <summary>
+        /// The order's totals: K1mf302 its lines' amount, K1mf303 their count; the shipping fee
+        /// unless the lines reach FreeShippingFrom; PaymentAmount the lines, promo lines and
+        /// shipping; TotalAmount that less the deduction K1mf305.
+        /// </summary>
+        static void Amounts(ApiCall c, Wbw3001Wbik1mf master, List<Wbw3001Wbik1dt> lines, List<Wbw3001Wbik1dt> promo, Wbw3001RqykdamntUsingInfo deduction)
+        {
+            var data = c.Office.Wbp3001;
+            var precision = c.Office.Precision;
+            var bought = lines.Where(l => l.K1dt102 > 0).ToList();
+            master.K1mf302 = precision.Lpdt044Round(bought.Sum(l => l.K1dt202));
+            master.K1mf303 = bought.Count;
+            master.K1mf301 = bought.Count == 0 || master.K1mf302 >= data.FreeShippingFrom ? 0 : data.ShippingFee;
+            master.PaymentAmount = precision.Lpdt044Round(master.K1mf302 + promo.Sum(p => p.K1dt202 ?? 0) + master.K1mf301);
+            master.K1mf305 = master.K1mf305 ?? 0;
+            master.TotalAmount = master.PaymentAmount - master.K1mf305;
+            master.CanDoKdamnt = deduction.AvailableK1mf305;
+            master.IsK1mf305Editable = data.Deductible > 0;
+            master.K1mf305Msg = $"可抵扣餘額 {deduction.AvailableK1mf305:0.##}（其他未提交叫貨單已用 {deduction.UsingK1mf305:0.##}）";
+        }
+
+        /// <summary>Nothing can be ordered of a product out of stock (Sys001 0).</summary>
+        protected override void CheckLine(Wbw3001Wbik1dt line, int row, ApiCall c)
+        {
+            if (c.Office.Wbp3001.Orderable.TryGetValue(line.K1dt001, out var orderable) && orderable == 0)
+                throw new ApiError($"第{row}項 {line.K1dt002}：缺貨中，無法叫貨！");
+        }
+
+        /// <summary>
+        /// The order checked: tier prices, the promotions (buy-together quantities, the free lines
+        /// earned, promo lines within what may be bought), the totals, and the deduction within
+        /// what is left and the payment. An order opened on an older draft is told so
+        /// (IsK1mf500Changed) and moved to the current draft.
+        /// </summary>
+        protected override Wbw3001OutputModel Validate(ApiCall c, Wbw3001InputModel input)
+        {
+            var output = base.Validate(c, input);
+            var master = output.Master;
+            var data = c.Office.Wbp3001;
+            var promotions = Promotions(c);
+            foreach (var line in output.Detail)
+            {
+                promotions.Mark(line);
+                Price(c, promotions, line);
+            }
+            var (promo, free) = promotions.Check(output.Detail, input.PromoOrders, no => ProductLine(c, no, master), a => c.Office.Precision.Lpdt043Round(a));
+            output.PromoOrders = promo;
+            output.FreeOrders = free;
+            var deduction = Deduction(c, master.K1mf800);
+            output.SaveParams = SaveParams(data, master, deduction);
+            master.K1mf500 = data.DraftVersion;
+            Amounts(c, master, output.Detail, promo, deduction);
+            if (master.K1mf305 < 0 || master.K1mf305 > deduction.AvailableK1mf305)
+                throw new ApiError($"抵扣金額須在 0 到 {deduction.AvailableK1mf305:0.##} 之間！");
+            if (master.K1mf305 > master.PaymentAmount)
+                throw new ApiError("抵扣金額不能超過應付金額！");
+            return output;
+        }
+
+        /// <summary>Keeps the order's promo and free lines among its lines, and its forecast by its token.</summary>
+        protected override void Saved(ApiCall c, Wbw3001InputModel input, Wbw3001OutputModel bill)
+        {
+            foreach (var line in bill.PromoOrders.Concat(bill.FreeOrders))
+            {
+                line.K1dt700 = bill.Master.K1mf800;
+                line.K1dt800 = Guid.NewGuid();
+                bill.Detail.Add(line);
+            }
+            if (input.Forecast != null)
+                c.Office.Wbp3001.Forecasts[bill.Master.K1mf800.Value] = input.Forecast;
+        }
 
         /// <summary>The orders of the session's store, newest first, as their lines.</summary>
-        protected virtual List<List<Wbw3001Wbik1dt>> PastOrders(ApiCall c) => new List<List<Wbw3001Wbik1dt>>();
+        List<List<Wbw3001Wbik1dt>> PastOrders(ApiCall c)
+        {
+            var book = Book(c.Office);
+            lock (book)
+                return book.Bills.Where(b => b.Store == c.Session.Store.Id).OrderByDescending(b => b.Master.K1mf003).ThenByDescending(b => b.Master.K1mf100).Select(b => b.Detail.Where(l => l.K1dt302 != 1 && l.K1dt302 != 3).ToList()).ToList();
+        }
 
         void MapOrderCalls(IEndpointRouteBuilder app)
         {

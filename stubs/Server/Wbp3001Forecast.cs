@@ -114,6 +114,9 @@ namespace Lanvivex.Server
 
         DateTime LastCountDay => Today.AddDays(-office.Wbp3001.Stock.Where(s => s.Store == store).Select(s => s.CountDaysAgo).DefaultIfEmpty(7).Max());
 
+        /// <summary>The most the supplier can deliver of a product (Sys001); -1: no limit.</summary>
+        decimal Orderable(string product) => office.Wbp3001.Orderable.TryGetValue(product, out var q) ? q : -1;
+
         static decimal RoundUp(decimal quantity, decimal step) => step > 0 ? Math.Ceiling(quantity / step) * step : Math.Ceiling(quantity);
 
         /// <summary>
@@ -190,7 +193,7 @@ namespace Lanvivex.Server
                 var use = (input.K1mf004 ?? Today.AddDays(1)).Date;
                 master = new SalesForecast5Wbiwyrq { Wyrq305 = Today.AddDays(-28), Wyrq306 = Today.AddDays(-1), Wyrq307 = use, Wyrq308 = use.AddDays(6), Wyrq309 = Today, Wyrq201 = 1 };
                 Targets5(master);
-                rows = office.Products.Select(p => new SalesForecast5Wbiwyrq { Wyrq001 = p.No, Wyrq002 = p.Name, Wyrq003 = p.No, Wyrq004 = office.Categories.Find(c => c.No == p.Category)?.Name, Wyrq005 = office.Units.Find(u => u.No == p.Unit)?.Name, Wyrq005d = p.Unit, Wyrq201 = master.Wyrq201, Wyrq301 = p.Step }).ToList();
+                rows = office.Products.Select(p => new SalesForecast5Wbiwyrq { Wyrq001 = p.No, Wyrq002 = p.Name, Wyrq003 = p.No, Wyrq004 = office.Categories.Find(c => c.No == p.Category)?.Name, Wyrq005 = office.Units.Find(u => u.No == p.Unit)?.Name, Wyrq005d = p.Unit, Wyrq201 = master.Wyrq201, Wyrq301 = p.Step, Sys001 = Orderable(p.No) }).ToList();
                 rows.ForEach(r => Reforecast5(master, r));
             }
             return new SalesForecast5Output
@@ -202,6 +205,7 @@ namespace Lanvivex.Server
                 GroupedDetail = Group(rows, r => r.Wyrq001),
                 Kamf154 = 1,
                 Aqxs001s = SafetyFactors,
+                IsEnableSys001 = true,
                 Wyrq202 = master.Wyrq202,
                 Wyrq203 = master.Wyrq203,
                 Wyrq204 = master.Wyrq204,
@@ -224,7 +228,8 @@ namespace Lanvivex.Server
         /// <summary>
         /// Wyrq107 = sales ÷ basis turnover × 10,000; Wyrq111 = Wyrq107 × Wyrq204 ÷ 10,000; the raw
         /// quantity is the use of the target Wyrq203 plus Wyrq111 less the stock now (Wyrq109), the
-        /// quantity that times the safety factor Wyrq201, and the order its Rq102.
+        /// quantity that times the safety factor Wyrq201, and the order its Rq102 within what the
+        /// supplier can deliver (Sys001).
         /// </summary>
         public void Reforecast5(SalesForecast5Wbiwyrq m, SalesForecast5Wbiwyrq d)
         {
@@ -237,7 +242,7 @@ namespace Lanvivex.Server
             d.Wyrq111 = precision.Lpdt036Round(d.Wyrq107 * (m.Wyrq204 ?? 0) / 10000);
             d.RawWyrq101 = Math.Max(0, precision.Lpdt036Round(d.Wyrq107 * (m.Wyrq203 ?? 0) / 10000 + d.Wyrq111 - d.Wyrq109));
             d.Wyrq101 = precision.Lpdt036Round(d.RawWyrq101 * (d.Wyrq201 ?? m.Wyrq201 ?? 1));
-            d.CalculateRq102(precision);
+            d.CalculateRq102WithSys001(precision);
         }
 
         #endregion
@@ -245,7 +250,7 @@ namespace Lanvivex.Server
         #region 補貨預測 (7) and the overview (Coco)
 
         /// <summary>A row of a product's counts and moves since the last count (Corq106..Corq112).</summary>
-        T Wbicorq<T>(Product p) where T : Winton.Lanvivex.Service.Pcl.Model.Wbicorq, new()
+        T Wbicorq<T>(Product p) where T : Winton.Lanvivex.Service.Pcl.Model.Wbicorq, ICalculateSys001, new()
         {
             var s = Stock(p.No);
             return new T
@@ -253,7 +258,7 @@ namespace Lanvivex.Server
                 Corq001 = p.No, Corq002 = p.Name, Corq003 = p.No, Corq004 = office.Categories.Find(c => c.No == p.Category)?.Name,
                 Corq005 = office.Units.Find(u => u.No == p.Unit)?.Name, Corq005d = p.Unit,
                 Corq106 = s.Count, Corq107 = s.In, Corq108 = s.Return, Corq109 = s.TransferIn, Corq110 = s.TransferOut,
-                Corq111 = StockNow(s), Corq112 = s.Scrap, Corq201 = 1, Corq301 = p.Step,
+                Corq111 = StockNow(s), Corq112 = s.Scrap, Corq201 = 1, Corq301 = p.Step, Sys001 = Orderable(p.No),
             };
         }
 
@@ -262,7 +267,8 @@ namespace Lanvivex.Server
 
         /// <summary>
         /// The order refills what the last period used, scaled by the next target turnover (Corq203)
-        /// against this period's actual one (Corq202) and by the safety factor, less the stock now.
+        /// against this period's actual one (Corq202) and by the safety factor, less the stock now;
+        /// the order is its Rq102 within what the supplier can deliver (Sys001).
         /// </summary>
         public SalesForecast7Output Forecast7(SalesForecast7Input input, SalesForecastSaveInput saved)
         {
@@ -287,6 +293,7 @@ namespace Lanvivex.Server
                 Detail = rows,
                 Kamf154 = UsageMode,
                 Aqxs001s = SafetyFactors,
+                IsEnableSys001 = true,
                 Corq203 = master.Corq203,
             };
         }
@@ -301,7 +308,7 @@ namespace Lanvivex.Server
             {
                 d.CalculateRawCorq101(UsageMode, Rate(corq203, corq202));
                 d.CalculateCorq101(precision, UsageMode);
-                d.CalculateRq102(precision);
+                d.CalculateRq102WithSys001(precision);
             }
         }
 
@@ -360,7 +367,7 @@ namespace Lanvivex.Server
             foreach (var d in rows)
             {
                 d.CalculateCorq101(precision, salesRate);
-                d.CalculateRq102(precision);
+                d.CalculateRq102WithSys001(precision);
             }
         }
 

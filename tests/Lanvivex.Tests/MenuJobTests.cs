@@ -77,7 +77,7 @@ namespace Lanvivex.Tests
             Assert.DoesNotContain("採購單", detail);
 
             Phone.Tap("S001181130001");
-            Assert.Contains("not exists Wbp3001", Popup(Phone.Do("wait")));
+            Assert.Contains("App2/Wbp3001/Preview失敗！ 可能原因: 查無單據 S001181130001", Popup(Phone.Do("wait")));
         }
     }
 }

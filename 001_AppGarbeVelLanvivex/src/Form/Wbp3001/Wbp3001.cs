@@ -254,6 +254,22 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
             return data;
         }
 
+        /// <summary>
+        /// 帶入伺服器算出的運費、應付金額、總計與可抵扣金額
+        /// </summary>
+        protected override void SetBill(Wbw3001OutputModel data)
+        {
+            base.SetBill(data);
+            if (Header == null || data.Master == null)
+                return;
+
+            Header.K1mf301 = data.Master.K1mf301;
+            Header.PaymentAmount = data.Master.PaymentAmount;
+            Header.CanDoKdamnt = data.Master.CanDoKdamnt;
+            Header.K1mf305Msg = data.Master.K1mf305Msg;
+            Header.TotalAmount = data.Master.TotalAmount;
+        }
+
         protected override async Task<(PostAsyncResult, Wbw3001OutputModel)> AfterValidateCart((PostAsyncResult, Wbw3001OutputModel) result)
         {
             var data = await base.AfterValidateCart(result);

@@ -33,7 +33,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
         Label Sys001TitleLabel { get; set; }
 
         public Wbp3001CartDetailViewCell(IPageHelper page, Wbp3001 billform, Wbp3001AppGetResourceOutputModel res, QualityViewOptions options) :
-            base(page, billform, res, options)
+            base(page, billform, res, options, false)
         {
             // Render builds all child views before Wrapper becomes the cell's view.
             Render(Wrapper);

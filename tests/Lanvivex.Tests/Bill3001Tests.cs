@@ -1,0 +1,125 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Lanvivex.Server;
+using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001;
+using Winton.Lanvivex2.Service.Form.Bill3001;
+using Xunit;
+
+namespace Lanvivex.Tests
+{
+    /// <summary>The store order (Wbp3001): an order from its tile to the list, a forecast method, the promotion rules.</summary>
+    public class Bill3001Tests : JobTest
+    {
+        List<(string Store, Wbw3001Wbik1mf Master, List<Wbw3001Wbik1dt> Detail)> Bills =>
+            ((BillBook<Wbw3001Wbik1mf, Wbw3001Wbik1dt>)Office.BillBooks["WBP3001"]).Bills;
+
+        /// <summary>The number of the first element showing text after the line showing anchor.</summary>
+        int After(string anchor, string text, int skip = 0)
+        {
+            var lines = Phone.Screen.Split('\n');
+            var i = Array.FindIndex(lines, l => l.Contains(anchor));
+            var found = lines.Skip(i).Where(l => l.Contains(text)).Skip(skip).First();
+            return int.Parse(Regex.Match(found, @"\[(\d+)\]").Groups[1].Value);
+        }
+
+        /// <summary>Sets a cart line's quantity: + once, then the quantity typed in.</summary>
+        void Order(string product, string quantity)
+        {
+            Phone.Do("tap " + After("(label) " + product, "icon_jia_gree.png"));
+            Phone.Do("tap " + (After("(label) " + product, "icon_jia_gree.png") - 1));
+            Phone.Type("(entry)", quantity);
+            Phone.Tap("(button) 確認");
+            Phone.Do("wait");
+        }
+
+        [Fact]
+        public void OrderForAnObjectWithTierPriceFreeLineDeductionSubmittedListedAndCopied()
+        {
+            LogIn();
+            Assert.Contains("請選擇叫貨對象", Popup(Phone.Tap("門市叫貨")));
+            Assert.Contains("可抵扣餘額", Popup(Phone.Tap("外燴訂單")));
+            Phone.Tap("icon_cancel.png");
+            Order("白吐司", "12");
+            var cart = Phone.Screen;
+            Assert.Contains("(label) NT42.00", cart);
+            Assert.Contains("合計：NT504", cart);
+
+            Phone.Tap("(button) 下單");
+            var confirm = Phone.Do("wait");
+            Assert.Contains("(label) 可頌\n    (label) P002\n    (label) 個\n    (label) x\n    (label) 1.0", confirm);
+            Assert.Contains("(label) 運費：\n(label) NT60\n(label) 合計：\n(label) NT564", confirm);
+            Phone.Tap("(點擊修改)");
+            Phone.Type("(entry)", "100");
+            Phone.Tap("(button) 確認");
+            Assert.Contains("(label) 總計：\n(label) NT464", Phone.Do("wait"));
+            Phone.Tap("(button) 提交");
+            Phone.Do("wait");
+
+            var bill = Bills.Single();
+            Assert.True(bill.Master.K1mf006);
+            Assert.Equal("J02", bill.Master.K1mf101);
+            Assert.Equal(100, bill.Master.K1mf305);
+            Assert.Contains(bill.Detail, l => l.K1dt001 == "P002" && l.K1dt302 == 1 && l.K1dt102 == 1);
+
+            Phone.Tap("叫貨查詢");
+            var list = Phone.Do("wait");
+            Assert.Contains(bill.Master.K1mf100, list);
+            Assert.Contains("(label) 已提交", list);
+            Assert.Contains("(label) 合計：\n    (label) NT564", list);
+            Phone.Tap("再來一單");
+            Assert.Contains("(label) 12.0", Phone.Do("wait"));
+        }
+
+        [Fact]
+        public void ReplenishForecastCarriesItsQuantitiesIntoTheOrder()
+        {
+            LogIn();
+            Phone.Tap("門市叫貨");
+            Phone.Tap("門市自用");
+            Phone.Tap("icon_cancel.png");
+            Phone.Tap("預測");
+            Phone.Tap("補貨預測");
+            var page = Phone.Do("wait");
+            Assert.Contains("(SalesForecast7Page)", page);
+
+            // Bread: what the week since the count used (counts and moves less the stock now), less
+            // the stock now, at a sales rate of 1; ordered within what the supplier delivers (50).
+            var s = Office.Wbp3001.Stock.Single(x => x.Store == "S001" && x.Product == "P001");
+            var sold = Office.Wbp3001.Sales.Single(x => x.Store == "S001" && x.Product == "P001").Qty.Take(s.CountDaysAgo).Sum().Value;
+            var stock = s.Count + s.In - s.Return + s.TransferIn - s.TransferOut - s.Scrap - sold;
+            var suggested = s.Count + s.In - s.Return + s.TransferIn - s.TransferOut - stock - stock;
+            Phone.Tap("icon_yes.png");
+            var cart = Phone.Do("wait");
+            Assert.Contains($"(label) P001\n      (label) 50\n      (label) {suggested:0.0}\n", cart);
+            Assert.Matches(@"\[\d+\] \(tap StackLayout\)\n      \(label\) 50\.0\n", cart);
+        }
+
+        [Fact]
+        public void PromotionsGiveFreeLinesLetPromoLinesBeBoughtAndAskForBuyTogetherLines()
+        {
+            var data = Office.Wbp3001;
+            var rules = new Wbp3001Promotions(data, DateTime.Today);
+            var result = rules.Result(new Wbw3001GetActivityResultInput
+            {
+                Current = new Wbw3001Wbik1dt { K1dt001 = "P002", K1dt102 = 13 },
+                PromoOrders = new List<Wbw3001Wbik1dt> { new Wbw3001Wbik1dt { K1dt001 = "P004", K1dt503 = "P002", K1dt102 = 5 } },
+            }, a => a);
+            var promo = result.NewPromoOrders.Single();
+            Assert.Equal((2m, 2m, 200m), (promo.MaxQuality.Value, promo.K1dt102.Value, promo.K1dt202.Value));
+
+            Assert.Equal(2, rules.Result(new Wbw3001GetActivityResultInput { Current = new Wbw3001Wbik1dt { K1dt001 = "P001", K1dt102 = 25 } }, a => a).NewFreeOrders.Single().K1dt102);
+
+            var butter = new Wbw3001Wbik1dt { K1dt001 = "P004", K1dt102 = 1, K1dt201 = 120 };
+            var flour = new Wbw3001Wbik1dt { K1dt001 = "P005", K1dt102 = 6 };
+            var together = rules.Result(new Wbw3001GetActivityResultInput { Current = flour, BeBuyOrders = new List<Wbw3001Wbik1dt> { butter } }, a => a).NewBuyTogetherOrders.Single();
+            Assert.Equal((2m, 2m, 240m), (together.BeBuyMinQuality.Value, together.K1dt102.Value, together.K1dt202.Value));
+
+            rules.Mark(flour);
+            var error = Assert.Throws<ApiError>(() => rules.Check(new List<Wbw3001Wbik1dt> { flour, butter }, null, no => new Wbw3001Wbik1dt { K1dt001 = no, K1dt002 = no }, a => a));
+            Assert.Contains("須搭購至少 2", error.Message);
+            Assert.Equal(42, rules.Price("P001", 12, 45));
+        }
+    }
+}

@@ -35,7 +35,7 @@ namespace Lanvivex.Tests
         }
 
         [Fact]
-        public void OrderForAnObjectWithTierPriceFreeLineDeductionSubmittedListedAndCopied()
+        public void OrderForAnObjectWithTierPriceFreeLineDeductionSubmittedListedPreviewedAndCopied()
         {
             LogIn();
             Assert.Contains("請選擇叫貨對象", Popup(Phone.Tap("門市叫貨")));
@@ -68,6 +68,12 @@ namespace Lanvivex.Tests
             Assert.Contains(bill.Master.K1mf100, list);
             Assert.Contains("(label) 已提交", list);
             Assert.Contains("(label) 合計：\n    (label) NT564", list);
+            Phone.Tap("(button) 編輯");
+            var preview = Phone.Do("wait");
+            Assert.Contains(bill.Master.K1mf100 + " 已提交", preview);
+            Assert.Contains("(label) 可頌\n    (label) P002\n    (label) 個\n    (label) x\n    (label) 1.0", preview);
+            Phone.Tap("icon_goback.png");
+            Phone.Do("wait");
             Phone.Tap("再來一單");
             Assert.Contains("(label) 12.0", Phone.Do("wait"));
         }

@@ -177,6 +177,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                 {
                     foreach (var item in tempItems)
                     {
+                        item.IsBeBuy = false;
                         this.CheckoutItems.Add(item);
                     }
                 }
@@ -185,8 +186,6 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                 {
                     foreach (var item in beBuyItems)
                     {
-                        // IsBeBuy is set on the shared item object and is never reset here. It
-                        // stays true even after the item stops being required.
                         item.IsBeBuy = true;
 
                         this.CheckoutItems.Add(item);
@@ -621,11 +620,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                     this.SetActivityTimer.Enabled = false;
                     this.SetActivityTimer = null;
                 }
-                // SetQualityK1dt001 starts empty, so on the first edit this branch is skipped and
-                // the tracked line is never set here. Only the timer path below acts on the first
-                // edit.
-                this.SetQualityK1dt001 = item.K1dt001;
             }
+            this.SetQualityK1dt001 = item.K1dt001;
 
             item.K1dt102 = newK1dt102;
 

@@ -1,4 +1,6 @@
 using App.GarbeVel.Lanvivex.Function.BillPage;
+using System.Collections.Generic;
+using System.Linq;
 using Winton.Core;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001;
 using Winton.Lanvivex2.Service.Form.Bill3001;
@@ -41,6 +43,14 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
             AddK1mf010Row(container);
 
             return container;
+        }
+
+        /// <summary>
+        /// 明細之後列出購買的促銷品與獲得的贈品
+        /// </summary>
+        protected override IEnumerable<Wbw3001Wbik1dt> GetPreviewItems()
+        {
+            return base.GetPreviewItems().Concat(BillForm.GetPromoOrders()).Concat(BillForm.GetFreeOrders());
         }
 
         protected override bool IsDisplayByListView()

@@ -57,7 +57,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
 
             // Only lines whose K1dt700 equals the bill's K1mf800 are kept; lines of other documents in
             // the same result set are dropped.
-            this.PreviewItems = new ObservableCollection<TDetail>(BillForm.BillData.Detail.Where(c => c.K1dt700 == BillForm.Header.K1mf800));
+            this.PreviewItems = new ObservableCollection<TDetail>(this.GetPreviewItems());
             this.PreviewListView = new Function.BillListView.BillPreviewListView<TDetail>(this.PreviewItems, this.GetDataTemplate);
             var stickers = new List<string>();
             var barcodes = new List<string>();
@@ -203,6 +203,14 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
 
                 container.Children.Add(this.GetUploadView(itemContainer));
             }
+        }
+
+        /// <summary>
+        /// 預覽的明細：單據的明細
+        /// </summary>
+        protected virtual IEnumerable<TDetail> GetPreviewItems()
+        {
+            return BillForm.BillData.Detail.Where(c => c.K1dt700 == BillForm.Header.K1mf800);
         }
 
         protected void AddDetailBlock(StackLayout container)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Lanvivex.Server;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001;
 using Winton.Lanvivex2.Service.Form.Bill3001;
@@ -15,25 +14,6 @@ namespace Lanvivex.Tests
         List<(string Store, Wbw3001Wbik1mf Master, List<Wbw3001Wbik1dt> Detail)> Bills =>
             ((BillBook<Wbw3001Wbik1mf, Wbw3001Wbik1dt>)Office.BillBooks["WBP3001"]).Bills;
 
-        /// <summary>The number of the first element showing text after the line showing anchor.</summary>
-        int After(string anchor, string text, int skip = 0)
-        {
-            var lines = Phone.Screen.Split('\n');
-            var i = Array.FindIndex(lines, l => l.Contains(anchor));
-            var found = lines.Skip(i).Where(l => l.Contains(text)).Skip(skip).First();
-            return int.Parse(Regex.Match(found, @"\[(\d+)\]").Groups[1].Value);
-        }
-
-        /// <summary>Sets a cart line's quantity: + once, then the quantity typed in.</summary>
-        void Order(string product, string quantity)
-        {
-            Phone.Do("tap " + After("(label) " + product, "icon_jia_gree.png"));
-            Phone.Do("tap " + (After("(label) " + product, "icon_jia_gree.png") - 1));
-            Phone.Type("(entry)", quantity);
-            Phone.Tap("(button) 確認");
-            Phone.Do("wait");
-        }
-
         [Fact]
         public void OrderForAnObjectWithTierPriceFreeLineDeductionSubmittedListedPreviewedAndCopied()
         {
@@ -41,7 +21,9 @@ namespace Lanvivex.Tests
             Assert.Contains("請選擇叫貨對象", Popup(Phone.Tap("門市叫貨")));
             Assert.Contains("可抵扣餘額", Popup(Phone.Tap("外燴訂單")));
             Phone.Tap("icon_cancel.png");
-            Order("白吐司", "12");
+            TapBelow("白吐司", "icon_jia_gree.png");
+            TypeBelow("白吐司", "12");
+            Phone.Do("wait");
             var cart = Phone.Screen;
             Assert.Contains("(label) NT42.00", cart);
             Assert.Contains("合計：NT504", cart);

@@ -23,22 +23,6 @@ namespace Lanvivex.Tests
     {
         List<(string Store, Wbik1mf Master, List<Wbik1dt> Detail)> Bills => ((BillBook<Wbik1mf, Wbik1dt>)Office.BillBooks["WBP3002"]).Bills;
 
-        /// <summary>Taps the first element showing what, below the cart line of the product named.</summary>
-        string TapBelow(string label, string what)
-        {
-            var lines = Phone.Screen.Split('\n');
-            var at = Array.FindIndex(lines, l => l.EndsWith("(label) " + label));
-            var line = lines.Skip(at).First(l => l.Contains(what));
-            return Phone.Do("tap " + line.Trim().TrimStart('[').Split(']')[0]);
-        }
-
-        string TypeBelow(string product, string quantity)
-        {
-            TapBelow(product, "(tap StackLayout)");
-            Phone.Type("(entry)", quantity);
-            return Phone.Tap("確認");
-        }
-
         /// <summary>A call to the server as the app makes it, as user A001 of store S001.</summary>
         async Task<JsonResponseModel> Post(string url, object body)
         {

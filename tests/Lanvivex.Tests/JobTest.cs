@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Lanvivex.Server;
 using Lanvivex.StandIn;
@@ -71,6 +72,22 @@ namespace Lanvivex.Tests
             var screen = Phone.Do("wait");
             Assert.Contains("門市叫貨", screen);
             return screen;
+        }
+
+        /// <summary>Taps the first element showing what, below the cart line of the product named.</summary>
+        protected string TapBelow(string label, string what)
+        {
+            var lines = Phone.Screen.Split('\n');
+            var at = Array.FindIndex(lines, l => l.EndsWith("(label) " + label));
+            var line = lines.Skip(at).First(l => l.Contains(what));
+            return Phone.Do("tap " + line.Trim().TrimStart('[').Split(']')[0]);
+        }
+
+        protected string TypeBelow(string product, string quantity)
+        {
+            TapBelow(product, "(tap StackLayout)");
+            Phone.Type("(entry)", quantity);
+            return Phone.Tap("確認");
         }
 
         /// <summary>The account panel, opened from the menu's header.</summary>

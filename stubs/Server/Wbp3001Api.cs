@@ -470,7 +470,7 @@ namespace Lanvivex.Server
             return output;
         }
 
-        /// <summary>Keeps the order's promo and free lines among its lines, and its forecast by its token.</summary>
+        /// <summary>Keeps the order's promo and free lines among its lines, and the forecast it was saved with (if any) by its token.</summary>
         protected override void Saved(ApiCall c, Wbw3001InputModel input, Wbw3001OutputModel bill)
         {
             foreach (var line in bill.PromoOrders.Concat(bill.FreeOrders))
@@ -479,8 +479,9 @@ namespace Lanvivex.Server
                 line.K1dt800 = Guid.NewGuid();
                 bill.Detail.Add(line);
             }
-            if (input.Forecast != null)
-                c.Office.Wbp3001.Forecasts[bill.Master.K1mf800.Value] = input.Forecast;
+            var forecast = input.Forecast;
+            if (forecast?.SalesForecast5 != null || forecast?.SalesForecast7 != null || forecast?.SalesForecastCoco != null)
+                c.Office.Wbp3001.Forecasts[bill.Master.K1mf800.Value] = forecast;
         }
 
         /// <summary>The orders of the session's store, newest first, as their lines.</summary>

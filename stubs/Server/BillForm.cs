@@ -49,6 +49,9 @@ namespace Lanvivex.Server
 
         protected abstract void SetQuantity(TDetail line, decimal? quantity);
 
+        /// <summary>The quantity a line's amount is priced by: its quantity.</summary>
+        protected virtual decimal? PricedQuantity(TDetail line) => GetQuantity(line);
+
         /// <summary>The form's own resource: field names and which fields show, edit and are required.</summary>
         protected abstract void FillResource(TResource resource, ApiCall c);
 
@@ -169,14 +172,17 @@ namespace Lanvivex.Server
                 Page = page,
                 PerPage = perPage,
                 Total = found.Count,
-                Data = found.Skip((page - 1) * perPage).Take(perPage).Select(m => Convert<TOnePage>(m)).ToList(),
+                Data = found.Skip((page - 1) * perPage).Take(perPage).Select(m => OnePageItem(c, m)).ToList(),
             };
         }
+
+        /// <summary>A bill's row in the one-page list.</summary>
+        protected virtual TOnePage OnePageItem(ApiCall c, TMaster master) => Convert<TOnePage>(master);
 
         /// <summary>A new bill: the catalogue under a new header.</summary>
         protected virtual TOutput New(ApiCall c) => Catalogue(c, NewMaster(c), new List<TDetail>());
 
-        protected TMaster NewMaster(ApiCall c)
+        protected virtual TMaster NewMaster(ApiCall c)
         {
             var master = new TMaster
             {
@@ -198,7 +204,7 @@ namespace Lanvivex.Server
         /// </summary>
         protected virtual TOutput Catalogue(ApiCall c, TMaster master, List<TDetail> kept)
         {
-            var lines = c.Office.Products.Select(p =>
+            var lines = Products(c, master, kept).Select(p =>
             {
                 var line = kept.FirstOrDefault(k => k.K1dt001 == p.No);
                 line = line == null ? NewLine(c, p, master) : Clone(line);
@@ -213,6 +219,9 @@ namespace Lanvivex.Server
             };
         }
 
+        /// <summary>The products a bill to fill in lists: the catalogue.</summary>
+        protected virtual IEnumerable<Product> Products(ApiCall c, TMaster master, List<TDetail> kept) => c.Office.Products;
+
         TDetail NewLine(ApiCall c, Product p, TMaster master)
         {
             var line = new TDetail { K1dt001 = p.No };
@@ -222,7 +231,7 @@ namespace Lanvivex.Server
         }
 
         /// <summary>The catalogue's values of the line's product: name, category, unit, price and picture.</summary>
-        protected void SetLine(ApiCall c, TDetail line, Product p, TMaster master)
+        protected virtual void SetLine(ApiCall c, TDetail line, Product p, TMaster master)
         {
             line.K1dt002 = p.Name;
             line.K1dt003 = p.No;
@@ -267,7 +276,7 @@ namespace Lanvivex.Server
                 }
                 CheckLine(line, row, c);
                 SetLine(c, line, product, master);
-                line.K1dt202 = precision.Lpdt043Round(line.K1dt201 * quantity);
+                line.K1dt202 = precision.Lpdt043Round(line.K1dt201 * PricedQuantity(line));
                 line.K1dt700 = master.K1mf800;
             }
             master.K1mf303 = precision.Lpdt036Round(lines.Sum(l => GetQuantity(l)));
@@ -370,7 +379,7 @@ namespace Lanvivex.Server
             return kept;
         }
 
-        static string NextNumber(BillBook<TMaster, TDetail> book, string store, DateTime date)
+        protected static string NextNumber(BillBook<TMaster, TDetail> book, string store, DateTime date)
         {
             var prefix = store + date.ToString("yyMMdd");
             var last = book.Bills.Select(b => b.Master.K1mf100).Where(n => n != null && n.StartsWith(prefix))
@@ -378,7 +387,7 @@ namespace Lanvivex.Server
             return prefix + (last + 1).ToString("000");
         }
 
-        static void Confirm(TMaster master)
+        protected virtual void Confirm(TMaster master)
         {
             if (master.K1mf006 == true)
                 throw new ApiError("單據已提交！");
@@ -409,15 +418,15 @@ namespace Lanvivex.Server
         }
 
         /// <summary>The bill as kept: its header and the lines with a quantity.</summary>
-        protected virtual TOutput Output((string Store, TMaster Master, List<TDetail> Detail) bill)
+        TOutput Output((string Store, TMaster Master, List<TDetail> Detail) bill)
         {
             return new TOutput { Master = Clone(bill.Master), Detail = bill.Detail.Select(Clone).ToList() };
         }
 
-        protected static T Clone<T>(T value) => Convert<T>(value);
+        static T Clone<T>(T value) => Convert<T>(value);
 
         /// <summary>A copy of value as T, through JSON, so that replies never share what is kept.</summary>
-        static T Convert<T>(object value)
+        protected static T Convert<T>(object value)
         {
             var serializer = JsonSerializer.Create(JsonSettingBase.GetSerializerSettings());
             return JObject.FromObject(value, serializer).ToObject<T>(serializer);

@@ -213,7 +213,7 @@ namespace App.GarbeVel.Lanvivex
         /// <summary>
         /// < back >title</ >
         /// </summary>
-        public static StackLayout GetHeaderRow1(IPageHelper page, EventHandler evenBack, EventHandler even, string icon, string title)
+        public static StackLayout GetHeaderRow1(this IPageHelper page, EventHandler evenBack, EventHandler even, string icon, string title)
         {
             StackLayout rowHeader = new StackLayout();
 
@@ -554,7 +554,7 @@ namespace App.GarbeVel.Lanvivex
 
         #region IMAGE VIEW
 
-        public static Image GetImageButton(string icon, EventHandler even)
+        public static Image GetImageButton(string icon, EventHandler even = null)
         {
             var image = new Image { Source = new FileImageSource { File = icon } };
 
@@ -611,7 +611,7 @@ namespace App.GarbeVel.Lanvivex
             return image;
         }
 
-        public static Image GetAnchorDownImageButton(EventHandler even)
+        public static Image GetAnchorDownImageButton(EventHandler even = null)
         {
             var image = GetImageButton("icon_anchor_down.png", even);
 
@@ -635,7 +635,7 @@ namespace App.GarbeVel.Lanvivex
             return image;
         }
 
-        public static Image GetAnchorUpImageButton(EventHandler even)
+        public static Image GetAnchorUpImageButton(EventHandler even = null)
         {
             var image = GetImageButton("icon_anchor_up.png", even);
 

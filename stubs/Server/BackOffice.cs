@@ -37,6 +37,8 @@ namespace Lanvivex.Server
         public Dictionary<string, Dictionary<string, decimal>> Purchases { get; set; }
         /// <summary>Deliveries to stores for them to receive (3008).</summary>
         public List<Receipt> Receipts { get; set; }
+        /// <summary>The store order's own data: promotions, price tiers, picking objects, sales history and stock.</summary>
+        public Wbp3001Data Wbp3001 { get; set; }
 
         /// <summary>The bills of each form, by menu No; kept in memory.</summary>
         [JsonIgnore]

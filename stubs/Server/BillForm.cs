@@ -35,7 +35,7 @@ namespace Lanvivex.Server
         where TDetail : Wbik1dt, new()
         where TInput : BillInputModel<TMaster, TDetail>
         where TOutput : BillOutputModel<TMaster, TDetail>, new()
-        where TOnePage : BillOnePageModel, new()
+        where TOnePage : Wbik1mf, IBillOnePageModel, new()
     {
         public const int Open = 0, Confirmed = 20, Received = 30, Audit = 40;
 
@@ -78,7 +78,7 @@ namespace Lanvivex.Server
         {
             app.MapApi(Root + "/Resource", Resource);
             app.MapApi(Root + "/OnePage", OnePage);
-            app.MapApi(Root + "/New", c => Catalogue(c, NewMaster(c), new List<TDetail>()));
+            app.MapApi(Root + "/New", New);
             app.MapApi(Root + "/Edit", c =>
             {
                 var bill = Find(c, c.Str("k1mf100"));
@@ -198,6 +198,9 @@ namespace Lanvivex.Server
 
         /// <summary>A bill's row in the one-page list.</summary>
         protected virtual TOnePage OnePageItem(ApiCall c, TMaster master) => Convert<TOnePage>(master);
+
+        /// <summary>A new bill: the catalogue under a new header.</summary>
+        protected virtual TOutput New(ApiCall c) => Catalogue(c, NewMaster(c), new List<TDetail>());
 
         protected virtual TMaster NewMaster(ApiCall c)
         {
@@ -365,9 +368,13 @@ namespace Lanvivex.Server
                 }
                 book.Bills.Add((store, master, checkedBill.Detail));
                 Saved(c, master, checkedBill.Detail);
+                Saved(c, input, checkedBill);
                 return new AppCUDOutputModel { Data = master.K1mf100, Message = "儲存成功" };
             }
         }
+
+        /// <summary>What a form keeps of a bill besides its header and lines, once stored.</summary>
+        protected virtual void Saved(ApiCall c, TInput input, TOutput bill) { }
 
         /// <summary>
         /// The attachments the bill keeps: those it had and still lists, and newly uploaded ones,

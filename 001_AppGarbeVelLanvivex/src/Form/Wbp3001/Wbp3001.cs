@@ -177,6 +177,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                 {
                     foreach (var item in tempItems)
                     {
+                        item.IsBeBuy = false;
                         this.CheckoutItems.Add(item);
                     }
                 }
@@ -185,8 +186,6 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                 {
                     foreach (var item in beBuyItems)
                     {
-                        // IsBeBuy is set on the shared item object and is never reset here. It
-                        // stays true even after the item stops being required.
                         item.IsBeBuy = true;
 
                         this.CheckoutItems.Add(item);
@@ -252,6 +251,22 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
             var data = base.GetValidateCartInput(input);
             data.PromoOrders = this.GetPromoOrders();
             return data;
+        }
+
+        /// <summary>
+        /// 帶入伺服器算出的運費、應付金額、總計與可抵扣金額
+        /// </summary>
+        protected override void SetBill(Wbw3001OutputModel data)
+        {
+            base.SetBill(data);
+            if (Header == null || data.Master == null)
+                return;
+
+            Header.K1mf301 = data.Master.K1mf301;
+            Header.PaymentAmount = data.Master.PaymentAmount;
+            Header.CanDoKdamnt = data.Master.CanDoKdamnt;
+            Header.K1mf305Msg = data.Master.K1mf305Msg;
+            Header.TotalAmount = data.Master.TotalAmount;
         }
 
         protected override async Task<(PostAsyncResult, Wbw3001OutputModel)> AfterValidateCart((PostAsyncResult, Wbw3001OutputModel) result)
@@ -605,11 +620,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                     this.SetActivityTimer.Enabled = false;
                     this.SetActivityTimer = null;
                 }
-                // SetQualityK1dt001 starts empty, so on the first edit this branch is skipped and
-                // the tracked line is never set here. Only the timer path below acts on the first
-                // edit.
-                this.SetQualityK1dt001 = item.K1dt001;
             }
+            this.SetQualityK1dt001 = item.K1dt001;
 
             item.K1dt102 = newK1dt102;
 

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using App.GarbeVel.Lanvivex.Function.BillListViewCell;
 using App.GarbeVel.Lanvivex.Function.Views;
+using Winton.Core;
 using Winton.Core.App;
 using Winton.Lanvivex.Model;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001;
@@ -32,7 +33,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
         Label Sys001TitleLabel { get; set; }
 
         public Wbp3001CartDetailViewCell(IPageHelper page, Wbp3001 billform, Wbp3001AppGetResourceOutputModel res, QualityViewOptions options) :
-            base(page, billform, res, options)
+            base(page, billform, res, options, false)
         {
             // Render builds all child views before Wrapper becomes the cell's view.
             Render(Wrapper);

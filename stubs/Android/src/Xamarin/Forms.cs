@@ -51,13 +51,21 @@ namespace Xamarin.Forms
             Device.Info = new AndroidDeviceInfo(activity.Resources.DisplayMetrics);
             Device.SetIdiom(TargetIdiom.Phone);
             Device.SetFlowDirection(FlowDirection.LeftToRight);
-            if (IsInitialized)
+            var launcher = activity.GetType().Assembly;
+            if (IsInitialized && !s_launchers.Add(launcher))
                 return;
             Device.SetFlags(s_flags);
-            LoadReferences(activity.GetType().Assembly);
+            LoadReferences(launcher);
             Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute), typeof(ExportImageSourceHandlerAttribute) });
+            // DependencyService takes the assemblies' registrations once only: a later launcher's come in one by one.
+            foreach (var dependency in AppDomain.CurrentDomain.GetAssemblies().SelectMany(a => a.GetCustomAttributesData()).Where(d => d.AttributeType == typeof(DependencyAttribute)))
+                typeof(DependencyService).GetMethods().First(m => m.Name == nameof(DependencyService.Register) && m.GetGenericArguments().Length == 1)
+                    .MakeGenericMethod((Type)dependency.ConstructorArguments[0].Value).Invoke(null, null);
+            s_launchers.Add(launcher);
             IsInitialized = true;
         }
+
+        static readonly HashSet<Assembly> s_launchers = new HashSet<Assembly>();
 
         /// <summary>An APK holds all the app's assemblies: load the ones the activity's assembly references, so their registrations are found.</summary>
         static void LoadReferences(Assembly root)

@@ -71,7 +71,7 @@ namespace Lanvivex.Server
         protected virtual bool InBill(TDetail line) => GetQuantity(line) > 0;
 
         /// <summary>Field names from "K1mf003 日期, K1mf010 備註".</summary>
-        protected static List<FieldDefModel> Fields(string list) => list.Split(',')
+        static List<FieldDefModel> Fields(string list) => list.Split(',')
             .Select(f => f.Trim().Split(' ')).Select(f => new FieldDefModel { Field = f[0], Name = f[1] }).ToList();
 
         public override void Map(IEndpointRouteBuilder app)
@@ -429,15 +429,13 @@ namespace Lanvivex.Server
 
         /// <summary>
         /// Names the resource's fields from lists like "K1mf003 日期, K1mf010 備註": all of them show;
-        /// editable and required list field ids.
+        /// editable and required list field ids. What shows is set after FillResource.
         /// </summary>
         protected static void SetFields(TResource resource, string master, string detail, string editable, string required)
         {
-            List<FieldDefModel> Defs(string list) => list.Split(',').Select(f => f.Trim().Split(' ')).Select(f => new FieldDefModel { Field = f[0], Name = f[1] }).ToList();
             List<string> Ids(string list) => list.Split(',').Select(f => f.Trim()).ToList();
-            resource.Master = Defs(master);
-            resource.Detail = Defs(detail);
-            resource.VisiableFields = resource.Master.Concat(resource.Detail).Select(f => f.Field).ToList();
+            resource.Master = Fields(master);
+            resource.Detail = Fields(detail);
             resource.EditableFields = Ids(editable);
             resource.RequiredFields = Ids(required);
         }

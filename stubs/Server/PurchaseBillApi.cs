@@ -36,30 +36,9 @@ namespace Lanvivex.Server
 
         protected override void FillResource(TResource resource, ApiCall c)
         {
-            resource.Master = new List<FieldDefModel>
-            {
-                new FieldDefModel { Field = "K1mf003", Name = Word + "日期" },
-                new FieldDefModel { Field = "K1mf010", Name = "備註" },
-                new FieldDefModel { Field = "K1mf100", Name = "單號" },
-                new FieldDefModel { Field = "K1mf101", Name = "廠商" },
-                new FieldDefModel { Field = "K1mf302", Name = "金額" },
-                new FieldDefModel { Field = "K1mf303", Name = "數量" },
-            };
-            resource.Detail = new List<FieldDefModel>
-            {
-                new FieldDefModel { Field = "K1dt001", Name = "品號" },
-                new FieldDefModel { Field = "K1dt002", Name = "品名" },
-                new FieldDefModel { Field = "K1dt003", Name = "規格" },
-                new FieldDefModel { Field = "K1dt005", Name = "單位" },
-                new FieldDefModel { Field = "K1dt011", Name = "計價單位" },
-                new FieldDefModel { Field = "K1dt101", Name = Word + "數量" },
-                new FieldDefModel { Field = "K1dt110", Name = "計價數量" },
-                new FieldDefModel { Field = "K1dt201", Name = "單價" },
-                new FieldDefModel { Field = "K1dt202", Name = "金額" },
-            };
-            resource.VisiableFields = resource.Master.Concat(resource.Detail).Select(f => f.Field).ToList();
-            resource.EditableFields = new List<string> { "K1mf003", "K1mf010", "K1dt101", "K1dt110", "K1dt201" };
-            resource.RequiredFields = new List<string> { "K1mf003", "K1dt101" };
+            SetFields(resource, $"K1mf003 {Word}日期, K1mf010 備註, K1mf100 單號, K1mf101 廠商, K1mf302 金額, K1mf303 數量",
+                $"K1dt001 品號, K1dt002 品名, K1dt003 規格, K1dt005 單位, K1dt011 計價單位, K1dt101 {Word}數量, K1dt110 計價數量, K1dt201 單價, K1dt202 金額",
+                "K1mf003, K1mf010, K1dt101, K1dt110, K1dt201", "K1mf003, K1dt101");
         }
 
         protected override Wbik1mf NewMaster(ApiCall c)

@@ -237,35 +237,9 @@ namespace Lanvivex.Server
         protected override void FillResource(Wbp3001AppGetResourceOutputModel resource, ApiCall c)
         {
             var data = c.Office.Wbp3001;
-            resource.Master = new List<FieldDefModel>
-            {
-                new FieldDefModel { Field = "K1mf003", Name = "叫貨日期" },
-                new FieldDefModel { Field = "K1mf004", Name = "配送日期" },
-                new FieldDefModel { Field = "K1mf010", Name = "備註" },
-                new FieldDefModel { Field = "K1mf100", Name = "單號" },
-                new FieldDefModel { Field = "K1mf104", Name = "送貨地址" },
-                new FieldDefModel { Field = "K1mf112", Name = "聯絡電話" },
-                new FieldDefModel { Field = "K1mf113", Name = "聯絡窗口" },
-                new FieldDefModel { Field = "K1mf301", Name = "運費" },
-                new FieldDefModel { Field = "K1mf302", Name = "金額" },
-                new FieldDefModel { Field = "K1mf303", Name = "品項" },
-                new FieldDefModel { Field = "K1mf305", Name = "抵扣金額" },
-            };
-            resource.Detail = new List<FieldDefModel>
-            {
-                new FieldDefModel { Field = "K1dt001", Name = "品號" },
-                new FieldDefModel { Field = "K1dt002", Name = "品名" },
-                new FieldDefModel { Field = "K1dt003", Name = "規格" },
-                new FieldDefModel { Field = "K1dt005", Name = "單位" },
-                new FieldDefModel { Field = "K1dt101", Name = "建議量" },
-                new FieldDefModel { Field = "K1dt102", Name = "叫貨量" },
-                new FieldDefModel { Field = "K1dt201", Name = "單價" },
-                new FieldDefModel { Field = "K1dt202", Name = "金額" },
-                new FieldDefModel { Field = "Sys001", Name = "可訂量" },
-            };
-            resource.VisiableFields = resource.Master.Concat(resource.Detail).Select(f => f.Field).ToList();
-            resource.EditableFields = new List<string> { "K1mf004", "K1mf010", "K1mf104", "K1mf112", "K1mf113", "K1mf305", "K1dt102" };
-            resource.RequiredFields = new List<string> { "K1mf004", "K1dt102" };
+            SetFields(resource, "K1mf003 叫貨日期, K1mf004 配送日期, K1mf010 備註, K1mf100 單號, K1mf104 送貨地址, K1mf112 聯絡電話, K1mf113 聯絡窗口, K1mf301 運費, K1mf302 金額, K1mf303 品項, K1mf305 抵扣金額",
+                "K1dt001 品號, K1dt002 品名, K1dt003 規格, K1dt005 單位, K1dt101 建議量, K1dt102 叫貨量, K1dt201 單價, K1dt202 金額, Sys001 可訂量",
+                "K1mf004, K1mf010, K1mf104, K1mf112, K1mf113, K1mf305, K1dt102", "K1mf004, K1dt102");
             resource.IsDisplayShippingFee = data.ShippingFee > 0;
             resource.IsEnableJsob = data.Jsobs?.Any() == true;
             resource.IsEnablePayment = false;

@@ -18,30 +18,9 @@ namespace Lanvivex.Server
 
         protected override void FillResource(Wbp3002AppGetResourceOutputModel resource, ApiCall c)
         {
-            resource.Master = new List<FieldDefModel>
-            {
-                new FieldDefModel { Field = "K1mf003", Name = "報廢日期" },
-                new FieldDefModel { Field = "K1mf010", Name = "備註" },
-                new FieldDefModel { Field = "K1mf100", Name = "單號" },
-                new FieldDefModel { Field = "K1mf302", Name = "金額" },
-                new FieldDefModel { Field = "K1mf303", Name = "數量" },
-            };
-            resource.Detail = new List<FieldDefModel>
-            {
-                new FieldDefModel { Field = "K1dt001", Name = "品號" },
-                new FieldDefModel { Field = "K1dt002", Name = "品名" },
-                new FieldDefModel { Field = "K1dt003", Name = "規格" },
-                new FieldDefModel { Field = "K1dt005", Name = "單位" },
-                new FieldDefModel { Field = "K1dt101", Name = "報廢數量" },
-                new FieldDefModel { Field = "K1dt201", Name = "單價" },
-                new FieldDefModel { Field = "K1dt202", Name = "金額" },
-                new FieldDefModel { Field = "K1dt501", Name = "報廢原因代號" },
-                new FieldDefModel { Field = "K1dt502", Name = "報廢原因" },
-                new FieldDefModel { Field = "K1dt503", Name = "說明" },
-            };
-            resource.VisiableFields = resource.Master.Concat(resource.Detail).Select(f => f.Field).ToList();
-            resource.EditableFields = new List<string> { "K1mf003", "K1mf010", "K1dt101", "K1dt501", "K1dt502", "K1dt503" };
-            resource.RequiredFields = new List<string> { "K1mf003", "K1dt101" };
+            SetFields(resource, "K1mf003 報廢日期, K1mf010 備註, K1mf100 單號, K1mf302 金額, K1mf303 數量",
+                "K1dt001 品號, K1dt002 品名, K1dt003 規格, K1dt005 單位, K1dt101 報廢數量, K1dt201 單價, K1dt202 金額, K1dt501 報廢原因代號, K1dt502 報廢原因, K1dt503 說明",
+                "K1mf003, K1mf010, K1dt101, K1dt501, K1dt502, K1dt503", "K1mf003, K1dt101");
             resource.Reasons = c.Office.Reasons.Select(r => new TextValueModel(r.Name, r.No)).ToList();
         }
     }

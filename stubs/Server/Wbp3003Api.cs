@@ -20,11 +20,9 @@ namespace Lanvivex.Server
 
         protected override void FillResource(Wbp3003AppGetResourceOutputModel resource, ApiCall c)
         {
-            resource.Master = Fields("K1mf003 盤點日期, K1mf010 備註, K1mf100 單號, K1mf302 金額, K1mf303 數量");
-            resource.Detail = Fields("K1dt001 品號, K1dt002 品名, K1dt003 規格, K1dt005 單位, K1dt011 大單位, K1dt011n 大單位數量, K1dt012 中單位, K1dt012n 中單位數量, "
-                + "K1dt013 小單位, K1dt013n 小單位數量, K1dt101 盤點數量, K1dt201 單價, K1dt202 金額, K1dt401 盤點");
-            resource.EditableFields = new() { "K1mf003", "K1mf010", "K1dt011n", "K1dt012n", "K1dt013n", "K1dt101", "K1dt401" };
-            resource.RequiredFields = new() { "K1mf003" };
+            SetFields(resource, "K1mf003 盤點日期, K1mf010 備註, K1mf100 單號, K1mf302 金額, K1mf303 數量",
+                "K1dt001 品號, K1dt002 品名, K1dt003 規格, K1dt005 單位, K1dt011 大單位, K1dt011n 大單位數量, K1dt012 中單位, K1dt012n 中單位數量, K1dt013 小單位, K1dt013n 小單位數量, K1dt101 盤點數量, K1dt201 單價, K1dt202 金額, K1dt401 盤點",
+                "K1mf003, K1mf010, K1dt011n, K1dt012n, K1dt013n, K1dt101, K1dt401", "K1mf003");
             resource.IsEnablePdqb = false;
         }
 

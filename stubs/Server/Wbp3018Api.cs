@@ -15,10 +15,9 @@ namespace Lanvivex.Server
 
         protected override void FillResource(Wbp3018AppGetResourceOutputModel resource, ApiCall c)
         {
-            resource.Master = Fields("K1mf003 試吃日期, K1mf010 備註, K1mf100 單號, K1mf302 金額, K1mf303 數量");
-            resource.Detail = Fields("K1dt001 品號, K1dt002 品名, K1dt003 規格, K1dt005 單位, K1dt101 試吃數量, K1dt201 單價, K1dt202 金額");
-            resource.EditableFields = new() { "K1mf003", "K1mf010", "K1dt101" };
-            resource.RequiredFields = new() { "K1mf003", "K1dt101" };
+            SetFields(resource, "K1mf003 試吃日期, K1mf010 備註, K1mf100 單號, K1mf302 金額, K1mf303 數量",
+                "K1dt001 品號, K1dt002 品名, K1dt003 規格, K1dt005 單位, K1dt101 試吃數量, K1dt201 單價, K1dt202 金額",
+                "K1mf003, K1mf010, K1dt101", "K1mf003, K1dt101");
         }
     }
 }

@@ -27,7 +27,6 @@ namespace Lanvivex.Server
             base.FillResource(resource, c);
             resource.Master.Add(new Winton.Core.FieldDefModel { Field = "K1mf304", Name = "付款金額" });
             resource.Detail.Add(new Winton.Core.FieldDefModel { Field = "K1dt102", Name = "採購量" });
-            resource.VisiableFields.AddRange(new[] { "K1mf304", "K1dt102" });
             resource.EditableFields.Add("K1mf304");
             resource.Kamf175 = true;
             resource.IsOverCountCtrlEnabled = true;

@@ -28,30 +28,6 @@ namespace Lanvivex.Tests
             return Tap("icon_new.png");
         }
 
-        /// <summary>Taps what shows text and waits for the server's reply.</summary>
-        protected string Tap(string text)
-        {
-            Phone.Tap(text);
-            return Phone.Do("wait");
-        }
-
-        /// <summary>Taps the first (or skip+1st) element showing what, below the cart line of the product named.</summary>
-        protected string TapBelow(string label, string what, int skip = 0)
-        {
-            var lines = Phone.Screen.Split('\n');
-            var at = Array.FindIndex(lines, l => l.EndsWith("(label) " + label));
-            var line = lines.Skip(at).Where(l => l.Contains(what)).ElementAt(skip);
-            return Phone.Do("tap " + line.Trim().TrimStart('[').Split(']')[0]);
-        }
-
-        /// <summary>Types a quantity into the popup that tapping the (skip+1st) quantity below the product opens.</summary>
-        protected string TypeBelow(string product, string quantity, int skip = 0)
-        {
-            TapBelow(product, "(tap StackLayout)", skip);
-            Phone.Type("(entry)", quantity);
-            return Phone.Tap("確認");
-        }
-
         /// <summary>A call to the server as the app makes it, as user A001 of store S001.</summary>
         protected async Task<JsonResponseModel> Post(string url, object body)
         {

@@ -74,18 +74,26 @@ namespace Lanvivex.Tests
             return screen;
         }
 
-        /// <summary>Taps the first element showing what, below the cart line of the product named.</summary>
-        protected string TapBelow(string label, string what)
+        /// <summary>Taps what shows text and waits for the server's reply.</summary>
+        protected string Tap(string text)
+        {
+            Phone.Tap(text);
+            return Phone.Do("wait");
+        }
+
+        /// <summary>Taps the first (or skip+1st) element showing what, below the cart line of the product named.</summary>
+        protected string TapBelow(string label, string what, int skip = 0)
         {
             var lines = Phone.Screen.Split('\n');
             var at = Array.FindIndex(lines, l => l.EndsWith("(label) " + label));
-            var line = lines.Skip(at).First(l => l.Contains(what));
+            var line = lines.Skip(at).Where(l => l.Contains(what)).ElementAt(skip);
             return Phone.Do("tap " + line.Trim().TrimStart('[').Split(']')[0]);
         }
 
-        protected string TypeBelow(string product, string quantity)
+        /// <summary>Types a quantity into the popup that tapping the (skip+1st) quantity below the product opens.</summary>
+        protected string TypeBelow(string product, string quantity, int skip = 0)
         {
-            TapBelow(product, "(tap StackLayout)");
+            TapBelow(product, "(tap StackLayout)", skip);
             Phone.Type("(entry)", quantity);
             return Phone.Tap("確認");
         }

@@ -14,12 +14,6 @@ namespace Lanvivex.Tests
             return Tap(tile);
         }
 
-        protected string Tap(string text)
-        {
-            Phone.Tap(text);
-            return Phone.Do("wait");
-        }
-
         /// <summary>The number of the first element showing text after the line showing anchor.</summary>
         protected int After(string anchor, string text)
         {

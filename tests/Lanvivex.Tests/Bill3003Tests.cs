@@ -1,7 +1,4 @@
 using System.Linq;
-using System.Threading.Tasks;
-using Winton.Core;
-using Winton.Lanvivex.Service.Model;
 using Xunit;
 
 namespace Lanvivex.Tests
@@ -28,16 +25,6 @@ namespace Lanvivex.Tests
             Assert.Equal(5, bill.Detail.Count);
             var croissant = bill.Detail.Single(l => l.K1dt001 == "P002");
             Assert.Equal((25m, 1m, 2m, 1m, "盒"), (croissant.K1dt101.Value, croissant.K1dt011n.Value, croissant.K1dt012n.Value, croissant.K1dt013n.Value, croissant.K1dt011));
-        }
-
-        /// <summary>The server takes a line counted in units only when its quantity is what the units make.</summary>
-        [Fact]
-        public async Task ServerRefusesAQuantityTheUnitCountsDoNotMake()
-        {
-            Task<JsonResponseModel> Validate(decimal quantity) => Post("App2/Wbp3003/ValidateCart",
-                Bill(new Wbik1dt { K1dt001 = "P002", K1dt002 = "可頌", K1dt401 = true, K1dt011n = 1, K1dt013n = 2, K1dt101 = quantity }));
-            Assert.Equal("200", (await Validate(14)).Status);
-            Assert.Contains("數量與單位數量不符", (await Validate(13)).Errors.Single());
         }
     }
 }

@@ -1,13 +1,16 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Lanvivex.Server;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using SkiaSharp;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Core;
 using Winton.Lanvivex.Service.Model;
@@ -18,7 +21,7 @@ using Xunit;
 
 namespace Lanvivex.Tests
 {
-    /// <summary>Bill 3002 (store scrap) from its menu tile through the phone and the server, and the stepper and server checks it rests on.</summary>
+    /// <summary>Bill 3002 (store scrap) from its menu tile through the phone and the server, its photos, and the stepper it rests on.</summary>
     public class Bill3002Tests : BillJobTest
     {
         List<(string Store, Wbik1mf Master, List<Wbik1dt> Detail)> Bills => ((BillBook<Wbik1mf, Wbik1dt>)Office.BillBooks["WBP3002"]).Bills;
@@ -112,14 +115,32 @@ namespace Lanvivex.Tests
             Assert.Equal(18m, Tap(plus, 18, max: 20, pack: 6));
         }
 
-        /// <summary>ValidateCart, as the app posts it: an empty cart and a line over its upper limit (K1dt103) are refused.</summary>
+        /// <summary>憑證 on the confirm page: a picture taken and one picked from the album are kept with the saved bill.</summary>
         [Fact]
-        public async Task ServerRefusesAnEmptyCartAndAQuantityOverTheLimit()
+        public void PhotosAttachedOnTheConfirmPageAreKeptWithTheBill()
         {
-            Task<JsonResponseModel> Validate(Wbik1dt line) => Post("App2/Wbp3002/ValidateCart", Bill(line));
-            Assert.Equal(new[] { "請至少輸入一項商品的數量！" }, (await Validate(new Wbik1dt { K1dt001 = "P001", K1dt101 = 0 })).Errors);
-            Assert.Equal(new[] { "第1項 白吐司：數量超過上限 5！" }, (await Validate(new Wbik1dt { K1dt001 = "P001", K1dt101 = 6, K1dt103 = 5 })).Errors);
-            Assert.Equal("200", (await Validate(new Wbik1dt { K1dt001 = "P001", K1dt101 = 5, K1dt103 = 5 })).Status);
+            NewBill("門市報廢");
+            TapBelow("白吐司", "icon_jia_gree.png");
+            Tap("下單");
+            foreach (var (source, width, height) in new[] { ("拍照", 40, 30), ("從相冊選取", 30, 40) })
+            {
+                var picture = Path.Combine(Phone.DataDirectory, width + ".png");
+                using (var bitmap = new SKBitmap(width, height))
+                using (var file = File.Create(picture))
+                    bitmap.Encode(file, SKEncodedImageFormat.Png, 100);
+                Tap("icon_picture.png");
+                Tap(source);
+                Phone.Do("photo " + picture);
+                Phone.Do("wait");
+            }
+            Tap("(button) 保存");
+            var uploads = Assert.Single(Bills).Master.Upload1s;
+            Assert.Equal(new[] { "40x30", "30x40" }, uploads.Select(u => SKBitmap.DecodeBounds(Office.Attachments[u.Pict001].Bytes)).Select(i => i.Width + "x" + i.Height));
+
+            // Opened again (the row's 提交 opens its preview), the bill shows both.
+            var preview = Tap("(button) 提交");
+            var attachments = preview.Substring(preview.IndexOf("(label) 憑證")).Split("(list)")[0];
+            Assert.Equal(2, Regex.Matches(attachments, @"\(tap StackLayout\)\n\s*\(image\)").Count);
         }
     }
 

@@ -2,14 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net.Http;
-using System.Text;
 using System.Text.RegularExpressions;
-using System.Threading.Tasks;
 using App.GarbeVel.Lanvivex.Function.Views;
 using Lanvivex.Server;
-using Newtonsoft.Json;
-using Newtonsoft.Json.Linq;
 using SkiaSharp;
 using Winton.Apos.Service.Pcl.Function;
 using Winton.Core;
@@ -74,13 +69,13 @@ namespace Lanvivex.Tests
         }
 
         [Fact]
-        public async Task BillIsDeletedAfterTheYesNo()
+        public void BillIsDeletedAfterTheYesNo()
         {
-            Assert.Equal("200", (await Post("App2/Wbp3002/Create", Bill(new Wbik1dt { K1dt001 = "P003", K1dt101 = 1 }))).Status);
+            NewBill("門市報廢");
+            TapBelow("可頌", "icon_jia_gree.png");
+            Tap("下單");
+            Tap("(button) 保存");
             var no = Assert.Single(Bills).Master.K1mf100;
-            LogIn();
-            Phone.Tap("門市報廢");
-            Phone.Do("wait");
             Phone.Tap("(button) 刪除");
             Assert.Contains("(label) " + no + " 開立中", Phone.Do("wait"));
             Assert.Contains("確定刪除資料", Popup(Phone.Tap("(button) 刪除")));

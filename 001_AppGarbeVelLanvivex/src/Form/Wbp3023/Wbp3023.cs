@@ -176,7 +176,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3023
 		{
 			// The value is read before the base refresh so the new total can be compared with it;
 			// K1mf304 is written only when the total differs.
-			var originK1mf304 = BillData.Master.K1mf304;
+			var originK1mf304 = BillData.Master.K1mf302;
 
 			base.RefreshCheckOut();
 

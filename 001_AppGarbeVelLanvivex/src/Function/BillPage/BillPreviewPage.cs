@@ -105,11 +105,13 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             };
 
             // Blocks are stacked in this order inside the scroll view: steps, master fields,
-            // attachments, then line items.
+            // attachments, then line items and, in list mode, their totals.
             this.AddStepBlock(sub);
             this.AddMasterBlock(sub);
             this.AddUploadBlock(sub);
             this.AddDetailBlock(sub);
+            if (this.IsDisplayByListView())
+                this.AddDetailSummerizeBlock(sub);
 
             main.Children.Add(
                 new ScrollView

@@ -131,7 +131,8 @@ namespace App.GarbeVel.Lanvivex.ViewModels
                     break;
             }
 
-            this.StartedPage = result.startPage;
+            // A start page set while browsing (Wbp3001's object picker browses again) is kept.
+            this.StartedPage = result.startPage ?? this.StartedPage;
             this.StartedPageName = result.pageName;
             this.WantCloseToPage = wantCloseToPage;
 

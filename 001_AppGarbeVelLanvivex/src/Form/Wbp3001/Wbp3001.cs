@@ -74,11 +74,13 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                         });
                         if (selected != null)
                         {
-                            ToBrowse(true, null, false, (Wbw3001InputModel input) =>
+                            var browsed = await ToBrowse(true, null, false, (Wbw3001InputModel input) =>
                             {
                                 input.NewById = selected.Value;
                                 return input;
                             });
+                            // The cart of the picked object is where this bill started, so saving closes to the list.
+                            StartedPage = browsed.startPage;
                         }
                     }
                     break;

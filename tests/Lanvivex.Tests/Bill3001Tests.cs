@@ -37,7 +37,7 @@ namespace Lanvivex.Tests
             Phone.Tap("(button) 確認");
             Assert.Contains("(label) 總計：\n(label) NT464", Phone.Do("wait"));
             Phone.Tap("(button) 提交");
-            Phone.Do("wait");
+            var list = Phone.Do("wait");
 
             var bill = Bills.Single();
             Assert.True(bill.Master.K1mf006);
@@ -45,8 +45,7 @@ namespace Lanvivex.Tests
             Assert.Equal(100, bill.Master.K1mf305);
             Assert.Contains(bill.Detail, l => l.K1dt001 == "P002" && l.K1dt302 == 1 && l.K1dt102 == 1);
 
-            Phone.Tap("叫貨查詢");
-            var list = Phone.Do("wait");
+            // Submitted, the order closes to its list.
             Assert.Contains(bill.Master.K1mf100, list);
             Assert.Contains("(label) 已提交", list);
             Assert.Contains("(label) 合計：\n    (label) NT564", list);

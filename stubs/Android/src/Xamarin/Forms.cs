@@ -5,12 +5,11 @@ using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Reflection;
-using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using System.Text;
+using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
-using System.Xml;
 using Android.Content;
 using Android.OS;
 using Xamarin.Forms;
@@ -18,7 +17,7 @@ using Xamarin.Forms.Internals;
 using Xamarin.Forms.Platform.Android;
 
 [assembly: Dependency(typeof(ResourcesProvider))]
-[assembly: Dependency(typeof(Deserializer))]
+[assembly: Dependency(typeof(PropertiesStore))]
 [assembly: ExportRenderer(typeof(Entry), typeof(EntryRenderer))]
 [assembly: ExportImageSourceHandler(typeof(FileImageSource), typeof(FileImageSourceHandler))]
 [assembly: ExportImageSourceHandler(typeof(StreamImageSource), typeof(StreamImagesourceHandler))]
@@ -292,8 +291,6 @@ namespace Xamarin.Forms
 
         public Task<Stream> OpenFileAsync(string path, FileMode mode, FileAccess access, FileShare share)
             => Task.FromResult<Stream>(new FileStream(Full(path), mode, access, share));
-
-        internal void Move(string from, string to) => File.Move(Full(from), Full(to), true);
     }
 }
 
@@ -328,46 +325,40 @@ namespace Xamarin.Forms.Platform.Android
         }
     }
 
-    /// <summary>Keeps Application.Properties in PropertyStore.forms of the app's isolated storage, across runs.</summary>
-    sealed class Deserializer : IDeserializer
+    /// <summary>
+    /// The stand-in's settings store: Application.Properties as a JSON object in properties.json of the app's files
+    /// folder, read back on the next start. The app keeps strings, numbers and bools there (lists and models as JSON text).
+    /// </summary>
+    sealed class PropertiesStore : IDeserializer
     {
-        const string PropertyStoreFile = "PropertyStore.forms";
+        static readonly object s_gate = new object();
 
-        public Task<IDictionary<string, object>> DeserializePropertiesAsync() => Task.Run(async () =>
-        {
-            var store = Device.PlatformServices.GetUserStoreForApplication();
-            if (!await store.GetFileExistsAsync(PropertyStoreFile).ConfigureAwait(false))
-                return null;
-            using (var stream = await store.OpenFileAsync(PropertyStoreFile, FileMode.Open, FileAccess.Read).ConfigureAwait(false))
-            using (var reader = XmlDictionaryReader.CreateBinaryReader(stream, XmlDictionaryReaderQuotas.Max))
-            {
-                if (stream.Length == 0)
-                    return null;
-                try
-                {
-                    var dcs = new DataContractSerializer(typeof(Dictionary<string, object>));
-                    return (IDictionary<string, object>)dcs.ReadObject(reader);
-                }
-                catch (Exception e)
-                {
-                    Console.Error.WriteLine("Could not deserialize properties: " + e.Message);
-                    return null;
-                }
-            }
-        });
+        static string StoreFile => Path.Combine(global::Android.App.Application.Context.FilesDir.Path, "properties.json");
 
-        public Task SerializePropertiesAsync(IDictionary<string, object> properties) => Task.Run(async () =>
+        public Task<IDictionary<string, object>> DeserializePropertiesAsync()
         {
-            properties = new Dictionary<string, object>(properties);
-            var store = (IsolatedStorage)Device.PlatformServices.GetUserStoreForApplication();
-            using (var stream = await store.OpenFileAsync(PropertyStoreFile + ".tmp", FileMode.Create, FileAccess.Write).ConfigureAwait(false))
-            using (var writer = XmlDictionaryWriter.CreateBinaryWriter(stream))
+            if (!File.Exists(StoreFile))
+                return Task.FromResult<IDictionary<string, object>>(null);
+            using (var json = JsonDocument.Parse(File.ReadAllText(StoreFile)))
+                return Task.FromResult<IDictionary<string, object>>(json.RootElement.EnumerateObject().ToDictionary(p => p.Name, p => Value(p.Value)));
+        }
+
+        static object Value(JsonElement value)
+        {
+            switch (value.ValueKind)
             {
-                var dcs = new DataContractSerializer(typeof(Dictionary<string, object>));
-                dcs.WriteObject(writer, properties);
-                writer.Flush();
+                case JsonValueKind.True: return true;
+                case JsonValueKind.False: return false;
+                case JsonValueKind.Number: return value.TryGetInt32(out var i) ? i : value.TryGetInt64(out var l) ? (object)l : value.GetDecimal();
+                default: return value.GetString();
             }
-            store.Move(PropertyStoreFile + ".tmp", PropertyStoreFile);
-        });
+        }
+
+        public Task SerializePropertiesAsync(IDictionary<string, object> properties)
+        {
+            lock (s_gate)
+                File.WriteAllText(StoreFile, JsonSerializer.Serialize(properties));
+            return Task.CompletedTask;
+        }
     }
 }

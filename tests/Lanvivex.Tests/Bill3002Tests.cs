@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Net.Http;
 using System.Text;
@@ -34,6 +35,10 @@ namespace Lanvivex.Tests
             foreach (var category in new[] { "麵包", "乳品", "原料" })
                 Assert.Contains("(row)\n    (label) " + category + "\n", cart);
             Assert.Contains("(label) 白吐司\n    (label) P001\n    (label) NT45.00\n    (label) /\n    (label) 條\n", cart);
+            // Its picture comes from the file center and is kept in the phone's files folder.
+            Assert.Contains("(image) WebImageSource 160x160\n    (label) 白吐司\n", cart);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(BackOffice.Folder, "pictures", "P001.png")),
+                File.ReadAllBytes(Path.Combine(Phone.DataDirectory, "data/data/app.garbevel.lanvivex.droid/files/FileCenter/C001/ProductPicture/P001_1_200.jpg")));
             Phone.Tap("(button) 下單");
             Assert.Contains("(Wbp3002CartPage)", Phone.Do("wait"));
 

@@ -205,7 +205,7 @@ namespace Lanvivex.StandIn
                     return;
                 case Image image:
                     if (image.Source != null || taps)
-                        Add(depth, "(image) " + ImageName(image.Source), tapTarget, owner);
+                        Add(depth, "(image) " + ImageName(image.Source) + Loaded(image), tapTarget, owner);
                     return;
                 case Picker picker:
                     Add(depth, "(picker) " + (picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : picker.Title), tapTarget, owner);
@@ -241,7 +241,7 @@ namespace Lanvivex.StandIn
             }
         }
 
-        /// <summary>Header, rows built from the item template (each bound to its item), footer.</summary>
+        /// <summary>Header, rows (as the platform laid them out, each built from the item template and bound to its item), footer.</summary>
         void List(ListView list, int depth, int owner)
         {
             var items = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
@@ -261,8 +261,9 @@ namespace Lanvivex.StandIn
             }
             else
             {
-                for (int i = 0; i < items.Count; i++)
-                    Cell(items[i], new ListRow { List = list, Group = -1, Index = i, Cell = items[i] }, depth + 1, owner);
+                var rows = Platform.GetRows(list);
+                for (int i = 0; i < rows.Count; i++)
+                    Cell(rows[i], new ListRow { List = list, Group = -1, Index = i, Cell = rows[i] }, depth + 1, owner);
             }
             View(controller.FooterElement as VisualElement, depth + 1, owner);
         }
@@ -296,6 +297,13 @@ namespace Lanvivex.StandIn
                 case UriImageSource uri: return uri.Uri?.ToString();
                 default: return source.GetType().Name;
             }
+        }
+
+        /// <summary>The size of the picture a source other than a file or URI loaded (e.g. " 160x160"), else nothing.</summary>
+        static string Loaded(Image image)
+        {
+            var bitmap = (Platform.FindNativeView(image) as Android.Widget.ImageView)?.Bitmap;
+            return bitmap == null || image.Source is FileImageSource || image.Source is UriImageSource ? "" : " " + bitmap.Width + "x" + bitmap.Height;
         }
 
         /// <summary>Adds a line; a target in the top layer gets the next number, which is returned (else 0).</summary>

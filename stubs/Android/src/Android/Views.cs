@@ -102,3 +102,18 @@ namespace Android.Widget
         public void SetSelectAllOnFocus(bool selectAllOnFocus) => SelectAllOnFocus = selectAllOnFocus;
     }
 }
+
+namespace Android.Widget
+{
+    /// <summary>Shows a bitmap; Bitmap is the one shown (null: none).</summary>
+    public class ImageView : Android.Views.View
+    {
+        public ImageView(Context context) : base(context)
+        {
+        }
+
+        public Android.Graphics.Bitmap Bitmap { get; private set; }
+
+        public void SetImageBitmap(Android.Graphics.Bitmap bm) => Bitmap = bm;
+    }
+}

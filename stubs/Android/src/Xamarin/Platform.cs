@@ -1,5 +1,7 @@
 // Stand-in for Xamarin.Forms.Platform.Android: the Forms activity, renderer and effect bases, image source handlers, and stand-in native views for the elements on screen.
 using System;
+using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
@@ -166,12 +168,14 @@ namespace Xamarin.Forms.Platform.Android
     }
 
     /// <summary>
-    /// Stand-in for the renderers: each visual element shown gets a native view (its registered renderer's
-    /// control, an EditText for text input, else a plain View) inside a container, and its effects attach to them.
+    /// Stand-in for the renderers: each visual element shown, list rows included, gets a native view (its registered
+    /// renderer's control, an EditText for text input, an ImageView showing the image's source, else a plain View)
+    /// inside a container, and its effects attach to them.
     /// </summary>
     public static class Platform
     {
         static readonly ConditionalWeakTable<VisualElement, AView> s_views = new ConditionalWeakTable<VisualElement, AView>();
+        static readonly ConditionalWeakTable<ListView, Cell[]> s_rows = new ConditionalWeakTable<ListView, Cell[]>();
         static readonly object s_gate = new object();
 
         /// <summary>The element's native view, created on first use.</summary>
@@ -196,12 +200,54 @@ namespace Xamarin.Forms.Platform.Android
             }
             else if (element is InputView)
                 control = new EditText(context);
+            else if (element is Image)
+                control = new ImageView(context);
             else
                 control = new AView(context);
             s_views.Add(element, control);
             var container = new AViewGroup(context) { Child = control };
             element.EffectControlProvider = new EffectControlProvider(container, control);
+            if (element is Image image)
+            {
+                image.PropertyChanged += (s, e) =>
+                {
+                    if (e.PropertyName == Image.SourceProperty.PropertyName)
+                        LoadImage(image, (ImageView)control);
+                };
+                LoadImage(image, (ImageView)control);
+            }
+            if (element is ListView list)
+                AttachRows(list);
             return control;
+        }
+
+        /// <summary>The element's native view, or null while it has none.</summary>
+        public static AView FindNativeView(VisualElement element)
+        {
+            lock (s_gate)
+                return s_views.TryGetValue(element, out var view) ? view : null;
+        }
+
+        /// <summary>Loads the image's source through the handler registered for its type and shows the bitmap, unless the source changed meanwhile.</summary>
+        static async void LoadImage(Image image, ImageView view)
+        {
+            var source = image.Source;
+            var handler = source == null ? null : Registrar.Registered.GetHandlerForObject<IImageSourceHandler>(source);
+            Bitmap bitmap = null;
+            if (handler != null)
+            {
+                ((IImageController)image).SetIsLoading(true);
+                try
+                {
+                    bitmap = await handler.LoadImageAsync(source, view.Context);
+                }
+                finally
+                {
+                    ((IImageController)image).SetIsLoading(false);
+                }
+            }
+            if (image.Source == source)
+                view.SetImageBitmap(bitmap);
         }
 
         /// <summary>Gives root and every visual element under it, now and later, its native view.</summary>
@@ -217,6 +263,32 @@ namespace Xamarin.Forms.Platform.Android
         {
             if (element is VisualElement visual)
                 GetNativeView(visual);
+        }
+
+        /// <summary>The rows of a list as its adapter laid them out last: a cell a row, whose view has its native views.</summary>
+        public static IReadOnlyList<Cell> GetRows(ListView list)
+        {
+            lock (s_gate)
+                return s_rows.TryGetValue(list, out var rows) ? rows : Array.Empty<Cell>();
+        }
+
+        /// <summary>
+        /// Lays out the list's rows after each change of its items, as its adapter does: the list's cells (made anew
+        /// when it recycles them), and the view of each row (ViewCell) gets its native views, as a page's views do.
+        /// </summary>
+        static void AttachRows(ListView list)
+        {
+            var items = ((ITemplatedItemsView<Cell>)list).TemplatedItems;
+            void Layout() => Device.BeginInvokeOnMainThread(() =>
+            {
+                var rows = items.ToArray();
+                lock (s_gate)
+                    s_rows.AddOrUpdate(list, rows);
+                foreach (var cell in rows.OfType<ViewCell>().Where(c => c.View != null && FindNativeView(c.View) == null))
+                    AttachTree(cell.View);
+            });
+            ((INotifyCollectionChanged)items).CollectionChanged += (s, e) => Layout();
+            Layout();
         }
 
         sealed class EffectControlProvider : IEffectControlProvider

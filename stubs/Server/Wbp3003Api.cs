@@ -1,6 +1,7 @@
 // Stand-in back-office server: the store stock count (Wbp3003): counted lines (K1dt401), counted in the product's large, middle and small units.
 using System.Collections.Generic;
 using System.Linq;
+using Winton.Apos.Service.Pcl.Function;
 using Winton.Lanvivex.Service.Model;
 using Winton.Lanvivex.Service.Pcl;
 using Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3003;
@@ -39,15 +40,18 @@ namespace Lanvivex.Server
             line.K1dt013n ??= units.Count > 2 ? 0 : null;
         }
 
-        /// <summary>A line counted in units: its quantity is the sum of count × unit size, in the product's own unit.</summary>
+        /// <summary>
+        /// A line counted in units: its quantity is, as the app works it out, the sum over the units
+        /// counted (above 0) of each count turned into the product's own unit and rounded by Lpdt036.
+        /// </summary>
         protected override void CheckLine(Wbik1dt line, int row, ApiCall c)
         {
             var units = c.Office.ProductUnits.Where(u => u.Itut001 == line.K1dt001).ToList();
             if (units.Count == 0)
                 return;
             var counts = new[] { line.K1dt011n, line.K1dt012n, line.K1dt013n };
-            var own = units.Find(u => u.Itut002 == c.Office.FindProduct(line.K1dt001).Unit)?.Itut006 ?? 1;
-            var quantity = c.Office.Precision.Lpdt036Round(units.Select((u, i) => (counts[i] ?? 0) * (u.Itut006 ?? 0)).Sum() / own);
+            var own = c.Office.FindProduct(line.K1dt001).Unit;
+            var quantity = units.Select((u, i) => counts[i] > 0 ? UnitHelper.TransformUnit(units, line.K1dt001, u.Itut002, own, counts[i], c.Office.Precision.Lpdt036) : 0).Sum();
             if (counts.Any(n => n < 0) || quantity != line.K1dt101)
                 throw new ApiError($"第{row}項 {line.K1dt002}：數量與單位數量不符！");
         }

@@ -25,7 +25,7 @@ namespace Lanvivex.Server
         public List<Named> Units { get; set; }
         /// <summary>A product's units for counting in, large to small, each with its size in the product's own unit.</summary>
         public List<WpoBmsgPoco> News { get; set; }
-        public List<Wbp2001Todo> Todos { get; set; }
+        public List<Todo> Todos { get; set; }
         public string MinAppVersion { get; set; }
         public string WebVersion { get; set; }
         public string Culture { get; set; }
@@ -140,6 +140,14 @@ namespace Lanvivex.Server
         public string PriceUnit { get; set; }
         /// <summary>How many price units one of the product's units holds, e.g. 25 kg a bag.</summary>
         public decimal? PriceUnitFactor { get; set; }
+    }
+
+    /// <summary>A to-do, dated DaysAgo; the bill it names comes with data.json, with Lines (product → quantity), a transfer-in's sent from the store From.</summary>
+    public class Todo : Wbp2001Todo
+    {
+        public int DaysAgo { set => BillDate = DateTime.Today.AddDays(-value); }
+        public Dictionary<string, decimal> Lines { get; set; }
+        public string From { get; set; }
     }
 
     /// <summary>A picture kept by the file center.</summary>

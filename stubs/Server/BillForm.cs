@@ -136,8 +136,54 @@ namespace Lanvivex.Server
 
         public BillBook<TMaster, TDetail> Book(BackOffice office) => (BillBook<TMaster, TDetail>)office.BillBooks.GetOrAdd(No, _ => NewBook(office));
 
-        /// <summary>The form's bills when the server starts: none, unless a form's bills come with data.json.</summary>
-        protected virtual BillBook<TMaster, TDetail> NewBook(BackOffice office) => new BillBook<TMaster, TDetail>();
+        /// <summary>
+        /// The form's bills when the server starts: those data.json's to-dos name, with their lines,
+        /// submitted when the to-do's bill state is past open; a form adds the bills of its own that
+        /// come with data.json.
+        /// </summary>
+        protected virtual BillBook<TMaster, TDetail> NewBook(BackOffice office)
+        {
+            var book = new BillBook<TMaster, TDetail>();
+            foreach (var todo in office.Todos.Where(t => t.BillId == BillId))
+            {
+                var (master, detail) = Seed(office, book, todo.DeptId, todo.BillCode, todo.BillDate.Value, todo.Lines, todo.BillGuid);
+                if (todo.BillState > Open)
+                    Confirm(new ApiCall { Office = office }, master, detail);
+            }
+            return book;
+        }
+
+        /// <summary>
+        /// Adds an open bill that comes with data.json to the book: of the store, numbered no (the
+        /// next number when null), dated date, its lines made of lines (product → quantity).
+        /// </summary>
+        public (TMaster Master, List<TDetail> Detail) Seed(BackOffice office, BillBook<TMaster, TDetail> book, string storeId, string no, DateTime date, Dictionary<string, decimal> lines, Guid? guid = null)
+        {
+            var store = office.FindStore(storeId);
+            var master = new TMaster
+            {
+                K1mf000 = BillId, K1mf001 = store.Id, K1mf011 = store.Name, K1mf100 = no ?? NextNumber(book, store.Id, date),
+                K1mf003 = date, K1mf800 = guid ?? Guid.NewGuid(), K1mf997 = date, K1mf006 = false,
+            };
+            SetState(master, Open);
+            var detail = SeedLines(new ApiCall { Office = office }, master, lines);
+            master.K1mf303 = office.Precision.Lpdt036Round(detail.Sum(GetQuantity));
+            master.K1mf302 = office.Precision.Lpdt044Round(detail.Sum(l => l.K1dt202));
+            book.Bills.Add((store.Id, master, detail));
+            return (master, detail);
+        }
+
+        /// <summary>The lines of a bill that comes with data.json: each product's catalogue values and its quantity, priced.</summary>
+        protected virtual List<TDetail> SeedLines(ApiCall c, TMaster master, Dictionary<string, decimal> lines) => lines.Select(l =>
+        {
+            var line = new TDetail { K1dt001 = l.Key };
+            SetQuantity(line, l.Value);
+            SetLine(c, line, c.Office.FindProduct(l.Key), master);
+            line.K1dt202 = c.Office.Precision.Lpdt043Round(line.K1dt201 * PricedQuantity(line));
+            line.K1dt700 = master.K1mf800;
+            line.K1dt800 = Guid.NewGuid();
+            return line;
+        }).ToList();
 
         TResource Resource(ApiCall c)
         {

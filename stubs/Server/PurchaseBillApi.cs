@@ -80,6 +80,20 @@ namespace Lanvivex.Server
             line.K1dt110 = line.K1dt011d == line.K1dt004 ? line.K1dt101 : line.K1dt110 ?? 0;
         }
 
+        /// <summary>A purchase bill that comes with data.json is made with its first product's supplier, its lines priced by their quantity in the price unit.</summary>
+        protected override List<TDetail> SeedLines(ApiCall c, Wbik1mf master, Dictionary<string, decimal> lines)
+        {
+            var supplier = c.Office.Suppliers.Find(s => s.No == c.Office.FindProduct(lines.Keys.First()).Supplier);
+            (master.K1mf102, master.K1mf101) = (supplier.No, supplier.Name);
+            var detail = base.SeedLines(c, master, lines);
+            foreach (var line in detail)
+            {
+                line.K1dt110 = line.K1dt101 * (c.Office.FindProduct(line.K1dt001).PriceUnitFactor ?? 1);
+                line.K1dt202 = c.Office.Precision.Lpdt043Round(line.K1dt201 * line.K1dt110);
+            }
+            return detail;
+        }
+
         /// <summary>Also: every line of the bill's supplier, priced (K1dt110 above 0) at a unit price not below 0.</summary>
         protected override TOutput Validate(ApiCall c, TInput input)
         {

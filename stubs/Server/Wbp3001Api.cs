@@ -359,6 +359,16 @@ namespace Lanvivex.Server
             return output;
         }
 
+        /// <summary>An order that comes with data.json: for its store, on the current draft, delivered LeadDays after its date.</summary>
+        protected override List<Wbw3001Wbik1dt> SeedLines(ApiCall c, Wbw3001Wbik1mf master, Dictionary<string, decimal> lines)
+        {
+            master.K1mf101 = master.K1mf001;
+            master.K1mf004 = master.K1mf003.Value.AddDays(c.Office.Wbp3001.LeadDays);
+            master.K1mf500 = c.Office.Wbp3001.DraftVersion;
+            master.OtherBillState = new Dictionary<string, DateTime?>();
+            return base.SeedLines(c, master, lines);
+        }
+
         /// <summary>Custom forecasts offer the methods of SalesForecastConfig and the overview (999).</summary>
         static SalesForecastConfig ForecastConfig(Wbp3001Data data)
         {

@@ -29,24 +29,16 @@ namespace Lanvivex.Server
         protected override BillBook<Wbik1mf, Wbik1dt> NewBook(BackOffice office)
         {
             var book = base.NewBook(office);
-            var c = new ApiCall { Office = office };
             foreach (var r in office.Receipts ?? new List<Receipt>())
             {
-                var store = office.FindStore(r.Store);
-                var master = new Wbik1mf
-                {
-                    K1mf000 = "Wbw3008", K1mf001 = store.Id, K1mf011 = store.Name, K1mf100 = r.No,
-                    K1mf003 = DateTime.Today.AddDays(-r.DaysAgo), K1mf004 = DateTime.Today, K1mf105 = r.Courier, K1mf107 = r.TrackingNo,
-                    K1mf800 = Guid.NewGuid(), K1mf997 = DateTime.Today.AddDays(-r.DaysAgo), K1mf006 = false,
-                };
-                SetState(master, Open);
-                var lines = Lines(c, master, null);
-                master.K1mf303 = lines.Sum(l => l.K1dt103);
-                master.K1mf302 = office.Precision.Lpdt044Round(lines.Sum(l => l.K1dt202));
-                book.Bills.Add((store.Id, master, lines));
+                var master = Seed(office, book, r.Store, r.No, DateTime.Today.AddDays(-r.DaysAgo), r.Lines).Master;
+                (master.K1mf004, master.K1mf105, master.K1mf107) = (DateTime.Today, r.Courier, r.TrackingNo);
             }
             return book;
         }
+
+        /// <summary>A delivery's lines: all sent, taken as come.</summary>
+        protected override List<Wbik1dt> SeedLines(ApiCall c, Wbik1mf master, Dictionary<string, decimal> lines) => Lines(c, master, null);
 
         static Receipt Delivery(ApiCall c, string k1mf100) => c.Office.Receipts.Find(r => r.No == k1mf100) ?? throw new ApiError($"查無出貨單 {k1mf100}！");
 

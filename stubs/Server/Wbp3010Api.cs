@@ -39,18 +39,39 @@ namespace Lanvivex.Server
             lock (book)
             {
                 var old = Withdraw(office, sent);
-                var master = Convert<Wbik1mf>(sent);
-                master.K1mf000 = "Wbw3010";
-                master.K1mf102 = sent.K1mf100;
-                master.K1mf100 = old?.K1mf100 ?? NextNumber(book, sent.K1mf002, DateTime.Today);
-                master.K1mf800 = Guid.NewGuid();
-                master.K1mf997 = DateTime.Now;
-                master.Upload1s = null;
-                SetState(master, Open);
-                var lines = detail.Select(l => Convert<Wbp3010AppDetailModel>(l)).ToList();
-                lines.ForEach(l => { l.K1dt102 = l.K1dt101; l.K1dt700 = master.K1mf800; });
-                book.Bills.Add((sent.K1mf002, master, lines));
+                Add(book, sent, detail, old?.K1mf100 ?? NextNumber(book, sent.K1mf002, DateTime.Today), Guid.NewGuid());
             }
+        }
+
+        static void Add(BillBook<Wbik1mf, Wbp3010AppDetailModel> book, Wbik1mf sent, List<Wbik1dt> detail, string no, Guid? guid)
+        {
+            var master = Convert<Wbik1mf>(sent);
+            master.K1mf000 = "Wbw3010";
+            master.K1mf102 = sent.K1mf100;
+            master.K1mf100 = no;
+            master.K1mf800 = guid;
+            master.K1mf997 = DateTime.Now;
+            master.Upload1s = null;
+            SetState(master, Open);
+            var lines = detail.Select(l => Convert<Wbp3010AppDetailModel>(l)).ToList();
+            lines.ForEach(l => { l.K1dt102 = l.K1dt101; l.K1dt700 = master.K1mf800; });
+            book.Bills.Add((sent.K1mf002, master, lines));
+        }
+
+        /// <summary>The transfer-ins data.json's to-dos name: each of a transfer-out of the to-do's lines sent from its store From.</summary>
+        protected override BillBook<Wbik1mf, Wbp3010AppDetailModel> NewBook(BackOffice office)
+        {
+            var book = new BillBook<Wbik1mf, Wbp3010AppDetailModel>();
+            var outs = Sent(office);
+            foreach (var todo in office.Todos.Where(t => t.BillId == BillId))
+                lock (outs)
+                {
+                    var (sent, detail) = All.OfType<Wbp3005Api>().Single().Seed(office, outs, todo.From, null, todo.BillDate.Value, todo.Lines);
+                    var to = office.FindStore(todo.DeptId);
+                    (sent.K1mf002, sent.K1mf012) = (to.Id, to.Name);
+                    Add(book, sent, detail, todo.BillCode, todo.BillGuid);
+                }
+            return book;
         }
 
         /// <summary>Takes back the transfer-in of a transfer-out not yet received; returns it.</summary>

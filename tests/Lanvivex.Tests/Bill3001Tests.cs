@@ -39,7 +39,7 @@ namespace Lanvivex.Tests
             Phone.Tap("(button) 提交");
             Phone.Do("wait");
 
-            var bill = Bills.Single();
+            var bill = Bills.Last();
             Assert.True(bill.Master.K1mf006);
             Assert.Equal("J02", bill.Master.K1mf101);
             Assert.Equal(100, bill.Master.K1mf305);

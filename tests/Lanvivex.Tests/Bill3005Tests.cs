@@ -29,15 +29,15 @@ namespace Lanvivex.Tests
             Assert.Contains("(button) 刪除", list);
             Assert.Contains("(button) 編輯", list);
 
-            var transfer = Form<Wbp3010Api>().Book(Office).Bills.Single();
+            var transfer = Form<Wbp3010Api>().Book(Office).Bills.Last();
             Assert.Equal(("S002", "S001", "台北中山店"), (transfer.Store, transfer.Master.K1mf001, transfer.Master.K1mf011));
             Assert.Equal((3m, 3m), (transfer.Detail.Single().K1dt101.Value, transfer.Detail.Single().K1dt102.Value));
 
             Tap("(button) 刪除");
             Phone.Tap("(button) 刪除");
             Tap("確定");
-            Assert.Empty(Form<Wbp3005Api>().Book(Office).Bills);
-            Assert.Empty(Form<Wbp3010Api>().Book(Office).Bills);
+            Assert.DoesNotContain(Form<Wbp3005Api>().Book(Office).Bills, b => b.Master.K1mf100 == transfer.Master.K1mf102);
+            Assert.DoesNotContain(transfer, Form<Wbp3010Api>().Book(Office).Bills);
         }
 
         /// <summary>The received step shows once the transfer-out is submitted or dated in (at K1mf999) when the server sent none.</summary>

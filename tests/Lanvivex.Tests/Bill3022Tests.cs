@@ -51,7 +51,7 @@ namespace Lanvivex.Tests
         {
             var list = SubmitOrder();
             Assert.Contains("(label) 已提交", list);
-            var order = Bill<Wbw3022Wbik1dt>("WBP3022");
+            var order = Bill<Wbw3022Wbik1dt>("WBP3022", 1);
             Assert.Equal(10, order.Master.BillState);
             Assert.Equal(("V01", 25m, 350m), (order.Master.K1mf102, order.Detail.Single().K1dt110.Value, order.Detail.Single().K1dt202.Value));
 

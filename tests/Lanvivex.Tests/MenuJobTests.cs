@@ -77,7 +77,15 @@ namespace Lanvivex.Tests
             Assert.DoesNotContain("採購單", detail);
 
             Phone.Tap("S001181130001");
-            Assert.Contains("App2/Wbp3001/Preview失敗！ 可能原因: 查無單據 S001181130001", Popup(Phone.Do("wait")));
+            var order = Phone.Do("wait");
+            Assert.Contains("S001181130001 已提交", order);
+            Assert.Contains("(label) 白吐司\n    (label) P001", order);
+
+            Phone.Tap("icon_goback.png");
+            Phone.Tap("icon_goback.png");
+            TapBelow("採購事項", "查看更多");
+            Phone.Tap("S001181129001");
+            Assert.Contains("(label) 計價(公斤):100.0\n    (label) NT1,400", Phone.Do("wait"));
         }
     }
 }

@@ -40,8 +40,12 @@ namespace Lanvivex.Server
         public List<string> ContactPhones { get; set; }
         public List<string> Addresses { get; set; }
         public SalesForecastConfig Forecast { get; set; }
+        /// <summary>Stores' own forecast settings, in place of Forecast.</summary>
+        public Dictionary<string, SalesForecastConfig> StoreForecasts { get; set; }
         public List<DailySales> Sales { get; set; }
         public List<StockCount> Stock { get; set; }
+
+        public SalesForecastConfig ForecastOf(string store) => StoreForecasts != null && StoreForecasts.TryGetValue(store, out var own) ? own : Forecast;
 
         /// <summary>Each order's forecast, by the order's token K1mf800.</summary>
         [JsonIgnore]
@@ -243,8 +247,8 @@ namespace Lanvivex.Server
             resource.IsDisplayShippingFee = data.ShippingFee > 0;
             resource.IsEnableJsob = data.Jsobs?.Any() == true;
             resource.IsEnablePayment = false;
-            resource.IsEnableSalesForecast = data.Forecast?.IsEnable == true;
-            resource.IsSalesForecastByUser = data.Forecast?.IsCustomForecast == true;
+            resource.IsEnableSalesForecast = data.ForecastOf(c.Session.Store.Id)?.IsEnable == true;
+            resource.IsSalesForecastByUser = data.ForecastOf(c.Session.Store.Id)?.IsCustomForecast == true;
             resource.ValidateSys001Method = 2;
             resource.IsEnableSys002 = true;
             resource.IsDisplayK1mf304 = false;
@@ -348,7 +352,7 @@ namespace Lanvivex.Server
             output.PromoOrders = promo;
             output.FreeOrders = free;
             output.PricConfigs = promotions.PriceConfigs(output.Detail.Select(l => l.K1dt001));
-            output.SalesForecastConfig = ForecastConfig(data);
+            output.SalesForecastConfig = ForecastConfig(data.ForecastOf(c.Session.Store.Id));
             output.RecentContactWindows = data.ContactWindows;
             output.RecentContactPhones = data.ContactPhones;
             output.RecentAddresses = data.Addresses;
@@ -369,13 +373,14 @@ namespace Lanvivex.Server
             return base.SeedLines(c, master, lines);
         }
 
-        /// <summary>Custom forecasts offer the methods of SalesForecastConfig and the overview (999).</summary>
-        static SalesForecastConfig ForecastConfig(Wbp3001Data data)
+        /// <summary>
+        /// Custom forecasts offer the methods of SalesForecastConfig; the overview (999) the app
+        /// keeps only as the default method, so it is no choice of the list.
+        /// </summary>
+        static SalesForecastConfig ForecastConfig(SalesForecastConfig forecast)
         {
-            if (data.Forecast == null) return null;
-            var options = data.Forecast.GetCustomForecastOptions(false);
-            options.Add(new TextValueModel("多商品總覽", ((int)ForecastMethodEnum.ByCoco).ToString()));
-            return new SalesForecastConfig { IsEnable = data.Forecast.IsEnable, ForecastMethod = data.Forecast.ForecastMethod, IsCustomForecast = data.Forecast.IsCustomForecast, CustomForecastOptions = options };
+            if (forecast == null) return null;
+            return new SalesForecastConfig { IsEnable = forecast.IsEnable, ForecastMethod = forecast.ForecastMethod, IsCustomForecast = forecast.IsCustomForecast, CustomForecastOptions = forecast.GetCustomForecastOptions(false) };
         }
 
         static Wbw3001SaveParams SaveParams(Wbp3001Data data, Wbw3001Wbik1mf master, Wbw3001RqykdamntUsingInfo deduction) => new Wbw3001SaveParams
@@ -502,7 +507,7 @@ namespace Lanvivex.Server
 
             app.MapApi(Root + "/StandardSalesForecast", c => new Wbw3001OutputModel
             {
-                StandardForecastDetail = new Wbp3001Forecast(c.Office, c.Session.Store.Id).Standard(c.Read<Wbp3001ForecastInputModel>(), c.Office.Wbp3001.Forecast?.ForecastMethod, PastOrders(c)),
+                StandardForecastDetail = new Wbp3001Forecast(c.Office, c.Session.Store.Id).Standard(c.Read<Wbp3001ForecastInputModel>(), c.Office.Wbp3001.ForecastOf(c.Session.Store.Id)?.ForecastMethod, PastOrders(c)),
             });
         }
 

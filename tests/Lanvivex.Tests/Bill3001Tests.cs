@@ -84,6 +84,29 @@ namespace Lanvivex.Tests
             Assert.Matches(@"\[\d+\] \(tap StackLayout\)\n      \(label\) 50\.0\n", cart);
         }
 
+        /// <summary>At a store whose default forecast is the overview (999), the overview with its safety factor is kept with the order.</summary>
+        [Fact]
+        public void OverviewForecastIsSavedWithTheOrderAndComesBackOnReopening()
+        {
+            LogIn("A003", "5678", "S002");
+            Phone.Tap("門市叫貨");
+            Phone.Tap("門市自用");
+            Phone.Tap("icon_cancel.png");
+            Assert.Contains("(SalesForecastCocoPage)", Tap("預測"));
+            Phone.Tap("安全係數");
+            Phone.Tap("1.5");
+            Tap("icon_yes.png");
+            Tap("(button) 下單");
+            if (!Tap("(button) 保存").Contains("(Wbp3001IndexPage)"))
+                Tap("叫貨查詢");
+            Assert.NotNull(Office.Wbp3001.Forecasts.Values.Single().SalesForecastCoco);
+
+            Tap("(button) 編輯");
+            var popup = Popup(Tap("白吐司"));
+            Assert.Contains("預測資訊", popup);
+            Assert.Contains("(label) 安全係數\n        (label) 1.5", popup);
+        }
+
         [Fact]
         public void PromotionsGiveFreeLinesLetPromoLinesBeBoughtAndAskForBuyTogetherLines()
         {

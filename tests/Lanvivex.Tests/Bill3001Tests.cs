@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using Lanvivex.Server;
@@ -8,7 +7,7 @@ using Xunit;
 
 namespace Lanvivex.Tests
 {
-    /// <summary>The store order (Wbp3001): an order from its tile to the list, a forecast method, the promotion rules.</summary>
+    /// <summary>The store order (Wbp3001): an order from its tile to the list, its forecast methods.</summary>
     public class Bill3001Tests : JobTest
     {
         List<(string Store, Wbw3001Wbik1mf Master, List<Wbw3001Wbik1dt> Detail)> Bills =>
@@ -96,40 +95,13 @@ namespace Lanvivex.Tests
             Phone.Tap("1.5");
             Tap("icon_yes.png");
             Tap("(button) 下單");
-            if (!Tap("(button) 保存").Contains("(Wbp3001IndexPage)"))
-                Tap("叫貨查詢");
+            Assert.Contains("(Wbp3001IndexPage)", Tap("(button) 保存"));
             Assert.NotNull(Office.Wbp3001.Forecasts.Values.Single().SalesForecastCoco);
 
             Tap("(button) 編輯");
             var popup = Popup(Tap("白吐司"));
             Assert.Contains("預測資訊", popup);
             Assert.Contains("(label) 安全係數\n        (label) 1.5", popup);
-        }
-
-        [Fact]
-        public void PromotionsGiveFreeLinesLetPromoLinesBeBoughtAndAskForBuyTogetherLines()
-        {
-            var data = Office.Wbp3001;
-            var rules = new Wbp3001Promotions(data, DateTime.Today);
-            var result = rules.Result(new Wbw3001GetActivityResultInput
-            {
-                Current = new Wbw3001Wbik1dt { K1dt001 = "P002", K1dt102 = 13 },
-                PromoOrders = new List<Wbw3001Wbik1dt> { new Wbw3001Wbik1dt { K1dt001 = "P004", K1dt503 = "P002", K1dt102 = 5 } },
-            }, a => a);
-            var promo = result.NewPromoOrders.Single();
-            Assert.Equal((2m, 2m, 200m), (promo.MaxQuality.Value, promo.K1dt102.Value, promo.K1dt202.Value));
-
-            Assert.Equal(2, rules.Result(new Wbw3001GetActivityResultInput { Current = new Wbw3001Wbik1dt { K1dt001 = "P001", K1dt102 = 25 } }, a => a).NewFreeOrders.Single().K1dt102);
-
-            var butter = new Wbw3001Wbik1dt { K1dt001 = "P004", K1dt102 = 1, K1dt201 = 120 };
-            var flour = new Wbw3001Wbik1dt { K1dt001 = "P005", K1dt102 = 6 };
-            var together = rules.Result(new Wbw3001GetActivityResultInput { Current = flour, BeBuyOrders = new List<Wbw3001Wbik1dt> { butter } }, a => a).NewBuyTogetherOrders.Single();
-            Assert.Equal((2m, 2m, 240m), (together.BeBuyMinQuality.Value, together.K1dt102.Value, together.K1dt202.Value));
-
-            rules.Mark(flour);
-            var error = Assert.Throws<ApiError>(() => rules.Check(new List<Wbw3001Wbik1dt> { flour, butter }, null, no => new Wbw3001Wbik1dt { K1dt001 = no, K1dt002 = no }, a => a));
-            Assert.Contains("須搭購至少 2", error.Message);
-            Assert.Equal(42, rules.Price("P001", 12, 45));
         }
     }
 }

@@ -534,7 +534,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
             List<Wbw3001Wbik1dt> result = new List<Wbw3001Wbik1dt>();
             // This reads the confirmed snapshot, not the screen, so unconfirmed edits are never
             // returned.
-            foreach (var confirmedItem in ConfirmedWbiwyrqs)
+            foreach (var confirmedItem in ConfirmedWbiwyrqs ?? new List<SalesForecast5Wbiwyrq>())
             {
                 result.Add(new Wbw3001Wbik1dt
                 {
@@ -589,7 +589,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
         {
             // The popup shows confirmed values, not unconfirmed screen edits. An unknown Wyrq001
             // shows no popup.
-            var bindingItem = ConfirmedWbiwyrqs.Find(c => c.Wyrq001 == wyrq001);
+            var bindingItem = ConfirmedWbiwyrqs?.Find(c => c.Wyrq001 == wyrq001);
             if (bindingItem == null)
             {
                 return;

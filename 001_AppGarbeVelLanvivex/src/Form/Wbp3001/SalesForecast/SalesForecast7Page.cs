@@ -76,6 +76,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 				ScreenMaster.Corq306 = ConfirmedMaster.Corq306;
 				ScreenMaster.Corq307 = ConfirmedMaster.Corq307;
 				ScreenMaster.Corq308 = ConfirmedMaster.Corq308;
+				ScreenMaster.Corq309 = ConfirmedMaster.Corq309;
 				ScreenMaster.Corq201 = ConfirmedMaster.Corq201;
 				ScreenMaster.Corq203 = ConfirmedMaster.Corq203;
 			}
@@ -95,6 +96,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 
 					item.Corq101 = confirmed.Corq101;
 					item.RawCorq101 = confirmed.RawCorq101;
+					item.Corq102 = confirmed.Corq102;
 					item.Corq201 = confirmed.Corq201;
 					item.Corq202 = confirmed.Corq202;
 					item.Corq203 = confirmed.Corq203;

@@ -45,7 +45,10 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 
         public override async Task<bool> Render()
         {
-            await Browse();
+            if (!await Browse())
+            {
+                return false;
+            }
 
             if (Output.AlertMsg.HasValue())
             {

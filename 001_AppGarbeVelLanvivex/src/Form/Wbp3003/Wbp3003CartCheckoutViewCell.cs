@@ -67,9 +67,11 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3003
             labelGoodName.LineBreakMode = LineBreakMode.TailTruncation;
             labelGoodName.HorizontalOptions = LayoutOptions.StartAndExpand;
             row.Children.Add(labelGoodName);
-            // GetNameColonValue returns null when the total field is hidden, and that null is
-            // added to the row as is.
-            row.Children.Add(GetNameColonValue(Resource, quality, LayoutOptions.End, TextColorType.ERROR));
+            // GetNameColonValue returns null when the total field is hidden, and then nothing is
+            // added to the row.
+            var totalView = GetNameColonValue(Resource, quality, LayoutOptions.End, TextColorType.ERROR);
+            if (totalView != null)
+                row.Children.Add(totalView);
 
             row.Children.Add(ViewHelper.GetLabelBind(lot, ViewFieldType.TEXT, LayoutOptions.End, TextColorType.ERROR));
             wrapper.Children.Add(row);

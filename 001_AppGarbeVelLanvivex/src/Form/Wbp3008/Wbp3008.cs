@@ -143,8 +143,9 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3008
 
             foreach (var item in list)
             {
-                // Only K1dt103 and K1dt202 are reset; K1dt104 keeps its last computed value.
+                // K1dt103 and K1dt202 are reset; K1dt104 goes back to the full expected quantity.
                 item.K1dt103 = 0m;
+                item.K1dt104 = Resource.PrecisionSetting.Lpdt036Round(item.K1dt102.NullToZero());
                 item.K1dt202 = 0m;
             }
 

@@ -25,9 +25,12 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3010
             var row1 = ViewHelper.GetItemRowContainer1();
             row1.AddItemRow1(Resource, "K1dt002", TextColorType.TEXT, ViewFieldType.TEXT, 0);
             row1.AddItemRow1Small(Resource, "K1dt003", TextColorType.UNACTIVE, ViewFieldType.TEXT);
-            // GetNameColonValue returns null when K1dt101 is hidden, and that null is added as a
-            // child as-is.
-            row1.Children.Add(BillForm.GetNameColonValue(Resource, "K1dt101", LayoutOptions.Start));
+            // GetNameColonValue returns null when K1dt101 is hidden, and then no child is added.
+            var k1dt101View = BillForm.GetNameColonValue(Resource, "K1dt101", LayoutOptions.Start);
+            if (k1dt101View != null)
+            {
+                row1.Children.Add(k1dt101View);
+            }
             wrapper.AddItemImageRows1(row1, CurrentPage);
             wrapper.AddItemRowUnitPriceQualityView(this, CurrentPage, Resource, Options);
         }

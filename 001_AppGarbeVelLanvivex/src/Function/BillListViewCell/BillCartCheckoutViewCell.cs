@@ -40,6 +40,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillListViewCell
         protected TBillForm BillForm { get; set; }
         protected IPageHelper CurrentPage { get; set; }
         protected StackLayout Wrapper;
+        private TDetail _boundItem;
         /// <summary>
         /// When isCreateRender is false, no layout is built and View stays unset, so a subclass
         /// that passes false must call Render and assign View itself.
@@ -67,7 +68,12 @@ namespace App.GarbeVel.Lanvivex.Function.BillListViewCell
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
+            if (_boundItem != null)
+            {
+                _boundItem.PropertyChanged -= QualityPropertyChanged;
+            }
             var item = (TDetail)BindingContext;
+            _boundItem = item;
             if (item == null)
             {
                 return;

@@ -65,7 +65,10 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             }
             else
             {
-                this.CreateAddItemResultChartList();
+                if (!this.CreateAddItemResultChartList())
+                {
+                    this.CartListView = new BillCartListView<TDetail>(new ObservableCollection<CartGroupModel>(), this.Items, this.GetDataTemplate);
+                }
             }
             this.CartListView.VerticalOptions = LayoutOptions.FillAndExpand;
             StackLayout mainLayout = new StackLayout

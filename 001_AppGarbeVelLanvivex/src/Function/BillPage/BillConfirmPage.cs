@@ -389,7 +389,11 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
                 // Only entries marked as new files are matched, by system file name. When none
                 // matches, a new model is used instead.
                 var upload1 = this.BillForm.Header.Upload1s?.FirstOrDefault(c => c.IsNewFile.IsTrue() && c.SystemFileName == image.SystemFileName);
-                upload1 = upload1 ?? new BillUploadImageModel();
+                if (upload1 == null)
+                {
+                    upload1 = new BillUploadImageModel();
+                    this.BillForm.Header.Upload1s?.Add(upload1);
+                }
                 upload1.IsNewFile = true;
                 await upload1.AddFile(image.FullName);
             }

@@ -61,15 +61,14 @@ namespace App.GarbeVel.Lanvivex.Function.Views
                         },
                         IsMainColor =(o) =>
                         {
-                            // This casts to the concrete BillOnePageModel, unlike the interface
-                            // casts elsewhere.
-                            var bill = o as BillOnePageModel;
+                            // This casts to the interfaces, like the casts elsewhere.
+                            var bill = o as IBillStatus;
 
                             // In bill state 0, edit is the main action when submit is not offered
                             // or the resource cannot confirm.
                             if (bill.BillState == 0)
                             {
-                                return bill.IsDisplayCommitButton == false ||
+                                return (o as IBillDisplayCommand).IsDisplayCommitButton == false ||
                                            !resource.CanConfirm.IsTrue();
                             }
 

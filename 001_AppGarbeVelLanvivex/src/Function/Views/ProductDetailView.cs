@@ -51,18 +51,18 @@ namespace App.GarbeVel.Lanvivex.Function.Views
                 if (this.IsDisabled != isDisabled)
                 {
                     this.IsDisabled = isDisabled;
-                    this.Decrease.Source = null;
-                    this.Increase.Source = null;
+                    if (this.Decrease != null) this.Decrease.Source = null;
+                    if (this.Increase != null) this.Increase.Source = null;
                     if (isDisabled)
                     {
-                        this.Decrease.Source = new FileImageSource().File = "icon_jian_gray.png";
-                        this.Increase.Source = new FileImageSource().File = "icon_jia_gray.png";
+                        if (this.Decrease != null) this.Decrease.Source = new FileImageSource().File = "icon_jian_gray.png";
+                        if (this.Increase != null) this.Increase.Source = new FileImageSource().File = "icon_jia_gray.png";
                         this.QualityLabel.StyleLabelColor(TextColorType.UNACTIVE);
                     }
                     else
                     {
-                        this.Decrease.Source = new FileImageSource().File = "icon_jian_gree.png";
-                        this.Increase.Source = new FileImageSource().File = "icon_jia_gree.png";
+                        if (this.Decrease != null) this.Decrease.Source = new FileImageSource().File = "icon_jian_gree.png";
+                        if (this.Increase != null) this.Increase.Source = new FileImageSource().File = "icon_jia_gree.png";
                         this.QualityLabel.StyleLabelColor(TextColorType.TEXT);
                     }
                 }

@@ -49,7 +49,7 @@ namespace App.GarbeVel.Lanvivex.Function.Views
         private double GetImgX(int idx, double w)
         {
             // Maps index to a 0..1 fraction of the track. With 3 events, index 1 gives 0.5.
-            var x = idx / (double)(Events.Count - 1);
+            var x = Events.Count > 1 ? idx / (double)(Events.Count - 1) : 0;
             // Squeezes the fraction into 0.025..0.975 so the end markers sit slightly inside the
             // edges.
             x = Rescale(0.95, x);

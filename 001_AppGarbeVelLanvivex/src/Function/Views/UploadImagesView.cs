@@ -135,8 +135,11 @@ namespace App.GarbeVel.Lanvivex.Function.Views
 
                     if (Option.OnUploadSuccess != null)
                     {
-                        // The returned bool is not checked here. The image is added regardless.
-                        await Option.OnUploadSuccess(newImage);
+                        // A false result cancels the upload, so the image is not added.
+                        if (!await Option.OnUploadSuccess(newImage))
+                        {
+                            return;
+                        }
                     }
 
                     AddImage(newImage);

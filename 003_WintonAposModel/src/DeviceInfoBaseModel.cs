@@ -136,7 +136,7 @@ namespace Winton.Apos.Model
         /// <summary>
         /// USESTATUS
         /// </summary>
-        [Column, JsonProperty, DisplayName("USESTATUS")]
+        [Column("USESTATUS"), JsonProperty, DisplayName("USESTATUS")]
         public int? UserStatus { get; set; }
 
         /// <summary>

@@ -7,10 +7,10 @@ using Winton.Core.MicroOrm;
 namespace Winton.Apos.Model
 {
     /// <summary>
-    /// KeyField names only Itut001, but the primary key is Itut001 plus Itut002, so one item may
+    /// KeyField names Itut001 and Itut002, matching the primary key, so one item may
     /// have several units.
     /// </summary>
-    [TableName("Wbiitut"), KeyField(nameof(Itut001)), OrderBy("Itut001, Itut006")]
+    [TableName("Wbiitut"), KeyField(nameof(Itut001) + "," + nameof(Itut002)), OrderBy("Itut001, Itut006")]
     public class WbiitutBaseModel : LanvivexActiveRecord, ICustTableSchema, ILanvivexTableSchema
     {
         /// <summary>

@@ -57,7 +57,7 @@ namespace Winton.Apos.Service.Pcl.Function
                 if (masterUnit != null)
                     fromUnit = masterUnit.Itut002;
             }
-            return TransformUnit(units, productId, fromUnit, toUnit, quality, precision);
+            return TransformUnit(units, productId, toUnit, fromUnit, quality, precision);
         }
     }
 }

@@ -114,7 +114,10 @@ namespace Winton.Core.App
             // Reset so a rotation or shrink from the previous image doesn't carry over.
             this.ImgProduct.Rotation = 0;
             this.ImgProduct.ScaleTo(1);
-            SetImageSource();
+            if (this.ImgUrls.Count > 0)
+            {
+                SetImageSource();
+            }
         }
 
         // Header

@@ -291,7 +291,9 @@ namespace Winton.Core.App.Service
             Stream stream;            
             try
             {
-                stream = await GetStreamAsyncInternal(CancellationTokenSource.Token);
+                var token = CancellationTokenSource.Token;
+                stream = await GetStreamAsyncInternal(token);
+                token.ThrowIfCancellationRequested();
                 OnLoadingCompleted(false);
             }
             catch (OperationCanceledException)
@@ -353,11 +355,12 @@ namespace Winton.Core.App.Service
         {
             bool result = false;
 
-            _webFileCenter.OnFileDownloaded += (s, e) =>
+            EventHandler<WebFileCenterDownloadEventArgs> handler = (s, e) =>
             {
                 result = true;
                 return;
             };
+            _webFileCenter.OnFileDownloaded += handler;
 
             switch (SourceType)
             {
@@ -378,6 +381,8 @@ namespace Winton.Core.App.Service
                 default:
                     break;
             }
+
+            _webFileCenter.OnFileDownloaded -= handler;
         }
 
         /// <summary>
@@ -404,7 +409,7 @@ namespace Winton.Core.App.Service
 
         async Task<Stream> GetStreamAsyncInternal(CancellationToken cancellationToken = default(CancellationToken))
         {
-            // Cancellation is checked only here; the download calls below take no token.
+            // Checked here and again in GetStreamAsync after the download; the download calls below take no token.
             cancellationToken.ThrowIfCancellationRequested();
 
             // The signed-in customer's session is sent as a Cookie header on the file server

@@ -82,8 +82,14 @@ namespace Winton.Core.App
                 if (trigger.IsEnabled)
                 {
                     trigger.IsEnabled = false;
-                    await even.Invoke(s, e);
-                    trigger.IsEnabled = true;
+                    try
+                    {
+                        await even.Invoke(s, e);
+                    }
+                    finally
+                    {
+                        trigger.IsEnabled = true;
+                    }
                 }
 
             });
@@ -98,8 +104,14 @@ namespace Winton.Core.App
                 if (trigger.IsEnabled)
                 {
                     trigger.IsEnabled = false;
-                    await even.Invoke(s, e);
-                    trigger.IsEnabled = true;
+                    try
+                    {
+                        await even.Invoke(s, e);
+                    }
+                    finally
+                    {
+                        trigger.IsEnabled = true;
+                    }
                 }
 
             });

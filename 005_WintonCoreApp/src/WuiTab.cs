@@ -29,6 +29,7 @@ namespace Winton.Core.App
 			this._line.VerticalOptions = LayoutOptions.End;
 
 			this.Content = new StackLayout { Spacing = 0, Children = { this._titleLabel, this._line } };
+			this.OnCheckedChanged( this.Checked );
 		}
 
 		public static readonly BindableProperty CheckedProperty = BindableProperty.Create (

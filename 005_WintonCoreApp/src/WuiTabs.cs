@@ -57,7 +57,7 @@ namespace Winton.Core.App
             var columnDefinitions = new ColumnDefinitionCollection();
             var rowDefinitions = new RowDefinitionCollection();
             // One star column per item, so all tabs share the width equally.
-            foreach (var d in wuiTabs.ItemsSource)
+            foreach (var d in wuiTabs.ItemsSource ?? new List<TextValueModel>())
             {
                 columnDefinitions.Add(new ColumnDefinition() { Width = new GridLength(1, GridUnitType.Star) });
             }
@@ -65,7 +65,7 @@ namespace Winton.Core.App
             wuiTabs._mainLayout.ColumnDefinitions = columnDefinitions;
             wuiTabs._mainLayout.RowDefinitions = rowDefinitions;
             var count = 0;
-            foreach (var d in wuiTabs.ItemsSource)
+            foreach (var d in wuiTabs.ItemsSource ?? new List<TextValueModel>())
             {
                 var tab = new WuiTab(d, wuiTabs._activeColor, wuiTabs._unactiveColor);
                 tab.CheckedChanged += wuiTabs.OnCheckedChanged;

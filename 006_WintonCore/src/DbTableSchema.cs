@@ -424,7 +424,7 @@ namespace Winton.Core
 			// The old table is renamed with a timestamp suffix, so the copy source has a distinct
 			// name while the new table is created under the original name.
 			string oldTableName = this.TableName + "_" + TypeExtension.GetTimestamp(DateTime.Now);
-			bool hasIdentity = targetTable.HasIdentityField();
+			bool hasIdentity = this.ColumnDefs.Values.Any(c => c.TypeName != null && c.TypeName.Contains("identity"));
 			foreach (KeyValuePair<string, SpTableIndexModel> item in targetTable.IndexDefs)
 			{
 				SpTableIndexModel index = item.Value;
@@ -448,7 +448,7 @@ namespace Winton.Core
 			// CREATE TABLE reuses the original name.
 			this._AddUpgrateSql("exec sp_rename @objname=" + this.TableName + ", @newname=" + oldTableName);
 			this.GenerateNewTableSql(columnCollationName);
-			// Identity insert is switched on only when the existing table has an identity column,
+			// Identity insert is switched on only when the rebuilt table has an identity column,
 			// so copied identity values are kept as they are.
 			if (hasIdentity)
 			{

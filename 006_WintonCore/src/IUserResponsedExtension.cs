@@ -60,7 +60,7 @@ namespace Winton.Core
             if (!that.UserResponsed.HasItem()) return string.Empty;
             var r = that.UserResponsed.Find(c => c.StartsWith(flag + "_"));
             if (r == null) return string.Empty;
-            return r.Substring(r.IndexOf('_') + 1);
+            return r.Substring(flag.Length + 1);
         }
 
         /// <summary>

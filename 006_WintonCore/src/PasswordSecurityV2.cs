@@ -170,9 +170,9 @@ static string[] GC_PWD_MASK = {
                 return AEncryptedValue;
             }
 
-            //append time to 30 bytes
+            //append time to 30 bytes, and at least one byte after the password
             string timeStr = DateTime.Now.ToString("ssHHssmmssHHssmmssHHssmmssHHssmm");
-            for(int ii = ALength+1; ii <= 30; ii++)
+            for(int ii = ALength+1; ii <= 30 || ii == ALength+1; ii++)
                 AValue += timeStr[ii-1];
 
             //'字符串顺序打乱

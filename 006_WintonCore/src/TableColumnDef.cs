@@ -165,6 +165,10 @@ namespace Winton.Core
             while ((def.StartsWith("(") && def.EndsWith(")")) || (def.StartsWith("'") && def.EndsWith("'")))
             {
                 def = def.Substring(1, def.Length - 2);
+                if (def.StartsWith("N'") && def.EndsWith("'"))
+                {
+                    def = def.Substring(1);
+                }
             }
             return def;
         }

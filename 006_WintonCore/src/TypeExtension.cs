@@ -264,7 +264,7 @@ namespace Winton.Core
 		public static decimal ToDecimal(this string v)
 		{
 			decimal returnValue = 0;
-			if (decimal.TryParse(v.Replace(",", ""), out returnValue) == false)
+			if (v == null || decimal.TryParse(v.Replace(",", ""), out returnValue) == false)
 			{
 				returnValue = 0;
 			}

@@ -7,10 +7,10 @@ using Winton.Core.MicroOrm;
 namespace Winton.Lanvivex.Model
 {
     /// <summary>
-    /// Rows are ordered and keyed by Gbsj005, which is neither a property here nor a column in
+    /// Rows are ordered and keyed by Gbsj800, the Guid column declared in
     /// GetTableSchema; the table itself only declares GBSJ001 and GBSJ800.
     /// </summary>
-    [TableName("Wbigbsj"), OrderBy("Gbsj005"), KeyField("Gbsj005")]
+    [TableName("Wbigbsj"), OrderBy("Gbsj800"), KeyField("Gbsj800")]
     public class WbigbsjBaseModel : LanvivexActiveRecord, ICustTableSchema, ITableSchema, ILanvivexTableSchema
     {
         public DbTableSchema GetTableSchema()

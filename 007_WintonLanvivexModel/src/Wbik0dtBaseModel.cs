@@ -43,6 +43,7 @@ namespace Winton.Lanvivex.Model
             tableSchema.AddColumn("K0DT003_ZH_TW").SetTypeNVarChar(50);
             // The "D" columns hold the system default caption per language, kept apart from the
             // editable caption so the default can be shown next to the user's wording.
+            tableSchema.AddColumn("K0DT003D").SetTypeVarChar(50);
             tableSchema.AddColumn("K0DT003D_EN_US").SetTypeNVarChar(50);
             tableSchema.AddColumn("K0DT003D_LOCAL").SetTypeNVarChar(50);
             tableSchema.AddColumn("K0DT003D_ZH_CN").SetTypeNVarChar(50);

@@ -40,6 +40,7 @@ namespace Winton.Lanvivex.Model
             sc.AddColumn("K0MF001_ZH_TW").SetTypeNVarChar(50);       //作業名稱-繁體
             // Each "D" column holds the system default next to the value a customer may change, so
             // resetting a setting copies the D value back rather than losing it.
+            sc.AddColumn("K0MF001D").SetTypeVarChar(50);             //作業名稱-系統預設
             sc.AddColumn("K0MF001D_EN_US").SetTypeNVarChar(50);      //作業名稱-英文版-系統預設
             sc.AddColumn("K0MF001D_LOCAL").SetTypeNVarChar(50);      //作業名稱-地區版-系統預設
             sc.AddColumn("K0MF001D_ZH_CN").SetTypeNVarChar(50);      //作業名稱-簡體-系統預設
@@ -66,6 +67,7 @@ namespace Winton.Lanvivex.Model
             sc.AddColumn("K0MF012_LOCAL").SetTypeNVarChar(30);       //作業類別-地區版
             sc.AddColumn("K0MF012_ZH_CN").SetTypeNVarChar(30);       //作業類別-簡體
             sc.AddColumn("K0MF012_ZH_TW").SetTypeNVarChar(30);       //作業類別-繁體
+            sc.AddColumn("K0MF012D").SetTypeVarChar(30);              //作業類別-系統預設
             sc.AddColumn("K0MF012D_EN_US").SetTypeNVarChar(30);       //作業類別-英文版-系統預設
             sc.AddColumn("K0MF012D_LOCAL").SetTypeNVarChar(30);       //作業類別-地區版-系統預設
             sc.AddColumn("K0MF012D_ZH_CN").SetTypeNVarChar(30);       //作業類別-簡體-系統預設

@@ -32,6 +32,7 @@ namespace Winton.Lanvivex.Model
             tableSchema.AddColumn("K1DT001").SetTypeVarChar(20).SetNotNull();
             tableSchema.AddColumn("K1DT002").SetTypeVarChar(30);
             tableSchema.AddColumn("K1DT003").SetTypeVarChar(30);
+            tableSchema.AddColumn("K1DT003D").SetTypeVarChar(200);
             tableSchema.AddColumn("K1DT004").SetTypeVarChar(30);
             tableSchema.AddColumn("K1DT005").SetTypeVarChar(30);
             tableSchema.AddColumn("K1DT005D").SetTypeVarChar(10);

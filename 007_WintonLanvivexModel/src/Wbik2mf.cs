@@ -83,7 +83,7 @@ namespace Winton.Lanvivex.Model
         /// <summary>
         /// The unique index on K2MF050 applies to this value.
         /// </summary>
-        [Column, MaxStringLength(ValidateAt.Save, 30), JsonProperty, DisplayName("門市全碼")] public string K2mf050 { get; set; }
+        [Column, MaxStringLength(ValidateAt.Save, 12), JsonProperty, DisplayName("門市全碼")] public string K2mf050 { get; set; }
         [Column, JsonProperty, DisplayName("GUID")] public Guid? K2mf800 { get; set; }
     }
 

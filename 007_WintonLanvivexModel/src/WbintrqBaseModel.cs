@@ -11,8 +11,8 @@ namespace Winton.Lanvivex.Model
     /// WBINTRQ<br />
     /// </summary>
     [TableName("Wbintrq")]
-    [KeyField("Ntrq005")]
-    [OrderBy("Ntrq005")]
+    [KeyField("Ntrq700")]
+    [OrderBy("Ntrq700")]
     public class WbintrqBaseModel : LanvivexActiveRecord, ILanvivexTableSchema
     {
         #region Table Schema

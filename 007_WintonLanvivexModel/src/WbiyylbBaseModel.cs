@@ -21,6 +21,7 @@ namespace Winton.Lanvivex.Model
         public DbTableSchema GetTableSchema()
         {
             DbTableSchema tableSchema = DbTableSchema.New().SetTableName("WBIYYLB");
+            tableSchema.AddColumn("YYLB000").SetTypeVarChar(10);
             // Width 10 matches the import length check on Yylb001, which is also required at save.
             tableSchema.AddColumn("YYLB001").SetTypeVarChar(10).SetNotNull();
             tableSchema.AddColumn("YYLB002").SetTypeVarChar(40).SetNotNull();

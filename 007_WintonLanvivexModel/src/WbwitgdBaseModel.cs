@@ -8,8 +8,8 @@ namespace Winton.Lanvivex.Model
 
 
     /// <summary>
-    /// Keyed by the GUID Itgd800 and ordered by enterprise, supplier and item. Itgd800 is not
-    /// declared as a property on this class, so the key field must come from the base record.
+    /// Keyed by the GUID Itgd800 and ordered by enterprise, supplier and item. Itgd800 is
+    /// declared as a property on this class, since the shared base record cannot hold the key field.
     /// </summary>
     [Winton.Core.MicroOrm.TableNameAttribute("Wbwitgd")]
     [Winton.Core.MicroOrm.KeyFieldAttribute("Itgd800")]
@@ -199,5 +199,12 @@ namespace Winton.Lanvivex.Model
         [Winton.Core.MicroOrm.MaxStringLengthAttribute(ValidateAt.SaveOrUpdate, 6)]
         [Winton.Core.MicroOrm.DisplayNameAttribute("企業別代號")]
         public string Itgd710 { get; set; }
+        /// <summary>
+        /// Get GUID
+        /// </summary>
+        [Newtonsoft.Json.JsonProperty]
+        [Winton.Core.MicroOrm.ColumnAttribute]
+        [Winton.Core.MicroOrm.DisplayNameAttribute("GUID")]
+        public Guid? Itgd800 { get; set; }
     }
 }

@@ -10,7 +10,7 @@ namespace Winton.Lanvivex.Model
 	/// 門市要貨明細底檔
 	/// </summary>
 	[OrderBy("Rqit700,Rqit001,Rqit002")]
-	[TableName("Wbwrqid")]
+	[TableName("Wbwrqit")]
 	public class WbwrqitBaseModel : LanvivexCustActiveRecord, ILanvivexTableSchema, ICustTableSchema, ITableSchema
 	{
 		/// <inheritdoc/>

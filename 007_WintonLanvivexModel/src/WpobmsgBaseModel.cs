@@ -9,11 +9,11 @@ using Winton.Core.MicroOrm;
 namespace Winton.Lanvivex.Model
 {
   /// <summary>
-  /// The ORM key is Bmsg001 alone, while the schema below sets the primary key on Bmsg001 and
-  /// Bmsg004 together.
+  /// The ORM key is Bmsg001 and Bmsg004 together, matching the primary key the schema below sets
+  /// on Bmsg001 and Bmsg004.
   /// </summary>
   [TableName("Wpobmsg")]
-  [KeyField("Bmsg001")]
+  [KeyField("Bmsg001,Bmsg004")]
   [OrderBy("Bmsg001")]
   public class WpobmsgBaseModel : LanvivexActiveRecord, ICustTableSchema
   {

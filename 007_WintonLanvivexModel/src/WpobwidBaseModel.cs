@@ -8,13 +8,13 @@ namespace Winton.Lanvivex.Model
 {
     /// <summary>
     /// Maps the daily item-movement table: one row per store and item for a day, with a count for
-    /// each kind of movement. The key is company code plus store only, so item and date play no
-    /// part in how a row is identified for update or delete. Only the store and company code are
+    /// each kind of movement. The key is company code, store, date and item, so each row is
+    /// identified on its own for update or delete. Only the store and company code are
     /// required, and only on update. Every count and the date are nullable, so a missing value
     /// stays distinct from zero. Text lengths are checked on every validation.
     /// </summary>
     [TableName("Wpobwid")]
-    [KeyField("Bwid710,Bwid001")]
+    [KeyField("Bwid710,Bwid001,Bwid003,Bwid004")]
     [OrderBy("Bwid001")]
     public class WpobwidBaseModel : LanvivexCustActiveRecord
     {

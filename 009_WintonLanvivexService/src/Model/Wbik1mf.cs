@@ -210,6 +210,8 @@ SELECT @@@ROWCOUNT", K1mf000, userId, now, K1mf800);
             // save does not put the confirmation back.
             K1mf006 = false;
             K1mf600 = null;
+            K1mf998 = userId;
+            K1mf999 = now;
             EditAt = now;
             EditorId = userId;
 

@@ -128,7 +128,7 @@ SELECT ISNULL(" + field + @", '')
             }
 
             var value = Db.ExecuteScalar<decimal?>(@"
-SELECT ISNULL(" + field + @", '')
+SELECT ISNULL(" + field + @", 0)
   FROM WBIK2MF
  WHERE K2MF001=@0", k2mf001);
 

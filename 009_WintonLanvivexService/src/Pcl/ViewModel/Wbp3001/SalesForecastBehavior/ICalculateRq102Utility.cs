@@ -71,7 +71,7 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3001.SalesForecastBehavior
                 && rq101 < item.Rq104) // and rq102<rq104：计划销量小于最高销量
             {
                 // A null Sys001 fails this test, so the quantity is raised to Rq104.
-                if (item.Rq104 > item.Sys001)
+                if (item.Sys001 != sys001Sj && item.Rq104 > item.Sys001)
                     item.Rq102 = 0; // (rq104>0 and rq102<rq104 and rq104>Sys001) then rq102=0 
                 else
                     item.Rq102 = item.Rq104;  // 修改计划销量rq102等于最高销量rq104

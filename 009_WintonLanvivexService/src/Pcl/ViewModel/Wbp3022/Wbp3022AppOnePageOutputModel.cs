@@ -7,21 +7,25 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp3022
     public class Wbp3022AppOnePageOutputModel : BillOnePageModel, Wbp3022IWbiK1mfPoco, IBillWbik1mf
     {
         /// <summary>
-        /// Backs both IsStockImport and Exported, so setting either property changes the other and
-        /// the two always read the same value.
+        /// Backs Exported.
         /// </summary>
         bool _Exported;
+
+        /// <summary>
+        /// Backs IsStockImport.
+        /// </summary>
+        bool _IsStockImport;
 
         [JsonProperty]
         public bool IsStockImport
         {
             get
             {
-                return _Exported;
+                return _IsStockImport;
             }
             set
             {
-                _Exported = value;
+                _IsStockImport = value;
             }
         }
 

@@ -32,10 +32,10 @@ namespace Winton.Lanvivex.Service.Pcl.ViewModel.Wbp5021
             // EndDate defaults to today at midnight, so both ends are set before the caller
             // overrides them.
             EndDate = DateTime.Today;
-            // Starts the range on the first day of the current month: on the 17th, Now.AddDays(-17
-            // + 1) steps back 16 days to the 1st. It uses Now, not Today, so the begin value keeps
-            // the time of day while the end value is midnight.
-            BeginDate = DateTime.Now.AddDays(-(DateTime.Now.Day) + 1);
+            // Starts the range on the first day of the current month: on the 17th, Today.AddDays(-17
+            // + 1) steps back 16 days to the 1st. It uses Today, not Now, so the begin value is
+            // midnight like the end value.
+            BeginDate = DateTime.Today.AddDays(-(DateTime.Today.Day) + 1);
          
         }
         public string PageName { get; set; }

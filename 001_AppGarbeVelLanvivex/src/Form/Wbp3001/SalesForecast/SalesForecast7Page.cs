@@ -516,9 +516,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 		public List<Wbw3001Wbik1dt> GetSalesForecastResult()
 		{
 			var models = new List<Wbw3001Wbik1dt>();
-			// This throws if ConfirmedWbicorqs is still null, which happens on a new record before
-			// the first confirm.
-			foreach (var item in ConfirmedWbicorqs)
+			// On a new record nothing is confirmed before the first confirm, so the result is empty.
+			foreach (var item in ConfirmedWbicorqs ?? new List<SalesForecast7Wbicorq>())
 			{
 				models.Add(new Wbw3001Wbik1dt
 				{
@@ -568,7 +567,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 		public void ShowItemData(string corq001, Func<Wbw3001Wbik1dt, bool> onConfirm)
 		{
 			// 讀取確認數值
-			var wbicorq = ConfirmedWbicorqs.Find(c => c.Corq001 == corq001);
+			var wbicorq = ConfirmedWbicorqs?.Find(c => c.Corq001 == corq001);
 			if (wbicorq == null)
 			{
 				return;

@@ -470,13 +470,13 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
         }
 
         /// <summary>
-        /// Throws if nothing has been confirmed yet, because ConfirmedWbicorqs is null until
+        /// Empty if nothing has been confirmed yet, because ConfirmedWbicorqs is null until
         /// SetConfirmedData runs.
         /// </summary>
         public List<Wbw3001Wbik1dt> GetSalesForecastResult()
         {
             var result = new List<Wbw3001Wbik1dt>();
-            foreach (var item in ConfirmedWbicorqs)
+            foreach (var item in ConfirmedWbicorqs ?? new List<SalesForecastCocoWbicorq>())
             {
                 result.Add(new Wbw3001Wbik1dt()
                 {
@@ -524,7 +524,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
         /// </summary>
         public void ShowItemData(string corq001, Func<Wbw3001Wbik1dt, bool> onConfirm)
         {
-            var wbicorq = ConfirmedWbicorqs.Find(c => c.Corq001 == corq001);
+            var wbicorq = ConfirmedWbicorqs?.Find(c => c.Corq001 == corq001);
             if (wbicorq == null)
             {
                 return;

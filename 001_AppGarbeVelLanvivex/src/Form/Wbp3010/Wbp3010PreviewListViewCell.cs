@@ -43,7 +43,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3010
             wrapper1.AddItemRow1Small(BillForm.Resource, _.Model.Wbik1dt.K1dt003, TextColorType.UNACTIVE, ViewFieldType.TEXT);
 
             // K1dt101 is shown as a name-colon-value pair aligned to the end.
-            var wrapper3 = ViewHelper.GetItemRowUnitPriceWhateverView(BillForm.Resource, BillForm.GetNameColonValue(BillForm.Resource, _.Model.Wbik1dt.K1dt101, LayoutOptions.End));
+            var wrapper3 = ViewHelper.GetItemRowUnitPriceWhateverView(BillForm.Resource, BillForm.GetNameColonValue(BillForm.Resource, _.Model.Wbik1dt.K1dt101, LayoutOptions.End) ?? new StackLayout());
             wrapper3.Padding = 0;
             wrapper1.Children.Add(wrapper3);
 

@@ -39,6 +39,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillListViewCell
         protected StackLayout Wrapper;
         protected IPageHelper CurrentPage;
         protected TBillForm BillForm;
+        private TDetail _boundItem;
 
         /// <summary>
         /// When isCreateRender is false, no layout is built and View stays unset; the subclass then
@@ -63,7 +64,12 @@ namespace App.GarbeVel.Lanvivex.Function.BillListViewCell
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
+            if (_boundItem != null)
+            {
+                _boundItem.PropertyChanged -= QualityPropertyChanged;
+            }
             var item = (TDetail)BindingContext;
+            _boundItem = item;
             if (item == null)
             {
                 return;

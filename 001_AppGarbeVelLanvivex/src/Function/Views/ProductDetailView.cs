@@ -25,6 +25,7 @@ namespace App.GarbeVel.Lanvivex.Function.Views
         IAppResourceModel Resource { get; set; }
         QualityViewOptions Options { get; set; }
         ViewCell CurrentViewCell { get; set; }
+        Wbik1dt BoundItem { get; set; }
         public QualityView(ViewCell cell, IPageHelper page, IAppResourceModel resource, QualityViewOptions options)
         {
             this.CurrentViewCell = cell;
@@ -38,7 +39,9 @@ namespace App.GarbeVel.Lanvivex.Function.Views
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
+            if (this.BoundItem != null) this.BoundItem.PropertyChanged -= QualityPropertyChanged;
             var item = this.BindingContext as Wbik1dt;
+            this.BoundItem = item;
             if (item == null) return;
             this.SetVisible(item);
             this.SetLabelColor(item);

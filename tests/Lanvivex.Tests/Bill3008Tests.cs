@@ -37,6 +37,21 @@ namespace Lanvivex.Tests
             Assert.Equal(("已收單", 3), (bill.Master.BillStateName, bill.Detail.Count));
         }
 
+        /// <summary>Once every other item is on the receipt, the add page opens with nothing left to add.</summary>
+        [Fact]
+        public void AddPageWithNothingLeftToAddOpensEmpty()
+        {
+            Open("門市收貨");
+            Tap("(button) 編輯");
+            Tap("icon_new.png");
+            foreach (var product in new[] { "可頌", "奶油", "高筋麵粉" })
+                Phone.Do("tap " + After("(label) " + product, "icon_jia_gree.png"));
+            Tap("(button) 確定");
+            var page = Tap("icon_new.png");
+            Assert.Contains("(Wbp3008AddItemPage)", page);
+            Assert.DoesNotContain("(label) 可頌", page);
+        }
+
         /// <summary>Items already on the receipt are not offered again; counting works out the shortfall and the amount.</summary>
         [Fact]
         public void CountingRules()

@@ -241,6 +241,9 @@ namespace Xamarin.Forms.Platform.Android
                 {
                     bitmap = await handler.LoadImageAsync(source, view.Context);
                 }
+                catch (OperationCanceledException)
+                {
+                }
                 finally
                 {
                     ((IImageController)image).SetIsLoading(false);

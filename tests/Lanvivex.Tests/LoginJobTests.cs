@@ -58,5 +58,14 @@ namespace Lanvivex.Tests
             Assert.Equal(2, Office.Sessions.Count);
             Assert.Empty(Phone.Crashes);
         }
+
+        /// <summary>The password is kept encrypted in the settings; a 30-character one still logs in.</summary>
+        [Fact]
+        public void ThirtyCharacterPasswordLogsIn()
+        {
+            var password = "abcdefghijklmnopqrstuvwxyz0123";
+            Office.FindUser("A001").Password = password;
+            LogIn("A001", password);
+        }
     }
 }

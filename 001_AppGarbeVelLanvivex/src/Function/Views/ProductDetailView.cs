@@ -25,6 +25,7 @@ namespace App.GarbeVel.Lanvivex.Function.Views
         IAppResourceModel Resource { get; set; }
         QualityViewOptions Options { get; set; }
         ViewCell CurrentViewCell { get; set; }
+        Wbik1dt BoundItem { get; set; }
         public QualityView(ViewCell cell, IPageHelper page, IAppResourceModel resource, QualityViewOptions options)
         {
             this.CurrentViewCell = cell;
@@ -38,7 +39,9 @@ namespace App.GarbeVel.Lanvivex.Function.Views
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
+            if (this.BoundItem != null) this.BoundItem.PropertyChanged -= QualityPropertyChanged;
             var item = this.BindingContext as Wbik1dt;
+            this.BoundItem = item;
             if (item == null) return;
             this.SetVisible(item);
             this.SetLabelColor(item);
@@ -51,18 +54,18 @@ namespace App.GarbeVel.Lanvivex.Function.Views
                 if (this.IsDisabled != isDisabled)
                 {
                     this.IsDisabled = isDisabled;
-                    this.Decrease.Source = null;
-                    this.Increase.Source = null;
+                    if (this.Decrease != null) this.Decrease.Source = null;
+                    if (this.Increase != null) this.Increase.Source = null;
                     if (isDisabled)
                     {
-                        this.Decrease.Source = new FileImageSource().File = "icon_jian_gray.png";
-                        this.Increase.Source = new FileImageSource().File = "icon_jia_gray.png";
+                        if (this.Decrease != null) this.Decrease.Source = new FileImageSource().File = "icon_jian_gray.png";
+                        if (this.Increase != null) this.Increase.Source = new FileImageSource().File = "icon_jia_gray.png";
                         this.QualityLabel.StyleLabelColor(TextColorType.UNACTIVE);
                     }
                     else
                     {
-                        this.Decrease.Source = new FileImageSource().File = "icon_jian_gree.png";
-                        this.Increase.Source = new FileImageSource().File = "icon_jia_gree.png";
+                        if (this.Decrease != null) this.Decrease.Source = new FileImageSource().File = "icon_jian_gree.png";
+                        if (this.Increase != null) this.Increase.Source = new FileImageSource().File = "icon_jia_gree.png";
                         this.QualityLabel.StyleLabelColor(TextColorType.TEXT);
                     }
                 }

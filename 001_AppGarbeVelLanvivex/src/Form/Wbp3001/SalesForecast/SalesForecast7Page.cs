@@ -76,6 +76,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 				ScreenMaster.Corq306 = ConfirmedMaster.Corq306;
 				ScreenMaster.Corq307 = ConfirmedMaster.Corq307;
 				ScreenMaster.Corq308 = ConfirmedMaster.Corq308;
+				ScreenMaster.Corq309 = ConfirmedMaster.Corq309;
 				ScreenMaster.Corq201 = ConfirmedMaster.Corq201;
 				ScreenMaster.Corq203 = ConfirmedMaster.Corq203;
 			}
@@ -95,6 +96,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 
 					item.Corq101 = confirmed.Corq101;
 					item.RawCorq101 = confirmed.RawCorq101;
+					item.Corq102 = confirmed.Corq102;
 					item.Corq201 = confirmed.Corq201;
 					item.Corq202 = confirmed.Corq202;
 					item.Corq203 = confirmed.Corq203;
@@ -514,9 +516,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 		public List<Wbw3001Wbik1dt> GetSalesForecastResult()
 		{
 			var models = new List<Wbw3001Wbik1dt>();
-			// This throws if ConfirmedWbicorqs is still null, which happens on a new record before
-			// the first confirm.
-			foreach (var item in ConfirmedWbicorqs)
+			// On a new record nothing is confirmed before the first confirm, so the result is empty.
+			foreach (var item in ConfirmedWbicorqs ?? new List<SalesForecast7Wbicorq>())
 			{
 				models.Add(new Wbw3001Wbik1dt
 				{
@@ -566,7 +567,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 		public void ShowItemData(string corq001, Func<Wbw3001Wbik1dt, bool> onConfirm)
 		{
 			// 讀取確認數值
-			var wbicorq = ConfirmedWbicorqs.Find(c => c.Corq001 == corq001);
+			var wbicorq = ConfirmedWbicorqs?.Find(c => c.Corq001 == corq001);
 			if (wbicorq == null)
 			{
 				return;

@@ -91,7 +91,7 @@ namespace Lanvivex.Tests
             Assert.Empty(Bills);
         }
 
-        /// <summary>The quantity stepper of a cart line (ProductDetailView's QualityView), tapped as the cart's cells are.</summary>
+        /// <summary>The quantity stepper of a cart line (QualityView), tapped as the cart's cells are.</summary>
         [Fact]
         public void StepperStopsAtZeroJumpsToTheMinimumAndKeepsToTheMaximum()
         {

@@ -168,7 +168,7 @@ namespace Winton.Core.App
         {
             // Each ShowLoading pushes one view, so every call needs a matching HideLoading to pop
             // it.
-            GetCurrentPage().popupLayout.PushView(new LoadingView(msg), "00000000");
+            GetCurrentPage().popupLayout.PushView(new LoadingView(msg), ConstraintHelper.POPUP_LOADING_BACK_COLOR);
         }
 
         public void HideLoading()
@@ -198,7 +198,7 @@ namespace Winton.Core.App
 
         public async Task<bool> Alert(string msg, string title = null)
         {
-            return await GetCurrentPage().popupLayout.PushModalAsync<bool>(new AlertView(msg, false), "30000000");
+            return await GetCurrentPage().popupLayout.PushModalAsync<bool>(new AlertView(msg, false), ConstraintHelper.POPUP_BACK_COLOR);
         }
 
         public async Task<bool> MsgYesNo(string msg, string yesText = null, string noText = null, string title = null)
@@ -207,7 +207,7 @@ namespace Winton.Core.App
             title = title ?? TranslateCore.確認;
             yesText = yesText ?? TranslateCore.確定;
             noText = noText ?? TranslateCore.取消;
-            return await GetCurrentPage().popupLayout.PushModalAsync<bool>(new MsgView(title, msg, yesText, noText, false), "30000000");
+            return await GetCurrentPage().popupLayout.PushModalAsync<bool>(new MsgView(title, msg, yesText, noText, false), ConstraintHelper.POPUP_BACK_COLOR);
         }
 
         public async Task<TextValueModel> ShowSelector(string title, IList<TextValueModel> datas, string cancel = null)
@@ -231,13 +231,13 @@ namespace Winton.Core.App
             }
 
 
-            return await GetCurrentPage().popupLayout.PushModalAsync<TextValueModel>(new SelectorView(option), "30000000");
+            return await GetCurrentPage().popupLayout.PushModalAsync<TextValueModel>(new SelectorView(option), ConstraintHelper.POPUP_BACK_COLOR);
         }
 
         public async Task<decimal?> PopupDecimalInputer(string title, decimal? number = null, string okText = null, View customTopView = null)
         {
             okText = okText ?? TranslateCore.確認;
-            return await GetCurrentPage().popupLayout.PushModalAsync<decimal?>(new NumberView(title, number, okText, customTopView), "30000000");
+            return await GetCurrentPage().popupLayout.PushModalAsync<decimal?>(new NumberView(title, number, okText, customTopView), ConstraintHelper.POPUP_BACK_COLOR);
         }
 
         public async Task<DateTime?> ShowDatePicker(DateTime? defaultTime, string title = null)
@@ -262,22 +262,22 @@ namespace Winton.Core.App
 
         public async Task<(DateTime?, DateTime?)> ShowDateRangePicker(DateTime? default1, DateTime? default2, string title = null)
         {
-            return await GetCurrentPage().popupLayout.PushModalAsync<(DateTime?, DateTime?)>(new DateRangePickerView(this, title, default1, default2), "30000000");
+            return await GetCurrentPage().popupLayout.PushModalAsync<(DateTime?, DateTime?)>(new DateRangePickerView(this, title, default1, default2), ConstraintHelper.POPUP_BACK_COLOR);
         }
 
         public async Task<bool> PopupView(PopupViewOption option)
         {
-            return await GetCurrentPage().popupLayout.PushModalAsync<bool>(new PopupView(option), "30000000");
+            return await GetCurrentPage().popupLayout.PushModalAsync<bool>(new PopupView(option), ConstraintHelper.POPUP_BACK_COLOR);
         }
 
         public async Task<bool> PopupImageView(PopupImageViewOption option)
         {
-            return await GetCurrentPage().popupLayout.PushModalAsync<bool>(new PopupImageView(option), "30000000");
+            return await GetCurrentPage().popupLayout.PushModalAsync<bool>(new PopupImageView(option), ConstraintHelper.POPUP_BACK_COLOR);
         }
 
         public async Task<bool> PopupHalfPageView(Func<Func<bool>, View> createView)
         {
-            return await GetCurrentPage().popupLayout.PushModalAsync<bool>(new HalfPageView(createView), "30000000");
+            return await GetCurrentPage().popupLayout.PushModalAsync<bool>(new HalfPageView(createView), ConstraintHelper.POPUP_BACK_COLOR);
         }
 
         public async Task<TextValueModel> ShowHalfPageSelector(string title, List<TextValueModel> datas, string cancel = null)
@@ -288,7 +288,7 @@ namespace Winton.Core.App
                 await Alert(TranslateCore.沒有可選擇資料);
                 return null;
             }
-            return await GetCurrentPage().popupLayout.PushModalAsync<TextValueModel>(new SelectorView(title, datas, cancel, true), "30000000");
+            return await GetCurrentPage().popupLayout.PushModalAsync<TextValueModel>(new SelectorView(title, datas, cancel, true), ConstraintHelper.POPUP_BACK_COLOR);
         }
 
         public async Task<bool> DownloadFile(string url, string filename, string msg = null)
@@ -299,7 +299,7 @@ namespace Winton.Core.App
             }
             // A null or blank message from the download view means success; any other text is
             // shown to the user as the error.
-            var retMsg = await GetCurrentPage().popupLayout.PushModalAsync<string>(new DownloadView(url, filename, msg), "30000000");
+            var retMsg = await GetCurrentPage().popupLayout.PushModalAsync<string>(new DownloadView(url, filename, msg), ConstraintHelper.POPUP_BACK_COLOR);
             if (retMsg.IsNullOrTrimEmpty())
             {
                 return true;

@@ -108,7 +108,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
                     result = await ToOnePage();
                     break;
 
-                case "TASK_CLOSE_TO_WBP3023_INDEX":
+                case BillFormOptions.TASK_CLOSE_TO_WBP3023_INDEX:
                     result = await ToBrowse(false, k1mf100);
                     break;
 
@@ -116,11 +116,11 @@ namespace App.GarbeVel.Lanvivex.ViewModels
                     // The StartsWith check is case-sensitive, while the switch cases match after
                     // ToUpper. The list is loaded for this single bill number first, so that
                     // ToPreview can find the item in OnePageItems for PreviewOnePageItem.
-                    if (task.StartsWith("TASK_START_PRIVIEW") && k1mf100.IsNotNullAndTrimEmpty())
+                    if (task.StartsWith(BillFormOptions.TASK_START_PRIVIEW) && k1mf100.IsNotNullAndTrimEmpty())
                     {
                         // Whatever follows the prefix becomes the preview command. For example,
                         // "TASK_START_PRIVIEWX" gives "X".
-                        string command = task.Replace("TASK_START_PRIVIEW", "");
+                        string command = task.Replace(BillFormOptions.TASK_START_PRIVIEW, "");
                         await OnePage(false, new OnePageFilter() { K1mf100Start = k1mf100, K1mf100End = k1mf100 });
                         result = await ToPreview(k1mf100, command);
                     }
@@ -944,7 +944,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
                 return;
             }
 
-            if (StartedTask?.ToUpper() == "TASK_CLOSE_TO_WBP3023_INDEX")
+            if (StartedTask?.ToUpper() == BillFormOptions.TASK_CLOSE_TO_WBP3023_INDEX)
             {
                 //由Wbp3101的一覽畫面的新增時
                 await Render("Wbp3023", "", CloseToPage.ToStart,true);
@@ -986,7 +986,7 @@ namespace App.GarbeVel.Lanvivex.ViewModels
             // instead of popping.
             if (page.GetCurrentPage() == StartedPage)
             {
-                if (StartedTask?.ToUpper() == "TASK_CLOSE_TO_WBP3023_INDEX")
+                if (StartedTask?.ToUpper() == BillFormOptions.TASK_CLOSE_TO_WBP3023_INDEX)
                 {
                     await Render("Wbp3023", "", CloseToPage.ToStart, true);
                     return;

@@ -159,7 +159,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp2001
                 AppReadRecordHelper.Todo = TodoRecords;
                 readFrame.BackgroundColor = Color.Black;
             }
-            return await MainViewModel.RenderPackage("Wbp" + GetBillNo(item), "TASK_START_PRIVIEW", item.BillCode);
+            return await MainViewModel.RenderPackage("Wbp" + GetBillNo(item), BillFormOptions.TASK_START_PRIVIEW, item.BillCode);
         }
     }
 }

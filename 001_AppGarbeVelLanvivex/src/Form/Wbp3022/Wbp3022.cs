@@ -210,7 +210,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3022
                 await Alert(data.Message);
             }
             // 轉到
-            await ((App.Current as App).ViewModel.RenderPackage("WBP3023", "TASK_CLOSE_TO_WBP3023_INDEX", (string)data.Data, ViewModels.CloseToPage.ToStart));
+            await ((App.Current as App).ViewModel.RenderPackage("WBP3023", BillFormOptions.TASK_CLOSE_TO_WBP3023_INDEX, (string)data.Data, ViewModels.CloseToPage.ToStart));
             return true;
         }
 

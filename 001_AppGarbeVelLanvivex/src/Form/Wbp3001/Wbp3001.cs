@@ -329,7 +329,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                 // per-bill method K1mf805 decides, and only 5 and 7 have a component. Any other
                 // value saves an empty SalesForecastSaveInput, so Forecast is never null when
                 // forecasting is enabled.
-                if (BillData.SalesForecastConfig.ForecastMethod == (ForecastMethodEnum)999)
+                if (BillData.SalesForecastConfig.ForecastMethod == ForecastMethodEnum.ByCoco)
                 {
                     if (SalesForecastCoco != null)
                     {
@@ -1130,7 +1130,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                 return true;
             }
 
-            if (BillData.SalesForecastConfig.ForecastMethod == (ForecastMethodEnum)999)
+            if (BillData.SalesForecastConfig.ForecastMethod == ForecastMethodEnum.ByCoco)
             {
                 if (this.SalesForecastCoco == null)
                 {

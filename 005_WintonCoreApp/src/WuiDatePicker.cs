@@ -369,7 +369,7 @@ namespace Winton.Core.App
         /// </summary>
         private DateTime GetDayFromIndex(int row, int col)
         {
-            int columnIndex = (row - 1) * 7 + col;
+            int columnIndex = (row - 1) * COLS + col;
             int days = columnIndex - (int)(new DateTime(CurrentPage.Year, CurrentPage.Month, 1)).DayOfWeek;
             var day = new DateTime(CurrentPage.Year, CurrentPage.Month, 1).AddDays(days);
             return day;

@@ -362,15 +362,15 @@ namespace App.GarbeVel.Lanvivex.Droid.Renderer
 
                     // Relative path checks the process working directory first, then falls back to
                     // the app resources.
-                    if (System.IO.File.Exists("icon_no_photo.png"))
+                    if (System.IO.File.Exists(WebImageSource.NO_PHOTO))
                     {
 
-                        bitmap = DecodeSynchronously ? BitmapFactory.DecodeFile("icon_no_photo.png") : await BitmapFactory.DecodeFileAsync("icon_no_photo.png").ConfigureAwait(false);
+                        bitmap = DecodeSynchronously ? BitmapFactory.DecodeFile(WebImageSource.NO_PHOTO) : await BitmapFactory.DecodeFileAsync(WebImageSource.NO_PHOTO).ConfigureAwait(false);
                     }
                     else
                     {
 
-                        bitmap = DecodeSynchronously ? Xamarin.Forms.Platform.Android.ResourceManager.GetBitmap(context.Resources, "icon_no_photo.png") : await Xamarin.Forms.Platform.Android.ResourceManager.GetBitmapAsync(context.Resources, "icon_no_photo.png").ConfigureAwait(false);
+                        bitmap = DecodeSynchronously ? Xamarin.Forms.Platform.Android.ResourceManager.GetBitmap(context.Resources, WebImageSource.NO_PHOTO) : await Xamarin.Forms.Platform.Android.ResourceManager.GetBitmapAsync(context.Resources, WebImageSource.NO_PHOTO).ConfigureAwait(false);
                     }
                 }
                 else

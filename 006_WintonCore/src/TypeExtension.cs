@@ -1403,12 +1403,12 @@ namespace Winton.Core
 			// keeps the current month.
 			if (newYear < 0 || newYear == null)
 			{
-				newYear = (int)dt.Year;
+				newYear = dt.Year;
 			}
 
 			if (newMonth < 1 || newMonth > 12 || newMonth == null)
 			{
-				newMonth = (int)dt.Month;
+				newMonth = dt.Month;
 			}
 
 			int days = DateTime.DaysInMonth(newYear.Value, newMonth.Value);
@@ -1416,7 +1416,7 @@ namespace Winton.Core
 			// gives 2015/02/28. The time of day is not kept, so the result is at midnight.
 			if (newDay == null)
 			{
-				newDay = (int)dt.Day;
+				newDay = dt.Day;
 			}
 			else if (newDay > days)
 			{
@@ -1483,12 +1483,12 @@ namespace Winton.Core
 			// one, keeps the current minute. Seconds are set to 00 and milliseconds are dropped.
 			if (newHour < 0 || newHour > 23 || newHour == null)
 			{
-				newHour = (int)dt.Hour;
+				newHour = dt.Hour;
 			}
 
 			if (newMinute < 0 || newMinute > 60 || newMinute == null)
 			{
-				newMinute = (int)dt.Minute;
+				newMinute = dt.Minute;
 			}
 
 			DateTime.TryParse(string.Format("{0} {1}:{2}:00", dt.ToString("yyyy/MM/dd"), newHour, newMinute), out returnValue);

@@ -100,9 +100,8 @@ namespace App.GarbeVel.Lanvivex.Form
             var _Contect = GetFieldLayout("", LanvivexTranslate.Common.內容, false, null, false,async (sender, e) => {
                 await PushAsync(new EditorPage(LanvivexTranslate.Common.內容, ViewModel.Header, value =>
                 {
-                    // A non-string value becomes null here; returning true reports the edit as
-                    // accepted.
-                    ViewModel.Header = value as string;
+                    // Returning true reports the edit as accepted.
+                    ViewModel.Header = value;
                     return true;
                 }));
             });

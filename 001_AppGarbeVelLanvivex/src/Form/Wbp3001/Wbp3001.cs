@@ -144,11 +144,11 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
             {
                 TimelineService.GetNewOne(this.PreviewOnePageItem),
                 TimelineService.GetConfirmed(this.PreviewOnePageItem),
-                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.付款, ((Wbw3001Wbik1mf)this.PreviewOnePageItem).OtherBillState, 20),
+                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.付款, this.PreviewOnePageItem.OtherBillState, 20),
                 TimelineService.GetSendToErp(this.PreviewOnePageItem),
-                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.審核, ((Wbw3001Wbik1mf)this.PreviewOnePageItem).OtherBillState, 40),
-                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.發貨, ((Wbw3001Wbik1mf)this.PreviewOnePageItem).OtherBillState, 60),
-                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.作廢, ((Wbw3001Wbik1mf)this.PreviewOnePageItem).OtherBillState, 90),
+                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.審核, this.PreviewOnePageItem.OtherBillState, 40),
+                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.發貨, this.PreviewOnePageItem.OtherBillState, 60),
+                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.作廢, this.PreviewOnePageItem.OtherBillState, 90),
             };
         }
 

@@ -33,15 +33,15 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3004
         {
           // With over-count control off there is no upper bound.
           if (Resource.IsOverCountCtrlEnabled.IsFalse())
-            return new decimal?();
+            return null;
           // The received quantity caps the priced quantity only when the price unit is empty or
           // equals the count unit; across differing units no cap is applied.
-          if (i.K1dt011d.IsNullOrTrimEmpty() || ((string) i.K1dt011d) == i.K1dt005d)
+          if (i.K1dt011d.IsNullOrTrimEmpty() || i.K1dt011d == i.K1dt005d)
             return i.K1dt101;
-          return new decimal?();
+          return null;
         }),
-        GetMinValue = ((IBillWbik1dt i) => new decimal?(0M)),
-        ToggleDisabled = ((IBillWbik1dt i) => ((string) i.K1dt005d) == i.K1dt011d)
+        GetMinValue = ((IBillWbik1dt i) => 0M),
+        ToggleDisabled = ((IBillWbik1dt i) => i.K1dt005d == i.K1dt011d)
       };
       options.SetQuality += ((sender, e) =>
       {
@@ -73,9 +73,9 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3004
           decimal? nullable;
           // When K1dt402 is set and something was ordered, the cap is ordered quantity times
           // K1dt106 percent, e.g. 100 × 110 × 0.01 = 110. A null K1dt106 yields no cap.
-          if (((bool?) i.K1dt402).IsTrue())
+          if (i.K1dt402.IsTrue())
           {
-            k1dt102 = ((decimal?) i.K1dt102).NullToZero();
+            k1dt102 = i.K1dt102.NullToZero();
             num = 0.0M;
             if (k1dt102.GetValueOrDefault() > num & k1dt102.HasValue)
             {
@@ -84,33 +84,33 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3004
               decimal? nullable1;
               if (!k1dt102.HasValue)
               {
-                nullable = new decimal?();
+                nullable = null;
                 nullable1 = nullable;
               }
               else
-                nullable1 = new decimal?(k1dt102.GetValueOrDefault() * num);
-              k1dt102 = (decimal?) i.K1dt102;
+                nullable1 = k1dt102.GetValueOrDefault() * num;
+              k1dt102 = i.K1dt102;
               nullable = nullable1;
               if (!(k1dt102.HasValue & nullable.HasValue))
-                return new decimal?();
-              return new decimal?(k1dt102.GetValueOrDefault() * nullable.GetValueOrDefault());
+                return null;
+              return k1dt102.GetValueOrDefault() * nullable.GetValueOrDefault();
             }
           }
           // When both master K1mf109 and item Item076 are set, a line with nothing ordered is
           // capped at zero, so it cannot be received.
-          if (((bool?) BillData.Master.K1mf109).IsTrue() && ((bool?) wbw3004Wbik1dt.Item076).IsTrue())
+          if (BillData.Master.K1mf109.IsTrue() && wbw3004Wbik1dt.Item076.IsTrue())
           {
-            nullable = ((decimal?) i.K1dt102).NullToZero();
+            nullable = i.K1dt102.NullToZero();
             num = 0.0M;
             if (nullable.GetValueOrDefault() == num & nullable.HasValue)
             {
               num = 0.0M;
-              return new decimal?(num);
+              return num;
             }
           }
-          return new decimal?();
+          return null;
         }),
-        GetMinValue = ((IBillWbik1dt i) => new decimal?(0.0M)),
+        GetMinValue = ((IBillWbik1dt i) => 0.0M),
         GetFontColor = ((IBillWbik1dt i) =>
         {
           decimal? k1dt101 = i.K1dt101;
@@ -118,8 +118,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3004
           // Received differing from ordered, including one being null, is shown in error colour as
           // the mismatch warning.
           if (!(k1dt101.GetValueOrDefault() == k1dt102.GetValueOrDefault() & k1dt101.HasValue == k1dt102.HasValue))
-            return new TextColorType?(TextColorType.ERROR);
-          return new TextColorType?();
+            return TextColorType.ERROR;
+          return null;
         })
       };
       options.SetQuality += ((sender, e) =>
@@ -185,9 +185,9 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3004
       }
       foreach (Wbik1dt item in itemsToForEach)
       {
-        item.K1dt101 = new Decimal?(0.0M);
-        item.K1dt110 = new Decimal?(0.0M);
-        item.K1dt202 = new Decimal?(0.0M);
+        item.K1dt101 = 0.0M;
+        item.K1dt110 = 0.0M;
+        item.K1dt202 = 0.0M;
       }
       CheckoutItems.Clear();
       RefreshCheckOut();

@@ -20,14 +20,14 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3004
       // Anything that is not an order line, including null, renders as an empty caption instead of
       // throwing.
       if ((billWbik1dt = value as IBillWbik1dt) == null)
-        return (object) "";
+        return "";
       AppGetResourceOutputModel resourceOutputModel = parameter as AppGetResourceOutputModel;
       string str = LanvivexTranslate.Wbp3004.計價;
-      if (((AppResourceModel) resourceOutputModel).IsVisible("K1DT011"))
-        str += string.Format("({0})", (object) billWbik1dt.K1dt011);
-      if (((AppResourceModel) resourceOutputModel).IsVisible("K1DT110"))
-        str += string.Format(string.Format(":{{0:N{0}}}", (object) LanvivexAppProperties.Lpdt036), (object) billWbik1dt.K1dt110);
-      return (object) str;
+      if (resourceOutputModel.IsVisible("K1DT011"))
+        str += string.Format("({0})", billWbik1dt.K1dt011);
+      if (resourceOutputModel.IsVisible("K1DT110"))
+        str += string.Format(string.Format(":{{0:N{0}}}", LanvivexAppProperties.Lpdt036), billWbik1dt.K1dt110);
+      return str;
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)
@@ -46,16 +46,16 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3004
     {
       IBillWbik1dt billWbik1dt;
       if ((billWbik1dt = value as IBillWbik1dt) == null)
-        return (object) "";
+        return "";
       AppGetResourceOutputModel resourceOutputModel = parameter as AppGetResourceOutputModel;
       string str = LanvivexTranslate.Wbp3004.採購量;
       // Field keys here use "K1dt102"/"K1dt011" casing while the other converter uses upper case;
       // the visibility lookup receives them as written.
-      if (((AppResourceModel) resourceOutputModel).IsVisible("K1dt102"))
-        str += string.Format(string.Format(":{{0:N{0}}}", (object) LanvivexAppProperties.Lpdt036), (object) billWbik1dt.K1dt102);
-      if (((AppResourceModel) resourceOutputModel).IsVisible("K1dt011"))
+      if (resourceOutputModel.IsVisible("K1dt102"))
+        str += string.Format(string.Format(":{{0:N{0}}}", LanvivexAppProperties.Lpdt036), billWbik1dt.K1dt102);
+      if (resourceOutputModel.IsVisible("K1dt011"))
         str += billWbik1dt.K1dt011;
-      return (object) str;
+      return str;
     }
 
     public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture)

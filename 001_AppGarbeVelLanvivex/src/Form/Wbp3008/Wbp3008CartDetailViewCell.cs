@@ -80,7 +80,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3008
                 Field = "K1dt102",
                 GetMaxValue = (item) =>
                 {
-                    return ((int)1000000);
+                    return 1000000;
                 },
                 GetMinValue = (item) =>
                 {

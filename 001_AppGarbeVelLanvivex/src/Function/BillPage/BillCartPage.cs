@@ -289,7 +289,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             amountLabel.VerticalOptions = LayoutOptions.Center;
             amountLabel.TextColor = ViewHelper.GetErrorColor();
             // The total is shown only when the resource allows field K1MF302.
-            amountLabel.IsVisible = ((AppResourceModel)BillForm.Resource).IsVisible("K1MF302");
+            amountLabel.IsVisible = BillForm.Resource.IsVisible("K1MF302");
 
             return amountLabel;
         }

@@ -254,13 +254,13 @@ namespace App.GarbeVel.Lanvivex.Form
             row.Orientation = StackOrientation.Horizontal;
             row.HorizontalOptions = LayoutOptions.CenterAndExpand;
             row.Padding = new Thickness(10);
-            var gofish = new Image
+            var leftImage = new Image
             {
                 Source = new FileImageSource().File = $"{colors}_left.png",
                 Aspect = Aspect.AspectFit,
                 WidthRequest=60,
             };
-            row.Children.Add(gofish);
+            row.Children.Add(leftImage);
             var title = new Label
             {
                 FontSize = 17,
@@ -268,13 +268,13 @@ namespace App.GarbeVel.Lanvivex.Form
                 Text = headModel.GroupName
             };
             row.Children.Add(title);
-            var fish = new Image
+            var rightImage = new Image
             {
                 Source = new FileImageSource().File = $"{colors}_right.png",
                 Aspect = Aspect.AspectFit,
                 WidthRequest= 60,
             };
-            row.Children.Add(fish);
+            row.Children.Add(rightImage);
             return new StackLayout { BackgroundColor = Color.White, Children = { row } };
         }
 

@@ -152,8 +152,8 @@ namespace App.GarbeVel.Lanvivex.ViewModels
             // characters 3 to 6 of BillId plus the page suffix. BillId must be at least 7
             // characters long, or Substring throws. Type.GetType returns null when no such type
             // exists in this assembly.
-            string cry = "Wbp" + BillId.Substring(3, 4);
-            return Type.GetType("App.GarbeVel.Lanvivex.Form." + cry + "." + cry + page);
+            string formClassName = "Wbp" + BillId.Substring(3, 4);
+            return Type.GetType("App.GarbeVel.Lanvivex.Form." + formClassName + "." + formClassName + page);
         }
 
         private LanvivexBaseContentPage GetPage(string page)

@@ -90,7 +90,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3004
     /// </summary>
     private void AddUnitPriceRow(StackLayout wrapper)
     {
-      View orrView = null;
+      View priceEditView = null;
       if (Resource.IsEditable("K1dt201"))
       {
         var button = new Button()
@@ -112,9 +112,9 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3004
           bindData.K1dt202 = Resource.PrecisionSetting.Lpdt043Round(bindData.K1dt201.NullToZero() * bindData.K1dt110.NullToZero());
           BillForm.RefreshCheckOut();
         };
-        orrView = button;
+        priceEditView = button;
       }
-      var itemRow2 = ViewHelper.GetItemRowUnitPriceWhateverView(Resource, orrView ?? new ContentView(), "K1dt201", "K1dt011");
+      var itemRow2 = ViewHelper.GetItemRowUnitPriceWhateverView(Resource, priceEditView ?? new ContentView(), "K1dt201", "K1dt011");
       wrapper.Children.Add(itemRow2);
     }
   }

@@ -143,8 +143,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var vx = value as IBillWbik1dt;
-            return vx != null ? string.Format(LanvivexTranslate.Wbp3024.計數 + "({0}):", vx.K1dt005) : "";
+            var item = value as IBillWbik1dt;
+            return item != null ? string.Format(LanvivexTranslate.Wbp3024.計數 + "({0}):", item.K1dt005) : "";
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
@@ -157,9 +157,9 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var vx = value as IBillWbik1dt;
+            var item = value as IBillWbik1dt;
             // Falls back to the count unit when no priced unit is set.
-            return vx != null ? string.Format(LanvivexTranslate.Wbp3024.計價 + "({0}):", vx.K1dt011 ?? vx.K1dt005) : "";
+            return item != null ? string.Format(LanvivexTranslate.Wbp3024.計價 + "({0}):", item.K1dt011 ?? item.K1dt005) : "";
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
@@ -172,8 +172,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var vx = value as IBillWbik1dt;
-            return vx != null ? string.Format(LanvivexTranslate.Wbp3024.計數 + "({0}):{1}", vx.K1dt005, vx.K1dt101) : "";
+            var item = value as IBillWbik1dt;
+            return item != null ? string.Format(LanvivexTranslate.Wbp3024.計數 + "({0}):{1}", item.K1dt005, item.K1dt101) : "";
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
@@ -186,8 +186,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3024
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
-            var vx = value as IBillWbik1dt;
-            return vx != null ? string.Format(LanvivexTranslate.Wbp3024.計價 + "({0}):{1}", vx.K1dt011, vx.K1dt110) : "";
+            var item = value as IBillWbik1dt;
+            return item != null ? string.Format(LanvivexTranslate.Wbp3024.計價 + "({0}):{1}", item.K1dt011, item.K1dt110) : "";
         }
 
         public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)

@@ -141,18 +141,18 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
         {
             var cartGroupTitles = new ObservableCollection<CartGroupModel>();
             var cartGroups = new List<string>();
-            var rr = new ObservableCollection<TDetail>();
+            var matchedItems = new ObservableCollection<TDetail>();
 
             foreach(var one in BillForm.Items)
             {
                 if (one.K1dt002.ToUpper().Contains(q))
                 {
-                    rr.Add(one);
+                    matchedItems.Add(one);
                     cartGroups.Add(one.GroupValue);
                 }
             }
 
-            if (rr.IsNoItem())
+            if (matchedItems.IsNoItem())
             {
                 return false;
             }
@@ -168,7 +168,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
                 });
             });
 
-            CartListView = new BillCartListView<TDetail>(cartGroupTitles, rr, this.GetDataTemplate);
+            CartListView = new BillCartListView<TDetail>(cartGroupTitles, matchedItems, this.GetDataTemplate);
 
             return true;
         }

@@ -124,46 +124,46 @@ namespace App.GarbeVel.Lanvivex.Function.Views
             if (!IsOdd(idx + 1))
             {
                 // 文字位於內容上方
-                var htH = 1;
+                var lineCount = 1;
                 // A date is shown only once the step is done, and the time only if IsDisplayTime
                 // is also set.
                 if (model.Timestamp.HasValue && model.IsDone)
                 {
                     sl.Children.Add(GetBaseLabel(model.Timestamp.Value.ToString("yyyy-MM-dd"), align, opt, LayoutOptions.Start));
-                    htH++;
+                    lineCount++;
                     if (model.IsDisplayTime)
                     {
                         sl.Children.Add(GetBaseLabel(model.Timestamp.Value.ToString("HH:mm"), align, opt, LayoutOptions.Start));
-                        htH++;
+                        lineCount++;
                     }
                 }
                 sl.Children.Add(GetBaseLabel(model.Text, align, opt, LayoutOptions.Start));
                 AbsoluteLayout.SetLayoutBounds(sl, new Rectangle(infoX, 0.5, InfoWidth, AbsoluteLayout.AutoSize));
                 AbsoluteLayout.SetLayoutFlags(sl, AbsoluteLayoutFlags.All);
-                // htH counts the label lines, and the bottom margin lifts the block above the
+                // lineCount counts the label lines, and the bottom margin lifts the block above the
                 // line. With 3 lines the margin is 3/2*48+24=96.
-                sl.Margin = new Thickness(0, 0, 0, ((htH / (double)2) * 48) + 24);
+                sl.Margin = new Thickness(0, 0, 0, ((lineCount / (double)2) * 48) + 24);
             }
             else
             {
                 sl.Children.Add(GetBaseLabel(model.Text, align, opt, LayoutOptions.End));
 
-                var htH = 1;
+                var lineCount = 1;
                 if (model.Timestamp.HasValue && model.IsDone)
                 {
                     sl.Children.Add(GetBaseLabel(model.Timestamp.Value.ToString("yyyy-MM-dd"), align, opt, LayoutOptions.End));
-                    htH++;
+                    lineCount++;
                     if (model.IsDisplayTime)
                     {
                         sl.Children.Add(GetBaseLabel(model.Timestamp.Value.ToString("HH:mm"), align, opt, LayoutOptions.End));
-                        htH++;
+                        lineCount++;
                     }
                 }
                 AbsoluteLayout.SetLayoutBounds(sl, new Rectangle(infoX, 0.5, InfoWidth, AbsoluteLayout.AutoSize));
                 AbsoluteLayout.SetLayoutFlags(sl, AbsoluteLayoutFlags.All);
                 // Mirror of the upper case. A top margin of the same size pushes the block below
                 // the line.
-                sl.Margin = new Thickness(0, ((htH / (double)2) * 48) + 24, 0, 0);
+                sl.Margin = new Thickness(0, ((lineCount / (double)2) * 48) + 24, 0, 0);
             }
 
             if (sl != null)

@@ -47,17 +47,17 @@ namespace Winton.Apos.Service.Pcl.Function
         /// <summary>
         /// 換算得到基礎單位的值，通常是用於存儲和比較时
         /// </summary>
-        public static decimal? TransformToMasterUnit<T>(List<T> units, string productId, string toUnit, decimal? quality, int precision)
+        public static decimal? TransformToMasterUnit<T>(List<T> units, string productId, string fromUnit, decimal? quality, int precision)
             where T : WbiitutModel
         {
-            var fromUnit = string.Empty;
+            var toUnit = string.Empty;
             if (units.HasItem() && productId.IsNotNullAndTrimEmpty())
             {
                 var masterUnit = units.Find(c => c.Itut001 == productId && c.Itut004 == 1 && c.Itut005 == 1);
                 if (masterUnit != null)
-                    fromUnit = masterUnit.Itut002;
+                    toUnit = masterUnit.Itut002;
             }
-            return TransformUnit(units, productId, toUnit, fromUnit, quality, precision);
+            return TransformUnit(units, productId, fromUnit, toUnit, quality, precision);
         }
     }
 }

@@ -144,11 +144,11 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
             {
                 TimelineService.GetNewOne(this.PreviewOnePageItem),
                 TimelineService.GetConfirmed(this.PreviewOnePageItem),
-                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.付款, ((Wbw3001Wbik1mf)this.PreviewOnePageItem).OtherBillState, 20),
+                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.付款, this.PreviewOnePageItem.OtherBillState, 20),
                 TimelineService.GetSendToErp(this.PreviewOnePageItem),
-                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.審核, ((Wbw3001Wbik1mf)this.PreviewOnePageItem).OtherBillState, 40),
-                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.發貨, ((Wbw3001Wbik1mf)this.PreviewOnePageItem).OtherBillState, 60),
-                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.作廢, ((Wbw3001Wbik1mf)this.PreviewOnePageItem).OtherBillState, 90),
+                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.審核, this.PreviewOnePageItem.OtherBillState, 40),
+                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.發貨, this.PreviewOnePageItem.OtherBillState, 60),
+                TimelineService.GetOtherBillStatus(LanvivexTranslate.BillStatus.作廢, this.PreviewOnePageItem.OtherBillState, 90),
             };
         }
 
@@ -329,7 +329,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                 // per-bill method K1mf805 decides, and only 5 and 7 have a component. Any other
                 // value saves an empty SalesForecastSaveInput, so Forecast is never null when
                 // forecasting is enabled.
-                if (BillData.SalesForecastConfig.ForecastMethod == (ForecastMethodEnum)999)
+                if (BillData.SalesForecastConfig.ForecastMethod == ForecastMethodEnum.ByCoco)
                 {
                     if (SalesForecastCoco != null)
                     {
@@ -1130,7 +1130,7 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                 return true;
             }
 
-            if (BillData.SalesForecastConfig.ForecastMethod == (ForecastMethodEnum)999)
+            if (BillData.SalesForecastConfig.ForecastMethod == ForecastMethodEnum.ByCoco)
             {
                 if (this.SalesForecastCoco == null)
                 {

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 namespace Winton.Core.MicroOrm
 {
     /// <summary>
-    /// Winton.Core's micro-ORM database: the server-side database access, with the calls the 009 service
-    /// models make. No job of the app runs through it. A filter object's properties name the columns to
-    /// match; SQL text numbers its parameters @0..
+    /// Winton.Core's micro-ORM database: the server-side database access, with the calls the
+    /// Winton.Lanvivex.Service models make. No job of the app runs through it. A filter object's
+    /// properties name the columns to match; SQL text numbers its parameters @0..
     /// </summary>
     public interface IDataBase
     {

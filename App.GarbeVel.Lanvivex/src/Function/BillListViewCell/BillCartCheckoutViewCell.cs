@@ -62,8 +62,9 @@ namespace App.GarbeVel.Lanvivex.Function.BillListViewCell
         }
 
         /// <summary>
-        /// Cells are recycled, so this runs each time the cell is bound to another item; a null
-        /// context (cell cleared) does nothing.
+        /// Cells are recycled, so this runs each time the cell is bound to another item; the item
+        /// bound before is let go, so each item keeps one subscription. A null context (cell
+        /// cleared) binds nothing.
         /// </summary>
         protected override void OnBindingContextChanged()
         {
@@ -79,9 +80,6 @@ namespace App.GarbeVel.Lanvivex.Function.BillListViewCell
                 return;
             }
             SetExtendVisible(item);
-            // Removing before adding keeps a single subscription when the same item is bound
-            // again, so the handler never fires twice for one change.
-            item.PropertyChanged -= QualityPropertyChanged;
             item.PropertyChanged += QualityPropertyChanged;
         }
 

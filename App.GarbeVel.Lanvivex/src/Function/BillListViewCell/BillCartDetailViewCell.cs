@@ -64,6 +64,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillListViewCell
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
+            // The item bound before is let go, so each item keeps one subscription.
             if (_boundItem != null)
             {
                 _boundItem.PropertyChanged -= QualityPropertyChanged;
@@ -78,8 +79,6 @@ namespace App.GarbeVel.Lanvivex.Function.BillListViewCell
             // change; the return value is not used here, since the list measures a freshly bound
             // cell anyway.
             SetExtendVisible(BillCartChangeBy.Context, item);
-            // Removing first keeps one subscription when the same item is bound again.
-            item.PropertyChanged -= QualityPropertyChanged;
             item.PropertyChanged += QualityPropertyChanged;
         }
 

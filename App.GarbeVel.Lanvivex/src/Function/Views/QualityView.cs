@@ -39,6 +39,7 @@ namespace App.GarbeVel.Lanvivex.Function.Views
         protected override void OnBindingContextChanged()
         {
             base.OnBindingContextChanged();
+            // The item bound before is let go, so each item keeps one subscription.
             if (this.BoundItem != null) this.BoundItem.PropertyChanged -= QualityPropertyChanged;
             var item = this.BindingContext as Wbik1dt;
             this.BoundItem = item;
@@ -71,9 +72,6 @@ namespace App.GarbeVel.Lanvivex.Function.Views
                 }
             }
 
-            // Removing before adding keeps one subscription when the same item is bound again, so
-            // each change is handled once.
-            item.PropertyChanged -= QualityPropertyChanged;
             item.PropertyChanged += QualityPropertyChanged;
         }
         private void SetVisible(Wbik1dt item)

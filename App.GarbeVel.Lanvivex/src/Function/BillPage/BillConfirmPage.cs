@@ -387,7 +387,7 @@ namespace App.GarbeVel.Lanvivex.Function.BillPage
             if (this.BillForm.Header != null)
             {
                 // Only entries marked as new files are matched, by system file name. When none
-                // matches, a new model is used instead.
+                // matches, a new model is added to the header's list.
                 var upload1 = this.BillForm.Header.Upload1s?.FirstOrDefault(c => c.IsNewFile.IsTrue() && c.SystemFileName == image.SystemFileName);
                 if (upload1 == null)
                 {

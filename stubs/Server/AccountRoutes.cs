@@ -15,9 +15,9 @@ using Winton.Lanvivex.Service.Pcl.Model;
 
 namespace Lanvivex.Server
 {
-    // Replies whose classes live only in the app (App.GarbeVel.Lanvivex), which the server can't reference: records
-    // with the same property names as the app's CheckHostStatusModel, LoginStoreModel,
-    // UpdatePassResultModel, GetWebVersionModel and GetUnconfirmedQualityResultModel.
+    // Replies whose classes live only in the app (App.GarbeVel.Lanvivex), which the server can't
+    // reference: records with the same property names as the app's CheckHostStatusModel,
+    // LoginStoreModel, UpdatePassResultModel, GetWebVersionModel and GetUnconfirmedQualityResultModel.
     public record HostStatus(bool? IsDisplayCustId, string LoginUrl, string LogOutUrl, string SwitchStoreUrl, string Status, bool? IsStorePickUpable, List<TextValueModel> LoginStores);
     public record LoginStoreList(bool? IsStorePickUpable, List<TextValueModel> LoginStores);
     public record UpdatePassResult(bool Success);

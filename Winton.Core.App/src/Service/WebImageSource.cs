@@ -409,7 +409,8 @@ namespace Winton.Core.App.Service
 
         async Task<Stream> GetStreamAsyncInternal(CancellationToken cancellationToken = default(CancellationToken))
         {
-            // Checked here and again in GetStreamAsync after the download; the download calls below take no token.
+            // Checked here and again in GetStreamAsync after the download; the download calls below
+            // take no token.
             cancellationToken.ThrowIfCancellationRequested();
 
             // The signed-in customer's session is sent as a Cookie header on the file server

@@ -5,8 +5,9 @@ namespace Winton.Core.MicroOrm
 {
     /// <summary>
     /// Winton.Core's micro-ORM database cache, through which the Winton.Lanvivex.Service models reach
-    /// the database on the server side; no job of the app runs through it. The host sets Create, each cache key
-    /// gets one database made by it, and every GetDbAndOpen opens that database's shared connection.
+    /// the database on the server side; no job of the app runs through it. The host sets Create,
+    /// each cache key gets one database made by it, and every GetDbAndOpen opens that database's
+    /// shared connection.
     /// </summary>
     public static class DataBaseCache
     {

@@ -6,9 +6,9 @@ namespace Winton.Core.MicroOrm
 {
     /// <summary>
     /// Winton.Core's micro-ORM SQL builder, used by the Winton.Lanvivex.Service models on the server
-    /// side; no job of the app runs through it. Fragments are joined in the
-    /// order added; each numbers its own parameters from @0, renumbered after the earlier fragments'
-    /// arguments when built; a WHERE right after a WHERE becomes AND.
+    /// side; no job of the app runs through it. Fragments are joined in the order added; each
+    /// numbers its own parameters from @0, renumbered after the earlier fragments' arguments when
+    /// built; a WHERE right after a WHERE becomes AND.
     /// </summary>
     public class Sql
     {

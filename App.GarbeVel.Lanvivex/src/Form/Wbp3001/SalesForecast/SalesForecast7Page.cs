@@ -461,7 +461,8 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001.SalesForecast
 				return;
 			}
 
-			// Calculate
+			// Calculate with the new value, which CalculateCorq101 reads from the row
+			model.Corq201 = corq201;
 			model.CalculateCorq101(ViewHelper.Precision, Output.Kamf154);
 
 			// Calulate Rq102

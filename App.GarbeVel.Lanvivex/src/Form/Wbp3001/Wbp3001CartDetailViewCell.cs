@@ -48,10 +48,10 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
             }
 
             // Expanding or collapsing only sets ShowLimiteInfo; this handler applies the change.
-            // It passes Other, which in SetExtendVisible returns before the info area is touched.
+            // It passes Context, so SetExtendVisible syncs the info area as on a rebind.
             if (arg.PropertyName == nameof(Wbw3001Wbik1dt.ShowLimiteInfo))
             {
-                SetExtendVisible(BillCartChangeBy.Other, (Wbw3001Wbik1dt)BindingContext);
+                SetExtendVisible(BillCartChangeBy.Context, (Wbw3001Wbik1dt)BindingContext);
             }
         }
 

@@ -1321,10 +1321,9 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                     case 7:
                         this.SalesForecastOperation1 = new SalesForecast7Page(option);
                         break;
-                    // Methods other than 5 and 7 return true with no component.
-                    // DoSalesForecastByMethod would then push from a null SalesForecastOperation1.
+                    // Methods other than 5 and 7 have no component, so nothing is pushed.
                     default:
-                        return true;
+                        return false;
                 }
 
                 if (!await this.SalesForecastOperation1.Render())

@@ -982,7 +982,9 @@ namespace App.GarbeVel.Lanvivex.Form.Wbp3001
                                 {
                                     Text = this.BillData.Master.K1mf305Msg
                                 }
-                            ) ?? 0;
+                            );
+                            // A cancelled input leaves the deduction unchanged.
+                            if (k1mf305 == null) return;
                             var isValid = true;
 
                             // 輸入的值不能超過 CanDoKdamnt

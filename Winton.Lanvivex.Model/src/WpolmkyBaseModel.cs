@@ -6,11 +6,10 @@ using Winton.Core.MicroOrm;
 namespace Winton.Lanvivex.Model
 {
     /// <summary>
-    /// Keyed on store alone, so a second row for the same store with another date or item collides
-    /// on the key.
+    /// Keyed on enterprise, store, date and item, so a store has one row a date and item.
     /// </summary>
     [TableName("Wpolmky")]
-    [KeyField("Lmky001")]
+    [KeyField("Lmky710,Lmky001,Lmky003,Lmky004")]
     [OrderBy("Lmky001")]
     public class WpolmkyBaseModel : LanvivexCustActiveRecord
     {

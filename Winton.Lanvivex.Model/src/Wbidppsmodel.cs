@@ -20,19 +20,18 @@ namespace Winton.Lanvivex.Model
 		/// <returns><see cref="Winton.Core.DbTableSchema"/>定義。</returns>
 		public Winton.Core.DbTableSchema GetTableSchema()
 		{
-			// WBIDPPS gets no primary key. Its columns carry DPPS names, while the properties are
-			// StoreCode, ContactName, CreatedBy, LastUsedTime and RecordId, in that order.
+			// WBIDPPS gets no primary key. Each property carries the name of its column.
 			var schema = Winton.Core.DbTableSchema.New().SetTableName("WBIDPPS");
-			// Store code allows 12 characters here. StoreCode is checked against 6 at Save and
+			// Store code allows 12 characters here. Dpps001 is checked against 6 at Save and
 			// required at Create.
 			schema.AddColumn("DPPS001").SetTypeVarChar(12).SetNotNull();
 			// NOT NULL, so a contact name must be set before the row is written.
 			schema.AddColumn("DPPS002").SetTypeVarChar(30).SetNotNull();
 			schema.AddColumn("DPPS003").SetTypeVarChar(20);
-			// NOT NULL, so LastUsedTime needs a value before writing. Rows sort by this time
+			// NOT NULL, so Dpps004 needs a value before writing. Rows sort by this time
 			// within each store.
 			schema.AddColumn("DPPS004").SetTypeDatetime().SetNotNull();
-			// NOT NULL, so RecordId needs a value before writing.
+			// NOT NULL, so Dpps800 needs a value before writing.
 			schema.AddColumn("DPPS800").SetTypeUniqueidentifier().SetNotNull();
 			return schema;
 		}
@@ -51,7 +50,7 @@ namespace Winton.Lanvivex.Model
 		[RequiredField(ValidateAt.Create)]
 		[DisplayName("門市代號")]
 		[Newtonsoft.Json.JsonProperty]
-		public String StoreCode { get; set; }
+		public String Dpps001 { get; set; }
 		/// <summary>
 		/// 聯絡人姓名；即是欄位DPPS002的數值。
 		/// </summary>
@@ -59,7 +58,7 @@ namespace Winton.Lanvivex.Model
 		[MaxStringLength(ValidateAt.Save, 30)]
 		[DisplayName("聯絡人姓名")]
 		[Newtonsoft.Json.JsonProperty]
-		public String ContactName { get; set; }
+		public String Dpps002 { get; set; }
 		/// <summary>
 		/// 建立人員；即是欄位DPPS003的數值。
 		/// </summary>
@@ -67,21 +66,21 @@ namespace Winton.Lanvivex.Model
 		[MaxStringLength(ValidateAt.Save, 20)]
 		[DisplayName("建立人員")]
 		[Newtonsoft.Json.JsonProperty]
-		public String CreatedBy { get; set; }
+		public String Dpps003 { get; set; }
 		/// <summary>
 		/// 最近使用時間；即是欄位DPPS004的數值。
 		/// </summary>
 		[Column]
 		[DisplayName("最近使用時間")]
 		[Newtonsoft.Json.JsonProperty]
-		public DateTime? LastUsedTime { get; set; }
+		public DateTime? Dpps004 { get; set; }
 		/// <summary>
 		/// GUID；即是欄位DPPS800的數值。
 		/// </summary>
 		[Column]
 		[DisplayName("GUID")]
 		[Newtonsoft.Json.JsonProperty]
-		public Guid? RecordId { get; set; }
+		public Guid? Dpps800 { get; set; }
 		#endregion
 
 

@@ -28,6 +28,8 @@ namespace Winton.Lanvivex.Model
             // The display order defaults to 0, so rows inserted without an order all sort together
             // at 0, ahead of any positive order.
             tableSchema.AddColumn("JSOB003").SetTypeInt().SetDefault("0");
+            tableSchema.AddColumn("JSOB004").SetTypeDatetime();
+            tableSchema.AddColumn("JSOB005").SetTypeDatetime();
             // The primary key on the counterparty code makes the database reject a second row with
             // the same code.
             tableSchema.AddPrimaryKey("PK_WBIJSOB", "JSOB001", true);

@@ -241,6 +241,13 @@ namespace Winton.Lanvivex.Model
         [Column]
         [JsonProperty]
         public String Itpm710 { get; set; }
+        /// <summary>
+        /// GUID
+        /// </summary>
+        [DisplayName("GUID")]
+        [Column]
+        [JsonProperty]
+        public Guid? Itpm800 { get; set; }
         #endregion
 
     }

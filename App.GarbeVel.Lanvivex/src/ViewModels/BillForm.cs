@@ -87,8 +87,11 @@ namespace App.GarbeVel.Lanvivex.ViewModels
 
             // Resource is loaded before any branch runs, because InitResource sets
             // CurrentCategory, which the default one-page filter reads. If the request fails,
-            // Resource stays at its previous value and rendering still goes on.
-            await GetResource();
+            // nothing is rendered.
+            if (!await GetResource())
+            {
+                return false;
+            }
 
             // task must not be null, since ToUpper is called on it. The default parameter value is
             // an empty string, which falls to the default branch and opens the one-page list.

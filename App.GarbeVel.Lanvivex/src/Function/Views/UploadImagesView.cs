@@ -50,6 +50,8 @@ namespace App.GarbeVel.Lanvivex.Function.Views
         private List<BillUploadImageModel> DisplayImages { get; set; }
         /// <summary>Page Helper</summary>
         private IPageHelper P { get; set; }
+        /// <summary>選圖鈕，只在可編輯時存在</summary>
+        private Image PictImg { get; set; }
 
         public UploadImagesView(UploadImagesOption option, IPageHelper page = null)
         {
@@ -87,6 +89,7 @@ namespace App.GarbeVel.Lanvivex.Function.Views
                 };
                 pictImg.OnTapped(PickOneImage);
                 Children.Add(pictImg);
+                PictImg = pictImg;
             }
 
             Carousell = new StackLayout() { Orientation = StackOrientation.Horizontal };
@@ -211,6 +214,16 @@ namespace App.GarbeVel.Lanvivex.Function.Views
             // DisplayImages stays in insertion order.
             Carousell.Children.Insert(0, imgContainer);
             DisplayImages.Add(model);
+            SetPictImgVisible();
+        }
+
+        /// <summary>單圖上傳時，已有圖片就隱藏選圖鈕，刪除後再顯示</summary>
+        private void SetPictImgVisible()
+        {
+            if (PictImg != null)
+            {
+                PictImg.IsVisible = Option.IsMultiUpload || DisplayImages.Count == 0;
+            }
         }
 
         private async Task<bool> ShowFull(BillUploadImageModel active)
@@ -291,6 +304,7 @@ namespace App.GarbeVel.Lanvivex.Function.Views
                             Option.OnRemoveSuccess(DisplayImages[o]);
                         }
                         DisplayImages.RemoveAt(o);
+                        SetPictImgVisible();
                     };
                     return btn;
                 };

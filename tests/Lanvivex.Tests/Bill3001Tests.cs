@@ -20,6 +20,9 @@ namespace Lanvivex.Tests
             Assert.Contains("請選擇叫貨對象", Popup(Phone.Tap("門市叫貨")));
             Assert.Contains("可抵扣餘額", Popup(Phone.Tap("外燴訂單")));
             Phone.Tap("icon_cancel.png");
+            // The tier price's info bar opens to its messages and closes again.
+            Assert.Contains("(image) icon_pi.png\n      (label) 10條↑42元", Phone.Tap("icon_pi.png"));
+            Assert.DoesNotContain("10條↑42元", Phone.Tap("icon_anchor_up.png"));
             TapBelow("白吐司", "icon_jia_gree.png");
             TypeBelow("白吐司", "12");
             Phone.Do("wait");
@@ -34,6 +37,10 @@ namespace Lanvivex.Tests
             Phone.Tap("(點擊修改)");
             Phone.Type("(entry)", "100");
             Phone.Tap("(button) 確認");
+            Assert.Contains("(label) 總計：\n(label) NT464", Phone.Do("wait"));
+            // Closed without a number, the popup keeps the deduction.
+            Phone.Tap("(點擊修改)");
+            Phone.Tap("(tap ContentView)");
             Assert.Contains("(label) 總計：\n(label) NT464", Phone.Do("wait"));
             Phone.Tap("(button) 提交");
             var list = Phone.Do("wait");

@@ -1,3 +1,4 @@
+using System.Threading.Tasks;
 using Lanvivex.Server;
 using Microsoft.AspNetCore.Routing;
 using Xunit;
@@ -86,6 +87,19 @@ namespace Lanvivex.Tests
             TapBelow("採購事項", "查看更多");
             Phone.Tap("S001181129001");
             Assert.Contains("(label) 計價(公斤):100.0\n    (label) NT1,400", Phone.Do("wait"));
+        }
+
+        /// <summary>A tile whose form can't load its settings (the back office is gone) says so once and stays on the menu.</summary>
+        [Fact]
+        public async Task TileWhoseSettingsFailToLoadStaysOnTheMenu()
+        {
+            LogIn();
+            await Server.StopAsync();
+            Phone.Tap("門市報廢");
+            Phone.Tap("Wbp3002/Resource失敗");
+            var screen = Phone.Do("wait");
+            Assert.DoesNotContain("-- popup --", screen);
+            Assert.Contains("(label) 門市叫貨", screen);
         }
     }
 }
